@@ -1,0 +1,8 @@
+namespace Tool.Common
+{
+    class Baakt
+    {
+        public string[] Q { get; set; }
+        public Gqkt[] I { get; set; }
+    }
+}

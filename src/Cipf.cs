@@ -1,0 +1,7 @@
+namespace Tool.Common
+{
+    class Cipf
+    {
+        public Ree[] I { get; set; }
+    }
+}

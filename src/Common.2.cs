@@ -1,0 +1,258 @@
+using DwrUtility;
+using System;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using Tool.Models;
+
+namespace Tool.Common
+{
+    internal class Cus
+    {
+        internal static bool Gn(string l, out string u)
+        {
+            u = null;
+            Regex tidashesRegex = new Regex(Ro.Hm, Co.Sic);
+            var matTidash = tidashesRegex.Match(l);
+            if (matTidash.Success)
+            {
+                var tidash = matTidash.Value;
+                string[] arrs = l.Split(new string[] { tidash }, Co.Ree);
+                if (arrs.Length > 1)
+                {
+                    string part = arrs[1];
+                    if (!part.IsWhiteSpace())
+                    {
+                        part = Gch(part);
+
+                        if (!Obe.Ihu(part))
+                        {
+                            part = string.Format(Fs.Kc, part);
+                        }
+                        u = part;
+                    }
+
+                }
+
+            }
+            return !u.IsWhiteSpace();
+        }
+
+
+        internal static string Gch(string u)
+        {
+            if (u == null)
+            {
+                return "";
+            }
+
+            Regex r1 = new Regex(Fs.Uq, Co.Ic);
+            if (r1.Match(u).Success)
+            {
+                return u.Insert(6, Eben.Mq);
+            }
+            return u;
+        }
+
+
+    }
+
+    internal class Dms
+    {
+        private static readonly Regex Ccr = new Regex(Ro.Se, Co.Sic);
+        internal static string Rcc(string a)
+        {
+            if (a.IsWhiteSpace())
+            {
+                return "";
+            }
+            return Ccr.Replace(a, "").Trim(new char[] { Osn.Tx, Nlc.H, Ver.K });
+        }
+        internal static string Gdn(string domain)
+        {
+            string fo;
+            switch (E.G9)
+            {
+                case 1:
+                    fo = Qk.Ee;
+                    break;
+                case 2:
+                    fo = Qk.Py;
+                    break;
+                case 3:
+                    fo = Wa.Dn;
+                    break;
+                case 4:
+                    fo = Wa.Df;
+                    break;
+                case 5:
+                    fo = Nz.Eh;
+                    break;
+                case 17:
+                    fo = Pmcm.W;
+                    break;
+                case 6:
+                    fo = Nz.Gd;
+                    break;
+                case 8:
+                    fo = Nz.Ok;
+                    break;
+                case 13:
+                    fo = Tw.Pe;
+                    break;
+                case 14:
+                    fo = So.Sf;
+                    break;
+                case 16:
+                    fo = Ejbv.Cb;
+                    break;
+                case 18:
+                    fo = Kgsn.Ag;
+                    break;
+
+                default:
+                    fo = Qk.Bi;
+                    break;
+            }
+            return string.Format(Tijr.R, fo, Obe.Teic(domain));
+        }
+
+
+        internal static string Gsd(string dir)
+        {
+            string str;
+            string path = string.Format(Tz.Py, E.D5, Ind.B);
+            path.CreateDirByFilePath();
+            if (Wzjh.G() && File.Exists(path))
+            {
+                str = File.ReadAllText(path, Encoding.UTF8);
+                if (Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), str)))
+                {
+                    return str;
+                }
+            }
+            int num = 1;
+            string destDir = string.Format(Kuk.Z, Obe.Tes(E.D4), dir);
+            while (Directory.Exists(destDir))
+            {
+                num++;
+                destDir = string.Format(Bwe.Y, Obe.Tes(E.D4), dir, num);
+            }
+            str = num != 1 ? string.Format(Tijr.R, dir, num) : dir;
+
+            if (File.Exists(path))
+            {
+                FileHelper.DeleteFile(path, true);
+            }
+            File.WriteAllText(path, str, Encoding.UTF8);
+            return str;
+        }
+
+
+        internal static string Gtd(string dir)
+        {
+            string destDir = string.Format(Cotq.U5, Wa.Bx, Eb.Fp, dir);
+            switch (E.G9)
+            {
+                case 1:
+                case 3:
+                case 4:
+                case 5:
+                case 6:
+                case 8:
+                case 13:
+                case 14:
+                case 16:
+                case 17:
+                case 18:
+                    {
+                        return destDir;
+                    }
+                case 2:
+                    {
+                        int dar = 1;
+                        string des = string.Format(Pwuh.Xn, E.D5, destDir, dar);
+                        while (Directory.Exists(des))
+                        {
+                            dar++;
+                            des = string.Format(Pwuh.Xn, E.D5, destDir, dar);
+                        }
+                        return string.Format(Tijr.R, destDir, dar);
+                    }
+
+                default:
+                    {
+                        return Guid.NewGuid().ToString(Baf.He);
+                    }
+
+            }
+
+        }
+    }
+
+
+    internal class Mes
+    {
+        internal static string Gav(string url)
+        {
+            if (url.IsWhiteSpace())
+            {
+                return "";
+            }
+            int in1 = url.IndexOf(Qca.U, StringComparison.OrdinalIgnoreCase);
+            if (in1 == -1)
+            {
+                return "";
+            }
+            return url.Substring(in1, url.Length - in1);
+        }
+
+        internal static bool RepairUrl(string url, out string newUrl)
+        {
+            newUrl = null;
+
+
+            if (url.IsStartsWith(Lctu.O))
+            {
+                newUrl = string.Format(Tixx.Ri, url); ;
+                return true;
+            }
+            if (url.IsStartsWith(Mzq.M))
+            {
+                Regex re = new Regex(Jwm.Z, Co.Ic);
+                newUrl = re.Replace(url, Wa.Yk);
+                return true;
+            }
+            if (url.IsStartsWith(Zsc.K))
+            {
+                Regex re2 = new Regex(Fao.Kt, Co.Ic);
+                newUrl = re2.Replace(url, Wa.Rj);
+                return true;
+            }
+            if (url.IsStartsWith(Amoz.H))
+            {
+                Regex re = new Regex(Bao.N, Co.Ic);
+                if (re.IsMatch(url))
+                {
+                    newUrl = re.Replace(url, Wa.Yk);
+                    return true;
+                }
+            }
+            if (url.IsStartsWith(Ffx.K))
+            {
+                Regex re2 = new Regex(Zet.Hi, Co.Ic);
+                if (re2.IsMatch(url))
+                {
+                    newUrl = re2.Replace(url, Wa.Rj);
+                    return true;
+                }
+            }
+            if (url.IsStartsWith(Lluc.A))
+            {
+                newUrl = url.Replace(Lluc.A, Wex.T);
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using DwrUtility;
+
+namespace Tool.Common
+{
+    internal static class Cqnn
+    {
+        internal static string Ru(this string a)
+        {
+            return a.Replace(Lkg.Ue, Foc.Q);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    class Fvt
+    {
+        /// <summary>
+        /// C starts null rather than an empty array.
+        /// </summary>
+        public Rvgl[] C { get; set; }
+    }
+}

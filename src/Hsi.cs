@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    class Hsi
+    {
+        /// <summary>
+        /// W starts null; no instance is created here.
+        /// </summary>
+        public Hzn W { get; set; }
+    }
+}

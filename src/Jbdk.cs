@@ -1,0 +1,11 @@
+namespace Tool.Common
+{
+    class Jbdk
+    {
+        /// <summary>
+        /// S and J are independent arrays.
+        /// </summary>
+        public string[] S { get; set; }
+        public Cveyv[] J { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    class Krog
+    {
+        /// <summary>
+        /// C starts null rather than an empty array.
+        /// </summary>
+        public Lreg[] C { get; set; }
+    }
+}

@@ -1,0 +1,136 @@
+namespace Tool.Common
+{
+    using DwrUtility;
+    using Tool.Models;
+    using System.Collections.Generic;
+    using System.Text.RegularExpressions;
+    using System.Linq;
+
+    /// <summary>
+    /// 链接提取
+    /// </summary>
+    internal class Xokk
+    {
+        #region 链接提取_正则
+
+        private static List<D4R> Pg { get; set; }
+
+        private static List<D4R> Ig { get; set; }
+
+        /// <summary>
+        /// 链接提取
+        /// </summary>
+        internal static void A(Ttdw m)
+        {
+            Ig = null;
+            Pg = null;
+            if (!Gv.A19)
+            {
+                return;
+            }
+            string p = m.C13;
+            if (p.IsWhiteSpace())
+            {
+                return;
+            }
+            List<Rlm> list = p.Tod<List<Rlm>>();
+            if (!list.HasRow())
+            {
+                return;
+            }
+            // Rules with B = 1 go to P1 and rules with B = 4 go to P4. Other B values are ignored.
+            Pg = G(list, 1);
+            Ig = G(list, 4);
+        }
+
+        private static List<D4R> G(List<Rlm> list, int n)
+        {
+            // Patterns compile here without a catch, so every A value in C13 must be a valid
+            // pattern or A throws.
+            var t = list.Where(p => p.B == n).Select(p => new D4R
+            {
+                Reg = new Regex(p.A),
+                Res = p.C
+            }).ToList();
+            // Returns null rather than an empty list when no rule has type n, so callers test for
+            // null.
+            if (t.Count > 0)
+            {
+                return t;
+            }
+            return null;
+        }
+
+        internal static List<D4R> P1
+        {
+            get { return Pg; }
+        }
+
+        internal static List<D4R> P4
+        {
+            get { return Ig; }
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// 链接提取
+    /// </summary>
+    internal class Gojzv
+    {
+        #region 链接提取_css
+
+        private static List<D4I> M { get; set; }
+
+        /// <summary>
+        /// 链接提取
+        /// </summary>
+        internal static void A(Ttdw m)
+        {
+            M = null;
+            if (!Gv.A19)
+            {
+                return;
+            }
+            string p = m.C12;
+            if (p.IsWhiteSpace())
+            {
+                return;
+            }
+            List<Qlm> list = p.Tod<List<Qlm>>();
+            if (!list.HasRow())
+            {
+                return;
+            }
+            // The list is non-empty here, so B is either null or holds at least one entry.
+            M = list.Select(q =>
+            {
+                D4I d = new D4I
+                {
+                    Selector = string.Format(Fhkv.C, q.A, q.B),
+                    Attribute = q.B,
+                    Pre = q.C,
+                    End = q.D,
+                };
+                // Rpe is set only when both E and F are non-empty. F's values are trimmed, blanks
+                // are dropped, and each value is paired with E as key.
+                if (!string.IsNullOrEmpty(q.E) && !string.IsNullOrEmpty(q.F))
+                {
+                    List<string> vs = q.F.Split(Gpr.Y, Vfv.X4, Vdu.D).Select(k => k.Trim()).Where(g => g.HasValue()).ToList();
+                    if (vs.Count > 0)
+                    {
+                        d.Rpe = vs.Select(g => new DwrUtility.KeyValue(q.E, g)).ToList();
+                    }
+                }
+                return d;
+            }).ToList();
+        }
+
+        internal static List<D4I> B
+        {
+            get { return M; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Threading;
+using DwrUtility;
+using Tool.Models;
+
+namespace Tool.Common;
+
+internal static class Rbo
+{
+    /// <summary>
+    /// A negative pi turns off progress reports. Every overload sends Type 1.
+    /// </summary>
+    internal static void Dpm(this Action<D22> report, int pi, string url, CancellationTokenSource ct)
+    {
+        if (pi >= 0 && report != null)
+        {
+            report(new D22
+            {
+                Type = 1,
+                Dpm = new Dpm(pi, url, ct)
+            });
+        }
+    }
+
+    internal static void Dpm(this Action<D22> report, int pi, string url, long v, long total, CancellationTokenSource ct)
+    {
+        if (pi >= 0)
+        {
+            // Sph.S is called before the report and still runs when report is null. It is skipped
+            // only when pi is negative.
+            Sph.S(v, ct);
+            if (report != null)
+            {
+                report(new D22
+                {
+                    Type = 1,
+                    Dpm = new Dpm(pi, url, v, total, ct)
+                });
+            }
+        }
+    }
+
+    internal static void Dpm(this Action<D22> report, int pi, CancellationTokenSource ct)
+    {
+        if (pi >= 0 && report != null)
+        {
+            report(new D22
+            {
+                Type = 1,
+                Dpm = new Dpm(pi, ct)
+            });
+        }
+    }
+
+    /// <summary>
+    /// Unlike the Dpm overloads, this reports even when pi is negative.
+    /// </summary>
+    internal static void End(this Action<D22> report, int pi, long? l, CancellationTokenSource ct)
+    {
+        if (report != null)
+        {
+            report(new D22
+            {
+                Type = 1,
+                Dpm = new Dpm(false, pi, l, ct)
+            });
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    class Rlxa
+    {
+        /// <summary>
+        /// G starts null rather than an empty array.
+        /// </summary>
+        public Qqs[] G { get; set; }
+    }
+}

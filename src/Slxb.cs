@@ -1,0 +1,9 @@
+using System;
+
+namespace Tool.Common
+{
+    class Slxb
+    {
+        public Func<Duz> I { get; set; }
+    }
+}

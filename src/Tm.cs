@@ -1,0 +1,336 @@
+using DwrUtility;
+using HtmlAgilityPack;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Web;
+using Tool.Models;
+
+namespace Tool.Common
+{
+    /// <summary>
+    /// 替换工具
+    /// </summary>
+    internal class Tm
+    {
+        /// <summary>
+        /// 过滤已翻译文本
+        /// </summary>
+        internal static List<Tx> Dl(List<Tx> rs)
+        {
+            foreach (var r in rs)
+            {
+                if (r.OriginalText.IsWhiteSpace())
+                {
+                    r.TranText = r.OriginalText;
+                    r.IsTran = true;
+                }
+                else
+                {
+                    if (!r.TranText.IsWhiteSpace())
+                    {
+                        r.IsTran = true;
+                    }
+                    else
+                    {
+                        r.DealText = HttpUtility.HtmlDecode(r.OriginalText);
+                        if (string.IsNullOrWhiteSpace(r.DealText) || r.DealText.Length == 1)
+                        {
+                            r.TranText = r.OriginalText;
+                            r.IsTran = true;
+                        }
+                    }
+                }
+            }
+
+            return rs.Where(p => !p.IsTran).ToDist((p, q) => p.DealText.IsEquals(q.DealText))
+                .Select(p => new Tx
+                {
+                    RepText = p.RepText,
+                    OriginalText = p.OriginalText,
+                    DealText = p.DealText,
+                    IsTran = false
+                }).ToList();
+        }
+
+        internal static void Rb(ref string html, List<Tx> texts, List<Tl> map, Func<Tx, string> fi)
+        {
+            var isFirst = false;
+            //********************************************
+            foreach (var r in texts)
+            {
+                var val = fi.Invoke(r);
+                foreach (var o in r.RepValues)
+                {
+                    if (isFirst || !Oyq.H())
+                    {
+                        html = html.Replace(o, val);
+                    }
+                }
+            }
+
+            //********************************************
+            var maps = new List<Tl>();
+            maps.AddRange(map);
+            var i = 0;
+            while (maps.Count > 0 && i < 20)
+            {
+                i++;
+                var finalMaps = new List<Tl>();
+                foreach (var m in maps)
+                {
+                    if (html.IndexOf(m.Id, StringComparison.OrdinalIgnoreCase) == -1)
+                    {
+                        finalMaps.Add(m);
+                    }
+                    else
+                    {
+                        html = html.Replace(m.Id, m.Tag);
+                    }
+                }
+
+                maps.Clear();
+                maps.AddRange(finalMaps);
+            }
+        }
+
+        internal static List<Tx> Ts(ref string html, out List<Tl> map)
+        {
+            map = Rt(ref html);
+            return Dsp(ref html);
+        }
+
+
+        private static readonly Regex RegDsp = new Regex(Ro.Gf, Co.Sic);
+
+        private static readonly Regex RegDspt = new Regex(Ro.Il, Co.Sic);
+
+        private static readonly Regex RegDspRn = new Regex(Ro.Do, Co.Sic);
+
+        /// <summary>
+        /// 替换div/span文本
+        /// </summary>
+        private static List<Tx> Dsp(ref string s)
+        {
+            var rs = new List<Tx>();
+            var matches = RegDsp.Matches(s);
+            foreach (Match m in matches)
+            {
+                var mv = m.Value;
+                var tm = RegDspt.Match(mv);
+                if (tm.Success && !tm.Value.Trim().IsWhiteSpace())
+                {
+                    var text = RegDspRn.Replace(tm.Value, "");
+                    rs.Add(new Tx
+                    {
+                        RepText = mv,
+                        OriginalText = text.Trim(Osn.Tx, '　'),
+                        PreSpace = text.IsStartsWith(" "),
+                        EndSpace = text.IsEndsWith(" "),
+                        RepValue = mv,
+                        RepValues = new HashSet<string> { mv }
+                    });
+                }
+            }
+
+            var dict = new Dictionary<string, Tx>(StringComparer.OrdinalIgnoreCase);
+            foreach (var p in rs)
+            {
+                if (dict.TryGetValue(p.OriginalText, out var r))
+                {
+                    if (!r.RepValues.IsContains(p.RepValue)) r.RepValues.Add(p.RepValue);
+                }
+                else
+                {
+                    p.RepValue = null;
+                    dict.Add(p.OriginalText, p);
+                }
+            }
+
+            return dict.Select(p => p.Value).ToList();
+        }
+
+        private static List<Tl> Rt(ref string s)
+        {
+            var rs = new List<Tl>();
+            //标签，url、路径转换为标识
+            rs.AddRange(Rtd(ref s, Ro.Pv));
+            rs.AddRange(Rtd(ref s, Ro.Wa));
+            rs.AddRange(Rtd(ref s, Ro.Dp));
+            rs.AddRange(Rtd(ref s, Ro.Ut));
+            var m = new Tl
+            {
+                Tag = "",
+                Id = string.Format(Fyw.Ca, Ro.Rp, System.Guid.NewGuid(), Ro.Ou)
+            };
+            rs.Add(m);
+            s = string.Format(Ijhg.Qh, m.Id, s, m.Id);
+            return rs;
+        }
+
+        private static List<Tl> Rtd(ref string s, string t)
+        {
+            var reg = new Regex(t, Co.Sic);
+            var ms = reg.Matches(s);
+            var ts = new List<string>();
+            foreach (Match m in ms)
+            {
+                ts.Add(m.Value);
+            }
+
+            var rs = ts.Distinct().Select(p => new Tl
+            {
+                Tag = p,
+                Id = string.Format(Byrwh.I, Ro.Rp, System.Guid.NewGuid(), Ro.Ou)
+            }).ToList();
+            foreach (var l in rs)
+            {
+                s = s.Replace(l.Tag, l.Id);
+            }
+
+            return rs;
+        }
+
+        /// <summary>
+        /// 处理HTML元数据
+        /// </summary>
+        internal static List<Kdm> Kd(ref string s, out List<Tat> rs)
+        {
+            var d = new HtmlDocument();
+            d.LoadHtml(s);
+            var rs1 = new List<Kdm>();
+            rs = new List<Tat>();
+            //******************meta******************************
+            var nodes = d.QuerySelectorAll(Ro.Iq);
+            if (nodes.HasRow())
+            {
+                foreach (var node in nodes)
+                {
+                    var htmlAttribute = node.Attributes[Ro.Nq];
+                    if (htmlAttribute == null)
+                        continue;
+                    if (!htmlAttribute.Value.IsEquals(Ro.To) && !htmlAttribute.Value.IsEquals(Ro.Wd)) continue;
+                    var content = node.Attributes[Ro.Af];
+                    if (content == null || content.Value.IsWhiteSpace()) continue;
+                    var meta = node.OuterHtml;
+                    var value = content.Value;
+                    content.Value = Ozjr.L7;
+                    var tMeta = node.OuterHtml;
+                    rs1.Add(new Kdm
+                    {
+                        Meta = meta,
+                        Cv = value,
+                        TranMeta = tMeta
+                    });
+                    content.Value = value;
+                }
+            }
+
+            //******************img aria-label******************************
+            var q11 = So.Ve;
+            var a11 = So.Fw;
+            var rs11 = Gtv(d, q11, a11);
+            rs.AddRange(rs11.Select(p => new Tat
+            {
+                A = p
+            }));
+            //******************a aria-label******************************
+            var q12 = So.Db;
+            var a12 = So.Wv;
+            var rs12 = Gtv(d, q12, a12);
+            rs.AddRange(rs12.Select(p => new Tat
+            {
+                A = p
+            }));
+            //******************input aria-label******************************
+            var q13 = So.Hi;
+            var a13 = So.Mk;
+            var rs13 = Gtv(d, q13, a13);
+            rs.AddRange(rs13.Select(p => new Tat
+            {
+                A = p
+            }));
+            //
+            s = d.DocumentNode.OuterHtml;
+            return rs1;
+        }
+
+        internal static HtmlDocument Tgv(string text, List<Kdm> kd, List<Trs> rows)
+        {
+            //处理meta
+            var dict = rows.ToDict(p => p.A ?? "", p => p.B);
+            if (kd.HasRow())
+            {
+                foreach (var k in kd)
+                {
+                    if (k.Tcv.IsWhiteSpace() && dict.TryGetValue(k.Cv, out var a))
+                    {
+                        k.Tcv = a;
+                    }
+
+                    k.TranMeta = string.Format(k.TranMeta, k.Tcv);
+                    text = text.Replace(k.Meta, k.TranMeta);
+                }
+            }
+
+            return Tc(text, dict);
+        }
+
+        private static HtmlDocument Tc(string text, Dictionary<string, string> dict)
+        {
+            var h = Obe.AsHtmlDocument(text);
+            Func<string, string> func = txt => dict.TryGetValue(txt, out var r) ? r : txt;
+            //******************img aria-label******************************
+            var q11 = So.Ve;
+            var a11 = So.Fw;
+            Stv(ref h, q11, a11, func);
+            //******************a aria-label******************************
+            var q12 = So.Db;
+            var a12 = So.Wv;
+            Stv(ref h, q12, a12, func);
+            //******************input aria-label******************************
+            var q13 = So.Hi;
+            var a13 = So.Mk;
+            Stv(ref h, q13, a13, func);
+            return h;
+        }
+
+        private static List<string> Gtv(HtmlDocument doc, string q, string a)
+        {
+            var rs = new List<string>();
+            var nodes = doc.QuerySelectorAll(q);
+            if (nodes.HasRow())
+            {
+                foreach (var htmlAttribute in from node in nodes where node != null
+                                              select node.Attributes[a]
+                    into htmlAttribute
+                                              where htmlAttribute != null && !htmlAttribute.Value.IsWhiteSpace()
+                                              select htmlAttribute)
+                {
+                    rs.Add(htmlAttribute.Value);
+                }
+            }
+
+            return rs;
+        }
+
+        private static void Stv(ref HtmlDocument doc, string q, string a, Func<string, string> func)
+        {
+            var nodes = doc.QuerySelectorAll(q);
+            if (!nodes.HasRow())
+            {
+                return;
+            }
+
+            foreach (var htmlAttribute in from node in nodes where node != null
+                                          select node.Attributes[a]
+                into htmlAttribute
+                                          where htmlAttribute != null && !htmlAttribute.Value.IsWhiteSpace()
+                                          select htmlAttribute)
+            {
+                htmlAttribute.Value = func.Invoke(htmlAttribute.Value);
+            }
+        }
+    }
+}

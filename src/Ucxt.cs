@@ -1,0 +1,29 @@
+using DwrUtility;
+using Tool.Models;
+
+namespace Tool.Common;
+
+internal static class Ucxt
+{
+    /// <summary>
+    /// A null model or a null P counts as cancelled, so callers stop instead of going on without a
+    /// token.
+    /// </summary>
+    internal static bool Cc(this Pts m)
+    {
+        if (m?.P != null)
+        {
+            return m.P.IsCancel();
+        }
+        return true;
+    }
+
+    internal static bool Cc(this Cts m)
+    {
+        if (m?.M != null)
+        {
+            return m.M.IsCancel();
+        }
+        return true;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    class Yaq
+    {
+        /// <summary>
+        /// M starts null; no instance is created here.
+        /// </summary>
+        public Hoc M { get; set; }
+    }
+}

@@ -1,0 +1,78 @@
+using Tool.Models;
+using System;
+using DwrUtility;
+
+namespace Tool.Common
+{
+    internal class Yuy
+    {
+        /// <summary>
+        /// 构建 Content-Type
+        /// </summary>
+        /// <param name="res"></param>
+        /// <param name="mv"></param>
+        /// <param name="md"></param>
+        internal static void Ct(ref Ahjr res, Ipxfq mv, string md)
+        {
+            if (mv.C != null)
+            {
+                if (mv.C.TryGetValue(md, out string kc))
+                {
+                    res.A.Add(new KeyValue(Uas.I, kc));
+                    return;
+                }
+                else
+                {
+                    if (mv.D != null)
+                    {
+                        res.A.Add(new KeyValue(Uas.I, mv.D));
+                        return;
+                    }
+                }
+            }
+            else
+            {
+                if (mv.D != null)
+                {
+                    res.A.Add(new KeyValue(Uas.I, mv.D));
+                }
+            }
+        }
+
+        internal static void Sc(ref Ahjr res,ref Hcrf resb, Ipxfq mv, string md)
+        {
+            if (!mv.G.HasRow())
+            {
+                return;
+            }
+            if (mv.G.TryGetValue(string.Empty, out int kc))
+            {
+                resb.C = kc;
+                return;
+            }
+            if (mv.G.TryGetValue(md, out int kcm))
+            {
+                resb.C = kcm;
+            }
+        }
+
+        internal static void Rd(ref Ahjr res, ref Hcrf resb, Ipxfq mv, string md)
+        {
+            if (!mv.E.HasRow())
+            {
+                return;
+            }
+            if(mv.E.TryGetValue(md, out Obbeg kvc)){
+                Rcl(ref res,ref resb,kvc);
+            }
+        }
+
+        private static void Rcl(ref Ahjr res,ref Hcrf resb,Obbeg d){
+            res.A.Add(new KeyValue(Vydde.Hx,d.B));
+            if (d.A > 0)
+            {
+                resb.C = d.A;
+            }
+        }
+    }
+}

@@ -1,0 +1,164 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Tool.Models;
+using System.Text.RegularExpressions;
+using System.Web;
+using DwrUtility;
+using DwrUtility.Https;
+using DwrUtility.Web;
+
+
+namespace Tool.Common
+{
+    /// <summary>
+    /// 静态文件
+    /// </summary>
+    internal class Ztbb
+    {
+        /// <summary>
+        /// 返回 通过表达式和目录 组合成完整的静态文件地址
+        /// 如果存在文件则输出内容
+        /// </summary>
+        internal static Ahjr A(Wvtc pm, Wsb wsb)
+        {
+            Ahjr res = A1(pm, wsb);
+            res.A.Add(new KeyValue(Esw.Xq, Qywj.Or));
+            return res;
+        }
+
+        /// <summary>
+        /// 返回组合文件路径
+        /// </summary>
+        /// <param name="pm"></param>
+        /// <param name="wsb"></param>
+        /// <returns></returns>
+        internal static Ahjr A1(Wvtc pm, Wsb wsb)
+        {
+            //1. 地址路径
+            string pc = Pyw.Ud(pm.A);
+            string fp = string.Format(Ovus.X, wsb.Dir, pc);
+            if (fp.EndsWith(Eben.Mq) || fp.EndsWith(Acow.B))
+            {
+                //2. 追加默认文件
+                string scs = pc.TrimStartSlash();
+                if (wsb.Ps.TryGetValue(scs, out string sc))
+                {
+                    fp += sc;
+                }
+                else
+                {
+                    fp += Ss.Fc;
+                }
+            }
+
+            string pt = pc.TrimStartSlash();
+
+            //3. 匹配页面表达式
+            string rp;
+            if (Wilv.A(wsb.Ps, pt, out rp))
+            {
+                fp = string.Format(Yti.B, wsb.Dir, rp);
+            }
+            else
+            {
+                //默认后缀 匹配默认页面
+                if (PathHelper.GetExtension(pc).IsWhiteSpace())
+                {
+                    foreach (KeyValuePair<string, string> pdc in wsb.Ps)
+                    {
+                        if (pdc.Key == string.Empty)
+                        {
+                            if (pt != string.Empty)
+                            {
+                                continue;
+                            }
+                        }
+                        else
+                        {
+                            //正则匹配
+                            Regex reg = new Regex(string.Format(Emej.Vc, pdc.Key));
+                            if (!reg.IsMatch(pt))
+                            {
+                                continue;
+                            }
+                        }
+
+                        fp = string.Format(Kuk.Z, wsb.Dir, pdc.Value);
+                        break;
+                    }
+                }
+            }
+
+            //4. 尝试访问地址
+            if (!File.Exists(fp))
+            {
+                //匹配地址映射
+                if (Wilv.B(wsb.Ls, pt, out rp))
+                {
+                    fp = string.Format(Yti.B, wsb.Dir, rp);
+                }
+            }
+            else
+            {
+                //静态文件是文件夹 转跳
+                if (Mayk.A(fp, pc, out string urlf))
+                {
+                    string rht = string.Format(Krid.T7, urlf, pm.E);
+
+                    Ahjr res = new Ahjr()
+                    {
+                        B = new Okzo() { C = 302, D = rht }
+                    };
+                    return res;
+                }
+            }
+
+            return Rsp(pm, fp, wsb.Dir);
+        }
+
+
+
+        /// <summary>
+        /// 响应处理
+        /// </summary>
+        /// <param name="pm"></param>
+        /// <param name="fullPath"></param>
+        /// <param name="dir">决定返回xml的根目录</param>
+        /// <returns></returns>
+        private static Ahjr Rsp(Wvtc pm, string fullPath, string dir)
+        {
+            //是xml 按照Xml表达式处理
+            if (Path.GetExtension(fullPath) == Tz.Pm)
+            {
+                if (!File.Exists(fullPath))
+                {
+                    Ahjr res2 = new Ahjr()
+                    {
+                        A = {
+                            new KeyValue(Vex.Wp,fullPath)
+                        },
+                        B = new Stzt() { C = 404 }
+                    };
+                    return res2;
+                }
+                string txt = File.ReadAllText(fullPath);
+                if (!txt.IsContains(Cttji.U))
+                {
+                    return Hroi.A(pm, fullPath);
+                }
+                else
+                {
+                    return Ctad.A(pm, fullPath, dir, txt);
+                }
+            }
+            else
+            {
+                return Hroi.A(pm, fullPath);
+            }
+        }
+    }
+
+
+}
