@@ -79,7 +79,7 @@ namespace Tool.Common
                 if (b1 == false)
                 {
                     var ts = Gtuw.A<bool>(s);
-                    var bks = Koum.A(kps, ts);
+                    var bks = Koum.ChineseOverride(kps, ts);
                     if (0 < bks.Count)
                     {
                         var hs = bks.Select(p => p.Key).ToHashSetNew();

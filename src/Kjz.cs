@@ -129,7 +129,7 @@ namespace Tool.Common
             List<string> rs2 = new List<string>();
             foreach (string url in rs)
             {
-                if (Apqo.A(kvs, url)) continue;
+                if (Apqo.IsContains(kvs, url)) continue;
                 rs2.Add(url);
             }
             return rs2.ToHashSetNew();

@@ -1,6 +1,7 @@
 using DwrUtility;
 using System;
 using System.Linq;
+using JWT;
 
 namespace Tool.Common
 {

@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class Arr
+    {
+        public string Code { get; set; }
+    }
+}

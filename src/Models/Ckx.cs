@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class Ckx
+    {
+        public string M { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading;
+
+namespace Tool.Models
+{
+    internal class Cts
+    {
+        public CancellationTokenSource M { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Tool.Models
+{
+    internal class D35
+    {
+    }
+}

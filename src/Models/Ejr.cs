@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal class Ejr
+    {
+        public bool Start { get; set; }
+
+        public int Type { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class Fwe
+    {
+        public string B { get; set; }
+    }
+}

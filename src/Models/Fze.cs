@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal enum Fze
+    {
+        I1 = 1
+    }
+}

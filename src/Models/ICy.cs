@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal interface ICy
+    {
+        int St { get; }
+    }
+}

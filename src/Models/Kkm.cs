@@ -1,0 +1,6 @@
+namespace Tool.Common
+{
+    internal class Kkm
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal enum Mth
+    {
+        NOR,
+        IOS,
+        ANDRIOD
+    }
+}

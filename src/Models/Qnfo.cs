@@ -1,0 +1,10 @@
+using System.Text.RegularExpressions;
+
+namespace Tool.Models
+{
+    internal class Qnfo
+    {
+        public Regex R { get; set; }
+        public string T { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class Tat
+    {
+        public string A { get; set; }
+    }
+}
