@@ -1,8 +1,12 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
 
 namespace Tool.Common
 {
-    internal static class Program
+    internal static partial class Program
     {
         private const string Usage = "usage: Tool copy <settings.json> <url>...\n       Tool serve <folder> <port>\n       Tool device\n       Tool activate";
 
@@ -10,17 +14,37 @@ namespace Tool.Common
         {
             if (args.Length == 0)
                 return Fail();
+            Cfg(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tool.json"));
             switch (args[0])
             {
                 case "copy":
+                    return args.Length < 3 ? Fail() : Copy(args[1], args.Skip(2).ToList());
                 case "serve":
+                    return args.Length != 3 || !int.TryParse(args[2], out var port) ? Fail() : Serve(args[1], port);
                 case "device":
+                    return Device();
                 case "activate":
-                    Console.Error.WriteLine(args[0] + ": its parts are not in the build yet");
-                    return 1;
+                    return Activate();
                 default:
                     return Fail();
             }
+        }
+
+        /// <summary>
+        /// The program's own configuration: each key of the file names a setting of E (G9, D4, D5 ...).
+        /// </summary>
+        internal static void Cfg(string file)
+        {
+            if (File.Exists(file))
+            {
+                foreach (var p in JObject.Parse(File.ReadAllText(file)).Properties())
+                {
+                    var pi = typeof(E).GetProperty(p.Name, BindingFlags.Static | BindingFlags.NonPublic);
+                    pi?.SetValue(null, p.Value.ToObject(pi.PropertyType));
+                }
+            }
+            E.D4 = E.D4 ?? Path.GetFullPath("out");
+            E.D5 = E.D5 ?? Path.GetFullPath("data");
         }
 
         private static int Fail()
