@@ -14,7 +14,24 @@ namespace Tool.Common
     {
         internal static string A(string abs, out bool ns, int st)
         {
-            return FileNameCleaner.RemoveInvalidChars(abs, out ns, st);
+            // A path keeps its folders: only the reserved characters other than '/' are removed.
+            ns = false;
+            if (abs == null)
+            {
+                return string.Empty;
+            }
+            var hs = FileNameCleaner.GetReservedChars();
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < abs.Length; i++)
+            {
+                if (i >= st && abs[i] != '/' && hs.Contains(abs[i]))
+                {
+                    ns = true;
+                    continue;
+                }
+                sb.Append(abs[i]);
+            }
+            return ns ? sb.ToString() : abs;
         }
     }
     internal static class Iesy

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Tool.Common;
 using Tool.Models;
 using Xunit;
@@ -20,6 +22,12 @@ namespace Tool.Tests
                 Sram.N.Add(i);
             }
             Lix.A15 = false;
+            Lmur.D8 = new List<string> { Dgx.Yc };
+            Crwys.G = new List<string> { "ab", "ab", "ab" };
+            Vrbil.Tj = Enumerable.Repeat("ab", 14).ToArray();
+            Kiuh.F = Enumerable.Repeat('b', 20).ToArray();
+            Fxaz.H3 = true;
+            Gfmor.T = new List<string> { "a" };
         }
 
         internal static void Close()
@@ -28,6 +36,12 @@ namespace Tool.Tests
             Gv.E = false;
             Sram.N.Clear();
             Lix.A15 = true;
+            Lmur.D8 = new List<string>();
+            Crwys.G = null;
+            Vrbil.Tj = new string[0];
+            Kiuh.F = new char[0];
+            Fxaz.H3 = false;
+            Gfmor.T = new List<string>();
         }
     }
 }
