@@ -44,6 +44,9 @@ namespace Tool.Common
             Ind.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B);
             Directory.CreateDirectory(Ind.Sd);
             Fbe.A(m, urls[0]);
+            Wpa.A(m, urls[0]);
+            Wpb.A(m, urls[0]);
+            Wtr.A(m, urls[0]);
             Cth.In();
             Cl = new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60) });
             Pm = new Avfy();
@@ -56,7 +59,7 @@ namespace Tool.Common
             foreach (var p in pages)
             {
                 rpt.Msg(p.ObjectUrl);
-                if (Pg(p))
+                if (Pg(p, p == pages[0]))
                 {
                     done.Add(new D6 { FilePath = p.FilePath, FileName = p.FileName + p.FileExtensionName });
                 }
@@ -79,7 +82,7 @@ namespace Tool.Common
         /// <summary>
         /// Fetches a page, stores what it uses and the page itself with its links made local.
         /// </summary>
-        private static bool Pg(Rso p)
+        private static bool Pg(Rso p, bool home)
         {
             var c = Get(p, true);
             if (c == null)
@@ -87,6 +90,7 @@ namespace Tool.Common
                 return false;
             }
             var html = Encoding.UTF8.GetString(c);
+            html = Wtr.B(Wpb.B(Wpa.B(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
             var doc = html.AsHtmlDocument();
             if (doc == null)
             {
@@ -106,6 +110,11 @@ namespace Tool.Common
                     continue;
                 }
                 var v = n.GetAttributeValue(a, null);
+                if (t == Tem.Href && v != null)
+                {
+                    v = Wpb.L(v, p.ObjectUrl);
+                    n.SetAttributeValue(a, v);
+                }
                 if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v), out var u) || !u.Scheme.StartsWith("http"))
                 {
                     continue;
@@ -129,7 +138,11 @@ namespace Tool.Common
             {
                 n.SetAttributeValue("style", Css(n.GetAttributeValue("style", string.Empty), pu, p));
             }
-            return Put(p, Encoding.UTF8.GetBytes(doc.DocumentNode.OuterHtml));
+            Wpa.C(ref doc, p.ObjectUrl, home);
+            Wpb.C(ref doc, p.ObjectUrl, home);
+            Wtr.C(ref doc, p.ObjectUrl, home);
+            html = Wtr.D(Wpb.D(Wpa.D(doc.DocumentNode.OuterHtml, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
+            return Put(p, Encoding.UTF8.GetBytes(html));
         }
 
         /// <summary>
