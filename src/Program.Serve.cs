@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Threading;
 
 namespace Tool.Common
 {
@@ -6,8 +8,33 @@ namespace Tool.Common
     {
         private static int Serve(string folder, int port)
         {
-            Console.Error.WriteLine("serve: its parts are not joined yet");
-            return 1;
+            if (!Directory.Exists(folder))
+            {
+                Console.Error.WriteLine("serve: no such folder: " + folder);
+                return 1;
+            }
+            Pqwc p;
+            try
+            {
+                p = Wsh.A(new Gcma() { Dir = folder, Dm = port });
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("serve: cannot listen on 127.0.0.1:" + port + ": " + e.Message);
+                return 1;
+            }
+            using (ManualResetEvent stop = new ManualResetEvent(false))
+            {
+                Console.CancelKeyPress += (s, e) =>
+                {
+                    e.Cancel = true;
+                    stop.Set();
+                };
+                Console.WriteLine("serve: " + Path.GetFullPath(folder) + " at http://127.0.0.1:" + port + "/ (Ctrl+C stops)");
+                stop.WaitOne();
+            }
+            p.Ws.Dispose();
+            return 0;
         }
     }
 }

@@ -92,7 +92,7 @@ namespace Tool.Common
             }
 
             //4. 尝试访问地址
-            if (!File.Exists(fp))
+            if (!File.Exists(fp) && !Directory.Exists(fp))
             {
                 //匹配地址映射
                 if (Wilv.B(wsb.Ls, pt, out rp))

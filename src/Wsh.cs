@@ -1,0 +1,108 @@
+using DwrUtility;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
+using Tool.Models;
+
+namespace Tool.Common
+{
+    /// <summary>
+    /// 预览服务器
+    /// </summary>
+    internal class Wsh
+    {
+        /// <summary>
+        /// 在 127.0.0.1 的端口 Dm 上启动 Dir 目录的服务器
+        /// </summary>
+        internal static Pqwc A(Gcma a)
+        {
+            string dir = Path.GetFullPath(a.Dir).TrimEndSlash();
+            Pqwc p = new Pqwc()
+            {
+                Ws = new EmbedIO.WebServer(a.Dm),
+                Rs = new Dictionary<string, Wsb>()
+                {
+                    { dir, B(dir) }
+                }
+            };
+            p.Ws.Handler = c => C(c, p.Rs[dir]);
+            try
+            {
+                p.Ws.Start();
+            }
+            catch (Exception)
+            {
+                p.Ws.Dispose();
+                throw;
+            }
+            return p;
+        }
+
+        /// <summary>
+        /// 站点 目录下的表达式文件
+        /// </summary>
+        internal static Wsb B(string dir)
+        {
+            Pxza cd = Qew.Pv(string.Format(Dkqp.S, dir));
+            return new Wsb()
+            {
+                Dir = dir,
+                Ps = cd?.A ?? new Dictionary<string, string>(),
+                Ls = cd?.B
+            };
+        }
+
+        private static async Task C(HttpListenerContext c, Wsb wsb)
+        {
+            Ahjr res = Ztbb.A(D(c.Request), wsb);
+            await E(c.Response, res).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// 请求参数
+        /// </summary>
+        internal static Wvtc D(HttpListenerRequest rq)
+        {
+            Uri u = rq.Url;
+            return new Wvtc()
+            {
+                A = u.AbsolutePath,
+                B = u.PathAndQuery,
+                C = rq.UserAgent,
+                D = () => null,
+                E = u.Query
+            };
+        }
+
+        /// <summary>
+        /// 写回响应
+        /// </summary>
+        internal static async Task E(HttpListenerResponse rs, Ahjr res)
+        {
+            rs.StatusCode = res.B.C;
+            foreach (KeyValue kv in res.A)
+            {
+                if (kv.Key.IsEquals(Vex.Qj))
+                {
+                    rs.ContentType = kv.Value;
+                }
+                else
+                {
+                    rs.AddHeader(kv.Key, kv.Value);
+                }
+            }
+            if (res.B is Okzo o)
+            {
+                rs.RedirectLocation = o.D;
+            }
+            byte[] bts = res.B is Uwe w ? w.A : (res.B as Hcrf)?.A;
+            if (bts != null)
+            {
+                rs.ContentLength64 = bts.Length;
+                await rs.OutputStream.WriteAsync(bts, 0, bts.Length).ConfigureAwait(false);
+            }
+        }
+    }
+}
