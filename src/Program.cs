@@ -31,17 +31,21 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The program's own configuration: each key of the file names a setting of E (G9, D4, D5 ...).
+        /// The program's own configuration: each key of the file names a setting of E (G9, D4, D5 ...); the keys
+        /// Ro.Dt and Ss.Yl set the translation services' addresses.
         /// </summary>
         internal static void Cfg(string file)
         {
             if (File.Exists(file))
             {
-                foreach (var p in JObject.Parse(File.ReadAllText(file)).Properties())
+                var j = JObject.Parse(File.ReadAllText(file));
+                foreach (var p in j.Properties())
                 {
                     var pi = typeof(E).GetProperty(p.Name, BindingFlags.Static | BindingFlags.NonPublic);
                     pi?.SetValue(null, p.Value.ToObject(pi.PropertyType));
                 }
+                Ro.Dt = (string)j["Ro.Dt"] ?? Ro.Dt;
+                Ss.Yl = (string)j["Ss.Yl"] ?? Ss.Yl;
             }
             E.D4 = E.D4 ?? Path.GetFullPath("out");
             E.D5 = E.D5 ?? Path.GetFullPath("data");

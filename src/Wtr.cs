@@ -1,10 +1,14 @@
+using System;
+using System.Linq;
+using System.Threading;
+using DwrUtility;
 using HtmlAgilityPack;
 using Tool.Models;
 
 namespace Tool.Common
 {
     /// <summary>
-    /// Translation of the page text: configured in A, applied in B, C and D.
+    /// Translation of the page text: configured in A, applied in C.
     /// </summary>
     internal class Wtr
     {
@@ -13,6 +17,8 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
+            Bmbcy.A(m);
+            Jqaz.A(m);
         }
 
         /// <summary>
@@ -24,10 +30,39 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The parsed page, after its resources and links were made local.
+        /// The parsed page, after its resources and links were made local: its text runs, meta keywords and
+        /// description and aria-labels are replaced by their translations.
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
+            ITs t = (ITs)Bmbcy.B() ?? Jqaz.B();
+            if (t == null)
+            {
+                return;
+            }
+            // Ts.Ms is the wait between two requests; a text that fails stays as it was.
+            var ms = t is Ts b ? b.Ms : 0;
+            var n = 0;
+            Func<string, string> g = x =>
+            {
+                if (n++ > 0)
+                {
+                    Thread.Sleep(ms);
+                }
+                return t.G(x, out var r, out _) ? r : x;
+            };
+            var s = doc.DocumentNode.OuterHtml;
+            var kd = Tm.Kd(ref s, out var at);
+            var texts = Tm.Ts(ref s, out var map);
+            var tr = Tm.Dl(texts).ToDict(p => p.DealText, p => g(p.DealText), false, Co.Sc);
+            var todo = texts.Where(p => !p.IsTran).ToList();
+            foreach (var x in todo)
+            {
+                x.TranText = tr[x.DealText];
+            }
+            Tm.Rb(ref s, todo, map, p => Ro.Ou + (p.PreSpace ? " " : "") + p.TranText + (p.EndSpace ? " " : "") + Ro.Rp);
+            var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(Co.Sc).Select(p => new Trs { A = p, B = g(p) }).ToList();
+            doc = Tm.Tgv(s, kd, rows);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Tool.Common
         internal const string Af = "content";
         internal const string Do = @"[\r\n\t]";
         internal const string Dp = @"https?://[^\s<>""'\[\]]+";
-        internal static string Dt { get; set; }
+        internal static string Dt { get; set; } = "http://127.0.0.1:5380/ts";
         internal const string Ed = "appid";
         internal const string El = "from";
         internal const string Gf = @"@\]\][\s\S]*?\[\[@";

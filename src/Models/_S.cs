@@ -241,7 +241,7 @@ namespace Tool.Common
 
         internal const string Yi = "a[href]";
 
-        internal static string Yl { get; set; } = "https://translation.googleapis.com/language/translate/v2?key={0}";
+        internal static string Yl { get; set; } = "http://127.0.0.1:5380/tgs?key={0}";
 
         internal const string Yv = "javascript:void(0)";
 

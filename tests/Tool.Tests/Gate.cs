@@ -28,6 +28,10 @@ namespace Tool.Tests
             Kiuh.F = Enumerable.Repeat('b', 20).ToArray();
             Fxaz.H3 = true;
             Gfmor.T = new List<string> { "a" };
+            Jnh.N7 = Phjm.Gt = Enumerable.Repeat("ab", 14).ToArray();
+            Nfo.L = Tqsj.Pg = Enumerable.Repeat('b', 20).ToArray();
+            Dudr.U9 = new List<string> { "a" };
+            Xsd.Nr = new List<string> { "a" };
         }
 
         internal static void Close()
@@ -42,6 +46,10 @@ namespace Tool.Tests
             Kiuh.F = new char[0];
             Fxaz.H3 = false;
             Gfmor.T = new List<string>();
+            Jnh.N7 = Phjm.Gt = new string[0];
+            Nfo.L = Tqsj.Pg = new char[0];
+            Dudr.U9 = new List<string>();
+            Xsd.Nr = new List<string>();
         }
     }
 }
