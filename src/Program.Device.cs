@@ -1,4 +1,5 @@
 using System;
+using Tool.Models;
 
 namespace Tool.Common
 {
@@ -6,8 +7,28 @@ namespace Tool.Common
     {
         private static int Device()
         {
-            Console.Error.WriteLine("device: its parts are not joined yet");
-            return 1;
+            Dhvz.A();
+            if (Evvc.P == Guid.Empty)
+            {
+                Console.Error.WriteLine("device: the device code could not be read or stored");
+                return 1;
+            }
+            Console.WriteLine("device code: " + Evvc.P);
+            Dih.B();
+            var m = Dih.A.Result;
+            Console.WriteLine("network adapters: " + Dv(m.D));
+            Console.WriteLine("processor id: " + Dv(m.E));
+            Console.WriteLine("baseboard serial: " + Dv(m.F));
+            Console.WriteLine("system drive serial: " + Dv(m.G));
+            Console.WriteLine("system uuid: " + Dv(m.H));
+            Console.WriteLine("operating system: " + Dv(m.I));
+            Console.WriteLine("Ujtz.J: " + Dv(m.Ns));
+            return 0;
+        }
+
+        private static string Dv(string s)
+        {
+            return s == null ? "(not read)" : s.Length == 0 ? "(none)" : s;
         }
     }
 }

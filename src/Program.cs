@@ -15,6 +15,7 @@ namespace Tool.Common
             if (args.Length == 0)
                 return Fail();
             Cfg(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tool.json"));
+            Rjs.A();
             switch (args[0])
             {
                 case "copy":

@@ -67,7 +67,7 @@ namespace Tool.Common
 
     internal static class Zhl
     {
-        internal const string X1 = "{0}{1}";
+        internal const string X1 = "{0}://{1}";
     }
 
     internal static class Zici
