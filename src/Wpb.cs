@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DwrUtility;
 using HtmlAgilityPack;
 using Tool.Models;
 
@@ -13,6 +17,36 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
+            Hpsg.A(m);
+            Axe.A(Hpsg.G);
+            Bhij.A(m);
+            Drp.A(m);
+            Qiny.A(m);
+            Usem.B(true);
+            Kgoq.A(m);
+            Taie.A(m);
+            Timd.A(m);
+            Wvq.A(m);
+            Wml.A(m);
+            Kjz.A(() => new List<string>());
+            Gdkw.A(m);
+            Zyhih.A(m);
+            Fvdgl.A(m);
+            Lhvm.A(m);
+            Gtnm.A(m);
+            Wqps.A(m);
+            Modo.A(m);
+            Stgod.A(m);
+            Nnpy.A(m);
+            Rtd.A(m);
+            Qplo.A(m);
+            Ngaof.A(m);
+            Jireu.A(m);
+            Obnn.A(m);
+            Smtm.A(m);
+            Yqe.A(m);
+            Tws.A(m);
+            Tyxh.A(m);
         }
 
         /// <summary>
@@ -20,7 +54,14 @@ namespace Tool.Common
         /// </summary>
         internal static string B(string html, string url, bool home)
         {
-            return html;
+            html = Tyxh.B(html);
+            html = Usem.A(html);
+            html = Djc.A(html);
+            html = Wvq.Dc(html);
+            html = Wml.B(html);
+            html = Yqe.B(html);
+            html = Smtm.B(html);
+            return Obnn.B(html);
         }
 
         /// <summary>
@@ -28,6 +69,39 @@ namespace Tool.Common
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
+            var pu = url.ToUri();
+            var nav = Ngaof.B(ref doc, pu);
+            if (nav != null)
+            {
+                Ngaof.C(nav.Select(n => Ab(pu, (n.Name == "a" ? n : n.Descendants("a").FirstOrDefault())?.GetAttributeValue("href", null)))
+                    .Where(u => u != null)
+                    .ToList());
+            }
+            Drp.B(ref doc);
+            Bhij.B(ref doc);
+            Qiny.B(ref doc);
+            Taie.B(ref doc);
+            Kjz.C(ref doc);
+            Timd.B(ref doc);
+            Axe.B(ref doc);
+            Scq.Dfa(ref doc);
+            foreach (var n in doc.DocumentNode.Descendants().Where(n => n.HasAttributes).ToList())
+            {
+                Kgoq.B(n.Attributes[0]);
+                if (n.Name == "link" && Cpe.Ipl(n))
+                {
+                    n.Remove();
+                }
+                else if ((n.Name == "iframe" || n.Name == "frame") && n.Attributes["src"] != null && Scq.E1(n.Attributes["src"].Value, out var nu))
+                {
+                    n.SetAttributeValue("src", nu);
+                }
+                else if (n.Name == "a" && n.Attributes["href"] != null)
+                {
+                    n.SetAttributeValue("href", n.Attributes["href"].Value.Rin());
+                }
+            }
+            Zyhih.B(ref doc);
         }
 
         /// <summary>
@@ -35,7 +109,22 @@ namespace Tool.Common
         /// </summary>
         internal static string D(string html, string url, bool home)
         {
-            return html;
+            html = Kgoq.C(html);
+            if (Kjz.D)
+            {
+                html = Kjz.B(html, null);
+            }
+            html = Modo.Ar(html);
+            html = Stgod.B(html);
+            html = Nnpy.B(html);
+            html = Rtd.B(html);
+            html = Tws.Rp(html);
+            html = Qplo.B(html, home);
+            html = Ngaof.D(html, url);
+            Fvdgl.B(ref html);
+            Lhvm.B(ref html);
+            html = Gtnm.B(html, home);
+            return Wqps.B1(html);
         }
 
         /// <summary>
@@ -43,7 +132,25 @@ namespace Tool.Common
         /// </summary>
         internal static string L(string link, string url)
         {
-            return link;
+            // Only links to pages that are not copied (not listed) are rewritten; the copy makes the others local.
+            var u = Ab(url.ToUri(), link);
+            if (u == null || Gckq.C().Exists(p => Co.Sc.Equals(Ab(p.ToUri(), p), u)))
+            {
+                return link;
+            }
+            if (Scq.B1(out var lk))
+            {
+                return lk;
+            }
+            return Scq.Hl(url, link, out var nu, null) ? nu : link;
+        }
+
+        /// <summary>
+        /// The http(s) address, without its fragment, that a link of the page at pu names; null for any other link.
+        /// </summary>
+        private static string Ab(Uri pu, string link)
+        {
+            return !link.IsWhiteSpace() && Obe.Tpu(pu, HtmlEntity.DeEntitize(link), out var u) && u.Scheme.StartsWith("http") ? u.GetLeftPart(UriPartial.Query) : null;
         }
     }
 }

@@ -183,7 +183,7 @@ namespace Tool.Common
 
     internal static class Vief
     {
-        internal const string S = "全网";
+        internal const string S = "http%3A%2F%2F";
     }
 
     internal static class Viuw

@@ -2,7 +2,7 @@ namespace Tool.Common
 {
     internal static class Yacq
     {
-        internal const string F = "全球";
+        internal const string F = "//";
     }
 
     internal static class Yalc

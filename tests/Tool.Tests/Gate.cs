@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using MassTransit;
 using Tool.Common;
 using Tool.Models;
 using Xunit;
@@ -28,6 +29,24 @@ namespace Tool.Tests
             Kiuh.F = Enumerable.Repeat('b', 20).ToArray();
             Fxaz.H3 = true;
             Gfmor.T = new List<string> { "a" };
+            Fqe.A = Enumerable.Repeat("ab", 4).ToArray();
+            Ynca.M = Enumerable.Repeat('b', 2).ToArray();
+            Uei.B = 1;
+            Yixu.A7 = "a";
+            Kvs.A8 = Enumerable.Repeat("aB", 12).ToArray();
+            var id = new System.Guid("000a0000-0000-0000-0000-000000000000");
+            Kys.A9 = Enumerable.Repeat(new Kls { Id = id }, 8).ToList();
+            Gs.GetGs = Enumerable.Repeat(id.ToNewId().Timestamp.Ticks.ToString(), 8).ToArray();
+            Vno.D5 = new HashSet<string> { "a" };
+            Vmwc.Y = Enumerable.Repeat("ab", 5).ToList();
+            Htjbm.P = Enumerable.Repeat("ab", 6).ToList();
+            Sxo.Zc = new HashSet<string> { "a" };
+            Pggss.Xo = Enumerable.Repeat("ab", 5).ToArray();
+            Lwgz.J = Enumerable.Repeat('b', 11).ToArray();
+            Ejei.A7 = Enumerable.Repeat("ab", 13).ToArray();
+            Wjkh.On = Enumerable.Repeat('b', 19).ToArray();
+            Bnif.Dq = true;
+            Jckn.T = new List<string> { "a", "a", "a" };
         }
 
         internal static void Close()
@@ -42,6 +61,23 @@ namespace Tool.Tests
             Kiuh.F = new char[0];
             Fxaz.H3 = false;
             Gfmor.T = new List<string>();
+            Fqe.A = null;
+            Ynca.M = new char[0];
+            Uei.B = 0;
+            Yixu.A7 = string.Empty;
+            Kvs.A8 = new string[0];
+            Kys.A9 = new List<Kls>();
+            Gs.GetGs = null;
+            Vno.D5 = new HashSet<string>();
+            Vmwc.Y = new List<string>();
+            Htjbm.P = null;
+            Sxo.Zc = new HashSet<string>();
+            Pggss.Xo = new string[0];
+            Lwgz.J = new char[0];
+            Ejei.A7 = null;
+            Wjkh.On = new char[0];
+            Bnif.Dq = false;
+            Jckn.T = null;
         }
     }
 }
