@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 using Tool.Models;
 
@@ -12,11 +13,32 @@ namespace Tool.Common
         {
             var m = JsonConvert.DeserializeObject<Ttdw>(File.ReadAllText(settings)) ?? new Ttdw();
             var rpt = new Rpt { Rt = d => Console.WriteLine(d.Message) };
-            var res = Wdl.A(m, urls, rpt);
+            var res = Bat(m, urls, rpt);
             Action<string> ps = p => Console.WriteLine("open: " + p);
-            Console.WriteLine(Cmst.Tm(Path.GetFileName(settings), new List<Res> { res }, ps));
+            Console.WriteLine(Cmst.Tm(Path.GetFileName(settings), res, ps));
             Cpe.A(ps);
-            return res.IsSuccess ? 0 : 1;
+            return res.Count > 0 && res.All(r => r.IsSuccess) ? 0 : 1;
+        }
+
+        /// <summary>
+        /// One run and result for each batch of the batch type (Cmst.Gbus; all together when unset); E.G9 3 numbers the
+        /// batches from 1 for the features that read a row each (Uxi.A22).
+        /// </summary>
+        internal static List<Res> Bat(Ttdw m, List<string> urls, Rpt rpt)
+        {
+            var res = new List<Res>();
+            var bs = Cmst.Gbus(urls, m.Bt ?? Bt.Bat0);
+            for (int i = 0; i < bs.Count; i++)
+            {
+                if (E.G9 == 3)
+                {
+                    Uxi.A22 = i + 1;
+                }
+                Cpe.Pp();
+                res.Add(Wdl.A(m, bs[i].Bu, rpt));
+                Cpe.Dp();
+            }
+            return res;
         }
     }
 }

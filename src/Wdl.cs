@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -20,7 +21,13 @@ namespace Tool.Common
     {
         private static readonly Regex Cu = new Regex(@"url\(\s*['""]?([^'"")]+?)['""]?\s*\)", RegexOptions.IgnoreCase);
 
+        /// <summary>
+        /// A value found in text, only where the separators of the text (Kpu.Sw) or its ends bound it.
+        /// </summary>
+        private static readonly string Ta = "(?<=^|[" + Regex.Escape(Kpu.Sw) + "]){0}(?=$|[" + Regex.Escape(Kpu.Sw) + "])";
+
         private static RestClient Cl { get; set; }
+        private static RestClient Cr { get; set; }
         private static Dym Dy { get; set; }
         private static Avfy Pm { get; set; }
         private static Rpt R { get; set; }
@@ -29,6 +36,11 @@ namespace Tool.Common
         /// Local file of every URL handled in this run, pages first.
         /// </summary>
         private static Dictionary<string, Rso> Lc { get; set; }
+
+        /// <summary>
+        /// The stored resources of each path that Loc gave, whatever name their content gave them.
+        /// </summary>
+        private static Dictionary<string, List<Rso>> Gp { get; set; }
 
         internal static Res A(Ttdw m, List<string> urls, Rpt rpt)
         {
@@ -40,18 +52,33 @@ namespace Tool.Common
             Scq.A(m);
             Hxlib.A(m, true);
             Wzjh.A(m);
+            Epe.A(m);
+            Aypi.A(m);
+            Jfki.A(m);
+            Idcf.A(m);
+            Lqu.A(m);
+            Xokk.A(m);
+            Gojzv.A(m);
+            Btf.A(m);
+            Rq.A(m);
+            Eiuq.X(m);
+            Ntbsf.A(m);
+            Qkpyn.A(m);
             Ind.B = Dms.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
             Ind.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B);
             Directory.CreateDirectory(Ind.Sd);
+            Lfi.A(m);
             Fbe.A(m, urls[0]);
             Wpa.A(m, urls[0]);
             Wpb.A(m, urls[0]);
             Wtr.A(m, urls[0]);
             Cth.In();
-            Cl = new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60) });
+            Cl = Cn(Fte.Qiq);
+            Cr = Cn(Fte.Oig);
             Pm = new Avfy();
             Dy = Ld();
             Lc = new Dictionary<string, Rso>(Co.Sc);
+            Gp = new Dictionary<string, List<Rso>>(Co.Sc);
 
             var pages = urls.Select(u => Loc(u, Tem.Lf)).Where(p => p != null).ToList();
             var done = new List<D6>();
@@ -74,6 +101,7 @@ namespace Tool.Common
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
                 RedirectPage.Create(new Imeih { A = E.G9, B = Ind.Sd, R1 = new Rlte { A = first.ObjectUrl, B = Rel(first) } });
             }
+            Lfi.B();
             Sv();
             rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, Cth.Gt()));
             return new Res { Dir = Ind.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
@@ -138,10 +166,12 @@ namespace Tool.Common
             {
                 n.SetAttributeValue("style", Css(n.GetAttributeValue("style", string.Empty), pu, p));
             }
+            Sel(doc, pu, p);
             Wpa.C(ref doc, p.ObjectUrl, home);
             Wpb.C(ref doc, p.ObjectUrl, home);
             Wtr.C(ref doc, p.ObjectUrl, home);
-            html = Wtr.D(Wpb.D(Wpa.D(doc.DocumentNode.OuterHtml, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
+            html = Lk(Txt(doc.DocumentNode.OuterHtml, pu, p), pu, p);
+            html = Wtr.D(Wpb.D(Wpa.D(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
             return Put(p, Encoding.UTF8.GetBytes(html));
         }
 
@@ -176,6 +206,133 @@ namespace Tool.Common
         }
 
         /// <summary>
+        /// The user's selector rules (Gojzv): the link between Pre and End in the attribute is stored and points at its copy;
+        /// each Rpe pair also stores the link with its key replaced by the value.
+        /// </summary>
+        private static void Sel(HtmlDocument doc, Uri pu, Rso p)
+        {
+            foreach (var d in Gojzv.B ?? new List<D4I>())
+            {
+                foreach (var n in doc.QuerySelectorAll(d.Selector))
+                {
+                    var v = n.GetAttributeValue(d.Attribute, string.Empty);
+                    var i = string.IsNullOrEmpty(d.Pre) ? 0 : v.IndexOf(d.Pre, StringComparison.Ordinal);
+                    if (i < 0)
+                    {
+                        continue;
+                    }
+                    i += d.Pre?.Length ?? 0;
+                    var j = string.IsNullOrEmpty(d.End) ? v.Length : v.IndexOf(d.End, i, StringComparison.Ordinal);
+                    if (j <= i)
+                    {
+                        continue;
+                    }
+                    var l = v.Substring(i, j - i);
+                    foreach (var kv in d.Rpe ?? new List<KeyValue>())
+                    {
+                        Fnd(l.Replace(kv.Key, kv.Value), pu);
+                    }
+                    var r = Fnd(l, pu);
+                    if (r != null)
+                    {
+                        n.SetAttributeValue(d.Attribute, v.Substring(0, i) + Rel(p, r) + v.Substring(j));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Links found in the page text: by extension (Idcf's filters through Lhh) and in the img/script tags of the text
+        /// (Jlrh) are stored; those of its a/link tags (Hlrh) name pages, which are only pointed at when listed. The text
+        /// points at each copy.
+        /// </summary>
+        private static string Txt(string s, Uri pu, Rso p)
+        {
+            var vs = new HashSet<string>();
+            foreach (var f in new[] { Idcf.Ga, Idcf.Gb, Idcf.Gc, Idcf.Gd, Idcf.Ge })
+            {
+                vs.UnionWith((Lhh.A(s, f, Ele.S1) ?? new List<string>()).Where(Idcf.Ck));
+            }
+            vs.UnionWith((Jlrh.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
+            var pg = (Hlrh.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
+            var loc = new HashSet<string>(Lc.Values.Where(q => q.IsDown || q.Tp == Tem.Lf).Select(q => Rel(p, q)));
+            foreach (var v in vs.Concat(pg).Distinct().Where(v => !loc.Contains(v)).ToList())
+            {
+                var r = vs.Contains(v) ? Fnd(v, pu) : Pl(v, pu);
+                if (r != null)
+                {
+                    s = Regex.Replace(s, string.Format(Ta, Regex.Escape(v)), Rel(p, r).Replace("$", "$$"));
+                }
+            }
+            return s;
+        }
+
+        /// <summary>
+        /// The user's regex rules (C13): type 4 finds resources, which are stored; Lqu then points the links of type 4 at
+        /// the stored resources and those of type 1 at the listed pages.
+        /// </summary>
+        private static string Lk(string s, Uri pu, Rso p)
+        {
+            foreach (var d in Xokk.P4 ?? new List<D4R>())
+            {
+                foreach (Match x in d.Reg.Matches(s))
+                {
+                    Fnd(x.Result(d.Res), pu);
+                }
+            }
+            var rs = Lc.Values.Where(q => q.IsDown && q.Tp != Tem.Lf).ToDict(q => q.ObjectUrl, q => new D17 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
+            if (Lqu.C(s, p.ObjectUrl, rs, out var ns))
+            {
+                s = ns;
+            }
+            var ps = Lc.Values.Where(q => q.Tp == Tem.Lf).ToDict(q => q.ObjectUrl, q => new D6 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
+            return Lqu.B(s, p.ObjectUrl, ps, out ns) ? ns : s;
+        }
+
+        /// <summary>
+        /// A link found in text or by a rule: a listed page as it is, anything else stored as a resource of the kind its extension names.
+        /// </summary>
+        private static Rso Fnd(string v, Uri pu)
+        {
+            if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u) || !u.Scheme.StartsWith("http"))
+            {
+                return null;
+            }
+            var lp = Pl(v, pu);
+            if (lp != null)
+            {
+                return lp;
+            }
+            var ext = Path.GetExtension(u.AbsolutePath).ToLowerInvariant();
+            return Res(u.GetLeftPart(UriPartial.Query), ext == ".css" ? Tem.Css : ext == ".js" ? Tem.Kl : ext.Ipe() ? Tem.Yk : Nz.Oo.Split(Swk.A).Contains(ext) ? Tem.Rj : Nz.Gg.Split(Swk.A).Contains(ext) ? Tem.Ji : Tem.Xt);
+        }
+
+        /// <summary>
+        /// The listed page a link names, or null.
+        /// </summary>
+        private static Rso Pl(string v, Uri pu)
+        {
+            if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u))
+            {
+                return null;
+            }
+            return Lc.TryGetValue(u.GetLeftPart(UriPartial.Query), out var lp) && lp.Tp == Tem.Lf ? lp : null;
+        }
+
+        /// <summary>
+        /// The folder and the name of a relative path, which Lqu joins.
+        /// </summary>
+        private static string Dn(string rel)
+        {
+            return rel.Substring(0, rel.LastIndexOf('/') + 1);
+        }
+
+        private static string Nf(string rel)
+        {
+            return rel.Substring(rel.LastIndexOf('/') + 1);
+        }
+
+        /// <summary>
         /// Stores the url(...) targets of a style text and points them at their local copies.
         /// </summary>
         private static string Css(string s, Uri bu, Rso at)
@@ -198,10 +355,15 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Fetches and stores one resource once per run; a stylesheet's own url(...) targets follow it.
+        /// Fetches and stores one resource once per run, unless a host or URL filter (Aypi, Jfki, Epe) leaves it out;
+        /// a stylesheet's own url(...) targets follow it.
         /// </summary>
         private static Rso Res(string url, Tem t)
         {
+            if (!Aypi.B(url) || !Jfki.B(url) || Epe.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
+            {
+                return null;
+            }
             if (Lc.TryGetValue(url, out var k))
             {
                 return k.IsDown ? k : null;
@@ -220,7 +382,52 @@ namespace Tool.Common
             {
                 c = Encoding.UTF8.GetBytes(Css(Encoding.UTF8.GetString(c), url.ToUri(), r));
             }
-            return Put(r, c) ? r : null;
+            Dup(r, c);
+            return Put(r, c) && (t != Tem.Yk || Img(r)) ? r : null;
+        }
+
+        /// <summary>
+        /// Resources of one path with other content (Bzys) get names of their own (Cmst.Rn); those with the same content
+        /// use one file.
+        /// </summary>
+        private static void Dup(Rso r, byte[] c)
+        {
+            using (var h = MD5.Create())
+            {
+                r.Md5Value = BitConverter.ToString(h.ComputeHash(c));
+            }
+            if (!Gp.TryGetValue(Nm(r), out var same))
+            {
+                Gp[Nm(r)] = same = new List<Rso>();
+            }
+            var g = Bzys.Gd(same.Concat(new[] { r }).ToList(), out _);
+            same.Add(r);
+            var k = same.Find(q => q != r && q.Md5Value == r.Md5Value);
+            if (g.Count == 0 || k != null)
+            {
+                r.FileName = k?.FileName ?? r.FileName;
+                return;
+            }
+            var ps = new HashSet<string>(Lc.Values.Where(q => q.IsDown).Select(q => string.Format(Nnyi.A, q.FilePath, q.FileName, q.FileExtensionName)), Co.Sc);
+            var one = new Dictionary<string, List<Rso>> { { r.Md5Value, new List<Rso> { r } } };
+            Cmst.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { g.Keys.First(), one } }, ps, R, r.Tp.Ttn());
+        }
+
+        /// <summary>
+        /// A stored image outside the size filters (Cmst.Img, where ImageStorage allows them) is not kept; a kept one is
+        /// flipped when the settings ask (Qkpyn).
+        /// </summary>
+        private static bool Img(Rso r)
+        {
+            if (E.G9.CanStore() && !Cmst.Img(r.TempFilePath))
+            {
+                File.Delete(r.TempFilePath);
+                Dy.Mps.Remove(Hxlib.D(r.ObjectUrl));
+                r.IsDown = false;
+                return false;
+            }
+            Qkpyn.B(r.TempFilePath);
+            return true;
         }
 
         /// <summary>
@@ -234,14 +441,28 @@ namespace Tool.Common
                 return null;
             }
             url = uri.GetLeftPart(UriPartial.Query);
-            ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, t, null, default(Fze), null, false, false, Pm);
+            ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, Fd(t), null, default(Fze), null, false, false, Pm);
             var ext = Path.GetExtension(Pyw.A(uri.AbsolutePath, false));
             if (ext.IsWhiteSpace() || t == Tem.Lf && !E.G5.Contains(ext))
             {
                 ext = t == Tem.Lf ? ".html" : t == Tem.Css ? ".css" : t == Tem.Kl ? ".js" : ext;
             }
             var r = new Rso { ObjectUrl = url, Tp = t, FilePath = fp, FileName = fn, FileExtensionName = ext };
-            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url).Select(Nm), Co.Sc);
+            var z = t == Tem.Lf ? Ntbsf.B() : Ntbsf.C();
+            if (z != null && z.C())
+            {
+                var et = z.D(fn + ext) ?? string.Empty;
+                var hs = new HashSet<string>(Lc.Values.Where(p => p.FilePath == fp).Select(p => p.FileName + p.FileExtensionName), Co.Sc);
+                var nn = z.B(new List<IOb> { r }, hs, et).FirstOrDefault();
+                if (nn != null)
+                {
+                    r.FileName = nn.Substring(0, nn.Length - et.Length);
+                    r.FileExtensionName = et;
+                    fn = r.FileName;
+                }
+            }
+            // Resources of one path are told apart by their content when they are stored (Dup); pages are told apart here.
+            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url && (t == Tem.Lf || p.Tp == Tem.Lf)).Select(Nm), Co.Sc);
             for (int i = 2; taken.Contains(Nm(r)); i++)
             {
                 r.FileName = string.Format(Ovus.X, fn, i);
@@ -249,6 +470,15 @@ namespace Tool.Common
             Lc[url] = r;
             Pm.Rs.Add(url);
             return r;
+        }
+
+        /// <summary>
+        /// The kind under which Eiuq keeps the folder setting of a resource kind (E.D1): scripts T2, fonts T4, media T5,
+        /// images and the rest T6.
+        /// </summary>
+        private static Tem Fd(Tem t)
+        {
+            return t == Tem.Kl ? Tem.B2 : t == Tem.Rj ? Tem.A4 : t == Tem.Ji ? Tem.B4 : t == Tem.Yk || t == Tem.Xt ? Tem.B3 : t;
         }
 
         private static string Nm(Rso r)
@@ -275,7 +505,7 @@ namespace Tool.Common
             var slot = Dph.Get(ct);
             try
             {
-                Func<System.Threading.Tasks.Task<RestResponse>> f = () => Cl.ExecuteAsync(new RestRequest(r.ObjectUrl), ct.Token);
+                Func<System.Threading.Tasks.Task<RestResponse>> f = () => (page ? Cl : Cr).ExecuteAsync(new RestRequest(r.ObjectUrl) { ResponseWriter = s => Rd(s, ct) }, ct.Token);
                 var res = (page ? Ygyq.B1(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct) : Ygyq.B2(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct)).GetAwaiter().GetResult();
                 r.HttpStatusCode = (int)res.StatusCode;
                 r.ContentType = res.ContentType;
@@ -298,6 +528,31 @@ namespace Tool.Common
             {
                 Dph.SetCall(new Dpm(slot, ct));
             }
+        }
+
+        /// <summary>
+        /// The client of a request kind, through the proxy that Btf gives that kind.
+        /// </summary>
+        private static RestClient Cn(Fte f)
+        {
+            return new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60), Proxy = Btf.Gwp(f) });
+        }
+
+        /// <summary>
+        /// Reads a response in parts, each keeping to the speed limit (Sph).
+        /// </summary>
+        private static Stream Rd(Stream s, CancellationTokenSource ct)
+        {
+            var ms = new MemoryStream();
+            var b = new byte[8192];
+            int n;
+            while ((n = s.Read(b, 0, b.Length)) > 0)
+            {
+                ms.Write(b, 0, n);
+                Sph.S(n, ct);
+            }
+            ms.Position = 0;
+            return ms;
         }
 
         private static bool Put(Rso r, byte[] c)

@@ -45,6 +45,10 @@ namespace Tool.Models
         public bool B5 { get; set; }
         public bool B6 { get; set; }
         public bool B7 { get; set; }
+        /// <summary>
+        /// The batch type of a run (Bt: all together, by host, one each), for Cmst.Gbus.
+        /// </summary>
+        public string Bt { get; set; }
 
         public int C2 { get; set; }
         public string C3 { get; set; }

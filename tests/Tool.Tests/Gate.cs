@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Tool.Common;
 using Tool.Models;
 using Xunit;
@@ -28,6 +30,20 @@ namespace Tool.Tests
             Kiuh.F = Enumerable.Repeat('b', 20).ToArray();
             Fxaz.H3 = true;
             Gfmor.T = new List<string> { "a" };
+            var ab = Enumerable.Repeat("ab", 16).ToArray();
+            var b = Enumerable.Repeat('b', 16).ToArray();
+            Smit.I = Rjav.F = Qauv.Rn = Phjm.Gt = Hbkke.J = ab;
+            Smktq.C2 = Niqt.R = Xskt.X = Tqsj.Pg = Oxmj.Sl = b;
+            var k = Enumerable.Repeat(new Kls { Id = new Guid("aaaaaaaa-aaaa-aaaa-aaaa-aaaaaaaaaaaa"), B = "aa" }, 8).ToList();
+            Kys.A9 = Tlg.Yf = Mvy.Z = k;
+            Kvs.A8 = Xqgoi.Rz = Enumerable.Repeat("a", 9).ToArray();
+            Dxvpy.A = "aaaaa".ToCharArray();
+            Uei.B = Zcds.Q0 = Sbx.W = 1;
+            Hzw.F = Kfj.Q = false;
+            Aqnw.X = Yejc.Q = true;
+            Vts.Y = Enumerable.Range(0, 32).ToList();
+            Bhdk.Dk = Nxga.F;
+            Zh(true);
         }
 
         internal static void Close()
@@ -42,6 +58,28 @@ namespace Tool.Tests
             Kiuh.F = new char[0];
             Fxaz.H3 = false;
             Gfmor.T = new List<string>();
+            Smit.I = Rjav.F = Qauv.Rn = Phjm.Gt = new string[0];
+            Hbkke.J = null;
+            Smktq.C2 = Niqt.R = Xskt.X = Tqsj.Pg = Oxmj.Sl = new char[0];
+            Kys.A9 = new List<Kls>();
+            Tlg.Yf = new List<Kls>();
+            Mvy.Z = new List<Kls>();
+            Kvs.A8 = Xqgoi.Rz = new string[0];
+            Dxvpy.A = new char[0];
+            Uei.B = Zcds.Q0 = Sbx.W = 0;
+            Hzw.F = Kfj.Q = true;
+            Aqnw.X = Yejc.Q = false;
+            Vts.Y = null;
+            Bhdk.Dk = string.Empty;
+            Zh(null);
+        }
+
+        /// <summary>
+        /// The data-file check of Zhez, which keeps its first answer.
+        /// </summary>
+        private static void Zh(bool? v)
+        {
+            typeof(Zhez).GetProperty("B", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, v);
         }
     }
 }
