@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using MassTransit;
+using System.Reflection;
 using Tool.Common;
 using Tool.Models;
 using Xunit;
@@ -39,7 +41,7 @@ namespace Tool.Tests
             Yixu.A7 = "a";
             Kvs.A8 = Enumerable.Repeat("aB", 12).ToArray();
             var id = new System.Guid("000a0000-0000-0000-0000-000000000000");
-            Kys.A9 = Enumerable.Repeat(new Kls { Id = id }, 8).ToList();
+            Kys.A9 = Enumerable.Repeat(new Kls { Id = id, B = "00" }, 8).ToList();
             Gs.GetGs = Enumerable.Repeat(id.ToNewId().Timestamp.Ticks.ToString(), 8).ToArray();
             Vno.D5 = new HashSet<string> { "a" };
             Vmwc.Y = Enumerable.Repeat("ab", 5).ToList();
@@ -51,6 +53,18 @@ namespace Tool.Tests
             Wjkh.On = Enumerable.Repeat('b', 19).ToArray();
             Bnif.Dq = true;
             Jckn.T = new List<string> { "a", "a", "a" };
+            var ab = Enumerable.Repeat("ab", 16).ToArray();
+            Smit.I = Rjav.F = Qauv.Rn = Phjm.Gt = Hbkke.J = ab;
+            Smktq.C2 = Niqt.R = Xskt.X = Tqsj.Pg = Oxmj.Sl = Enumerable.Repeat('b', 20).ToArray();
+            Tlg.Yf = Mvy.Z = Kys.A9;
+            Xqgoi.Rz = Kvs.A8;
+            Dxvpy.A = "00000".ToCharArray();
+            Uei.B = Zcds.Q0 = Sbx.W = 1;
+            Hzw.F = Kfj.Q = false;
+            Aqnw.X = Yejc.Q = true;
+            Vts.Y = Enumerable.Range(0, 32).ToList();
+            Bhdk.Dk = Nxga.F;
+            Zh(true);
         }
 
         internal static void Close()
@@ -86,6 +100,28 @@ namespace Tool.Tests
             Wjkh.On = new char[0];
             Bnif.Dq = false;
             Jckn.T = null;
+            Smit.I = Rjav.F = Qauv.Rn = Phjm.Gt = new string[0];
+            Hbkke.J = null;
+            Smktq.C2 = Niqt.R = Xskt.X = Tqsj.Pg = Oxmj.Sl = new char[0];
+            Kys.A9 = new List<Kls>();
+            Tlg.Yf = new List<Kls>();
+            Mvy.Z = new List<Kls>();
+            Kvs.A8 = Xqgoi.Rz = new string[0];
+            Dxvpy.A = new char[0];
+            Uei.B = Zcds.Q0 = Sbx.W = 0;
+            Hzw.F = Kfj.Q = true;
+            Aqnw.X = Yejc.Q = false;
+            Vts.Y = null;
+            Bhdk.Dk = string.Empty;
+            Zh(null);
+        }
+
+        /// <summary>
+        /// The data-file check of Zhez, which keeps its first answer.
+        /// </summary>
+        private static void Zh(bool? v)
+        {
+            typeof(Zhez).GetProperty("B", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, v);
         }
     }
 }
