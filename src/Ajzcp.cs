@@ -222,8 +222,8 @@ namespace Tool.Common
             HtmlNode st = doc.QuerySelector(Okl.S);
             if (st == null)
             {
-                // A missing title element is created. A missing head is also created and appended
-                // at the document root.
+                // A missing head element is created. A missing html element is also created and
+                // appended at the document root.
                 st = doc.CreateElement(Okl.S);
                 HtmlNode head = doc.QuerySelector(Ostb.I);
                 if (head == null)

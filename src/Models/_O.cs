@@ -60,7 +60,7 @@ namespace Tool.Common
     }
     internal static class Okl
     {
-        internal const string S = "title";
+        internal const string S = "head";
     }
     internal static class Old
     {
@@ -92,7 +92,7 @@ namespace Tool.Common
     }
     internal static class Ostb
     {
-        internal const string I = "head";
+        internal const string I = "html";
     }
     internal static class Otat
     {
