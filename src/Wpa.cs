@@ -1,3 +1,4 @@
+using DwrUtility;
 using HtmlAgilityPack;
 using Tool.Models;
 
@@ -13,6 +14,18 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
+            Thi.A(m, url);
+            Hbk.A(m, url);
+            Edh.A(m, url);
+            Ajzcp.A(m);
+            Coh.A(m);
+            Cnuu.A(m);
+            Byow.A(m);
+            Cyaa.A(m);
+            Cajb.A(m);
+            Dit.A(m);
+            Qfeh.A(m);
+            Edmv.A(m);
         }
 
         /// <summary>
@@ -20,7 +33,8 @@ namespace Tool.Common
         /// </summary>
         internal static string B(string html, string url, bool home)
         {
-            return html;
+            html = Thi.B(html);
+            return Coh.B(html);
         }
 
         /// <summary>
@@ -28,6 +42,9 @@ namespace Tool.Common
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
+            Ajzcp.B(ref doc, home);
+            Cnuu.Rp(ref doc);
+            Cyaa.B(ref doc);
         }
 
         /// <summary>
@@ -35,7 +52,13 @@ namespace Tool.Common
         /// </summary>
         internal static string D(string html, string url, bool home)
         {
-            return html;
+            html = Byow.B(html);
+            html = Hbk.B(html, home);
+            html = Edh.B(html, url.ToUri()?.AbsolutePath.TrimStart('/') ?? string.Empty);
+            html = Cajb.B(html, home);
+            html = Qfeh.B(html);
+            html = Edmv.H(html, url);
+            return Dit.B(html);
         }
     }
 }
