@@ -65,6 +65,14 @@ namespace Tool.Tests
             Vts.Y = Enumerable.Range(0, 32).ToList();
             Bhdk.Dk = Nxga.F;
             Zh(true);
+            Ivlk.My = new List<string> { Wyx.X7 };
+            Oxza.Vj = new List<string> { Mxma.Ci };
+            Svkd.Kf = Enumerable.Repeat("ab", 4).ToList();
+            Tmno.S = true;
+            Klkb.D = true;
+            Cftz.M7 = Xeq.D5;
+            Ldrzp.V8 = new List<string> { Mund.M };
+            Twve.D = Enumerable.Repeat("ab", 4).ToList();
         }
 
         internal static void Close()
@@ -113,6 +121,14 @@ namespace Tool.Tests
             Aqnw.X = Yejc.Q = false;
             Vts.Y = null;
             Bhdk.Dk = string.Empty;
+            Ivlk.My = new List<string>();
+            Oxza.Vj = new List<string>();
+            Svkd.Kf = new List<string>();
+            Tmno.S = false;
+            Klkb.D = false;
+            Cftz.M7 = string.Empty;
+            Ldrzp.V8 = new List<string>();
+            Twve.D = new List<string>();
             Zh(null);
         }
 
