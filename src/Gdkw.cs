@@ -32,8 +32,8 @@ namespace Tool.Common
 
         /// <summary>
         /// Strips the suffix k from the text, or from the part before the first Rvyf.Xt or Gefcx.P.
-        /// This happens only where k follows Ygdk.C; a bare k is kept, since an empty link would name
-        /// the page itself. Absolute URLs are returned unchanged.
+        /// This happens only where k starts the text or follows Ygdk.C. Absolute URLs are returned
+        /// unchanged.
         /// </summary>
         internal static string C(string a)
         {
@@ -70,7 +70,7 @@ namespace Tool.Common
         {
             // i is the index just before val. For example, idx 10 with a 3-character val gives 6.
             var i = idx - val.Length - 1;
-            return i >= 0 && a1[i] == Ygdk.C;
+            return i < 0 || a1[i] == Ygdk.C;
         }
     }
 }

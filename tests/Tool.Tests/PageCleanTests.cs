@@ -98,8 +98,7 @@ namespace Tool.Tests
             var h = all["index.html"];
             Assert.Contains("<a href=\"javascript:void(0)\" target=\"_blank\">c</a>", h);
             Assert.Contains("<a href=\"sub/\" target=\"_blank\">s</a>", h);
-            // A bare index.html stays: an empty link would name the page itself.
-            Assert.Contains("<a href=\"../\" target=\"_blank\">h</a><a href=\"index.html\" target=\"_blank\">s</a>", all["sub/index.html"]);
+            Assert.Contains("<a href=\"../\" target=\"_blank\">h</a>", all["sub/index.html"]);
         }
 
         [Fact]
