@@ -117,11 +117,18 @@ namespace DwrUtility.Agorithm
     }
 
     /// <summary>
-    /// Tells whether one of the inserted stop strings ends at a position, read leftwards.
+    /// Stop strings kept in a trie read in one direction: step -1 reads leftwards from a position, 1 rightwards.
     /// </summary>
-    public class PositionLeftMatchStopBiz
+    internal class StopTrie
     {
         private readonly TrieNode<bool> root = new TrieNode<bool>();
+
+        private readonly int step;
+
+        public StopTrie(int step)
+        {
+            this.step = step;
+        }
 
         public void Insert(string s)
         {
@@ -130,17 +137,11 @@ namespace DwrUtility.Agorithm
                 return;
             }
             var node = root;
-            for (var i = s.Length - 1; i >= 0; i--)
+            for (var i = step < 0 ? s.Length - 1 : 0; i >= 0 && i < s.Length; i += step)
             {
                 node = node.Add(s[i]);
             }
             node.End = true;
-        }
-
-        public bool Match(string s, int index)
-        {
-            string stop = null;
-            return Match(s, index, ref stop);
         }
 
         public bool Match(string s, int index, ref string stop)
@@ -150,8 +151,8 @@ namespace DwrUtility.Agorithm
                 return false;
             }
             var node = root;
-            var start = -1;
-            for (var j = index; j >= 0; j--)
+            var last = -1;
+            for (var j = index; j >= 0 && j < s.Length; j += step)
             {
                 if (!node.Children.TryGetValue(s[j], out node))
                 {
@@ -159,15 +160,39 @@ namespace DwrUtility.Agorithm
                 }
                 if (node.End)
                 {
-                    start = j;
+                    last = j;
                 }
             }
-            if (start < 0)
+            if (last < 0)
             {
                 return false;
             }
-            stop = s.Substring(start, index - start + 1);
+            stop = step < 0 ? s.Substring(last, index - last + 1) : s.Substring(index, last - index + 1);
             return true;
+        }
+    }
+
+    /// <summary>
+    /// Tells whether one of the inserted stop strings ends at a position, read leftwards.
+    /// </summary>
+    public class PositionLeftMatchStopBiz
+    {
+        private readonly StopTrie trie = new StopTrie(-1);
+
+        public void Insert(string s)
+        {
+            trie.Insert(s);
+        }
+
+        public bool Match(string s, int index)
+        {
+            string stop = null;
+            return trie.Match(s, index, ref stop);
+        }
+
+        public bool Match(string s, int index, ref string stop)
+        {
+            return trie.Match(s, index, ref stop);
         }
     }
 
@@ -176,53 +201,22 @@ namespace DwrUtility.Agorithm
     /// </summary>
     public class PositionRightMatchStopBiz
     {
-        private readonly TrieNode<bool> root = new TrieNode<bool>();
+        private readonly StopTrie trie = new StopTrie(1);
 
         public void Insert(string s)
         {
-            if (string.IsNullOrEmpty(s))
-            {
-                return;
-            }
-            var node = root;
-            foreach (var c in s)
-            {
-                node = node.Add(c);
-            }
-            node.End = true;
+            trie.Insert(s);
         }
 
         public bool Match(string s, int index)
         {
             string stop = null;
-            return Match(s, index, ref stop);
+            return trie.Match(s, index, ref stop);
         }
 
         public bool Match(string s, int index, ref string stop)
         {
-            if (s == null || index < 0 || index >= s.Length)
-            {
-                return false;
-            }
-            var node = root;
-            var end = -1;
-            for (var j = index; j < s.Length; j++)
-            {
-                if (!node.Children.TryGetValue(s[j], out node))
-                {
-                    break;
-                }
-                if (node.End)
-                {
-                    end = j;
-                }
-            }
-            if (end < 0)
-            {
-                return false;
-            }
-            stop = s.Substring(index, end - index + 1);
-            return true;
+            return trie.Match(s, index, ref stop);
         }
     }
 }
