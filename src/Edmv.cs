@@ -198,6 +198,38 @@ namespace Tool.Common
             return A1(s, u);
         }
 
+        /// <summary>
+        /// Returns s unchanged while CSS formatting is off or no CSS mode matched.
+        /// </summary>
+        internal static string C(string s, string u)
+        {
+            if (!M)
+            {
+                return s;
+            }
+            if (A2 == null)
+            {
+                return s;
+            }
+            return A2(s, u);
+        }
+
+        /// <summary>
+        /// Returns s unchanged while script formatting is off or no script mode matched.
+        /// </summary>
+        internal static string J(string s, string u)
+        {
+            if (!M)
+            {
+                return s;
+            }
+            if (A3 == null)
+            {
+                return s;
+            }
+            return A3(s, u);
+        }
+
         internal static string GvsHtml(bool jp, string s, string u, NUglify.Html.HtmlSettings hs)
         {
             try

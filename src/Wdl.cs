@@ -47,7 +47,6 @@ namespace Tool.Common
             R = rpt;
             Ind.C = m;
             Gckq.A(m, urls);
-            Ygyq.A(m);
             Kpe.A(m);
             Scq.A(m);
             Hxlib.A(m, true);
@@ -64,8 +63,15 @@ namespace Tool.Common
             Eiuq.X(m);
             Ntbsf.A(m);
             Qkpyn.A(m);
-            Ind.B = Dms.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
+            var dn = Dms.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
+            Ind.B = dn;
+            // Dms.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
+            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B)); i++)
+            {
+                Ind.B = string.Format(Tijr.R, dn, i);
+            }
             Ind.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B);
+            Ygyq.A(m);
             Directory.CreateDirectory(Ind.Sd);
             Lfi.A(m);
             Fbe.A(m, urls[0]);
@@ -156,7 +162,7 @@ namespace Tool.Common
                     }
                     continue;
                 }
-                var r = Res(u.ToString(), t);
+                var r = Res(u.ToString(), t, n.GetAttributeValue("as", null));
                 if (r != null)
                 {
                     n.SetAttributeValue(a, Rel(p, r));
@@ -186,7 +192,7 @@ namespace Tool.Common
                 case "link":
                     var rel = n.GetAttributeValue("rel", string.Empty).ToLowerInvariant();
                     t = rel.Contains("stylesheet") ? Tem.Css : rel.Contains("icon") ? Tem.Yk : Tem.Xt;
-                    return rel.Contains("stylesheet") || rel.Contains("icon") ? "href" : null;
+                    return rel.Contains("stylesheet") || rel.Contains("icon") || rel.Contains("preload") ? "href" : null;
                 case "script":
                     t = Tem.Kl;
                     return "src";
@@ -356,9 +362,9 @@ namespace Tool.Common
 
         /// <summary>
         /// Fetches and stores one resource once per run, unless a host or URL filter (Aypi, Jfki, Epe) leaves it out;
-        /// a stylesheet's own url(...) targets follow it.
+        /// a stylesheet's own url(...) targets follow it and Edmv formats stylesheets and scripts. av is the as value of a preload link, which picks its folder.
         /// </summary>
-        private static Rso Res(string url, Tem t)
+        private static Rso Res(string url, Tem t, string av = null)
         {
             if (!Aypi.B(url) || !Jfki.B(url) || Epe.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
             {
@@ -368,7 +374,7 @@ namespace Tool.Common
             {
                 return k.IsDown ? k : null;
             }
-            var r = Loc(url, t);
+            var r = Loc(url, t, av);
             if (r == null)
             {
                 return null;
@@ -378,9 +384,13 @@ namespace Tool.Common
             {
                 return r.IsDown ? r : null;
             }
-            if (t == Tem.Css)
+            if (t == Tem.Css || av == Ehyr.I)
             {
-                c = Encoding.UTF8.GetBytes(Css(Encoding.UTF8.GetString(c), url.ToUri(), r));
+                c = Encoding.UTF8.GetBytes(Edmv.C(Css(Encoding.UTF8.GetString(c), url.ToUri(), r), url));
+            }
+            else if (t == Tem.Kl)
+            {
+                c = Encoding.UTF8.GetBytes(Edmv.J(Encoding.UTF8.GetString(c), url));
             }
             Dup(r, c);
             return Put(r, c) && (t != Tem.Yk || Img(r)) ? r : null;
@@ -433,7 +443,7 @@ namespace Tool.Common
         /// <summary>
         /// Works out the local folder and name of a URL with ResourcePath.
         /// </summary>
-        private static Rso Loc(string url, Tem t)
+        private static Rso Loc(string url, Tem t, string av = null)
         {
             var uri = url.ToUri();
             if (uri == null)
@@ -441,7 +451,7 @@ namespace Tool.Common
                 return null;
             }
             url = uri.GetLeftPart(UriPartial.Query);
-            ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, Fd(t), null, default(Fze), null, false, false, Pm);
+            ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, Fd(t), null, default(Fze), av, false, false, Pm);
             var ext = Path.GetExtension(Pyw.A(uri.AbsolutePath, false));
             if (ext.IsWhiteSpace() || t == Tem.Lf && !E.G5.Contains(ext))
             {

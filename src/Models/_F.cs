@@ -108,7 +108,7 @@ namespace Tool.Common
         internal const string No = "<url><loc>{0}{1}{2}</loc><lastmod>{3}</lastmod></url>";
         internal const string Ns = "</urlset>";
         internal const string Or = "Writing sitemap...";
-        internal const string Oz = "<sitemap><loc>{0}{1}</loc><lastmod>{2}</lastmod></sitemap>";
+        internal const string Oz = "<sitemap><loc>{0}/{1}</loc><lastmod>{2}</lastmod></sitemap>";
         internal const string Qd = "alt";
         internal const string Qf = "<!DOCTYPE html>\n<html>\n<head>\n<meta charset=\"utf-8\" />\n<title>{title}</title>\n<style>body{font-family:sans-serif;margin:20px}table{border-collapse:collapse;width:100%}th,td{border:1px solid #ccc;padding:6px;text-align:left;vertical-align:top}tr.fail td{color:#c00}</style>\n</head>\n<body>\n<h1>{title}</h1>\n<p>{summary}</p>\n<table>\n<tr><th>#</th><th>Sites</th><th>Folder</th><th>Result</th><th>Reason</th><th>Time</th></tr>\n{rows}\n</table>\n</body>\n</html>\n";
         internal const string Rf = "{0}\n{1}";

@@ -134,7 +134,7 @@ namespace Tool.Common
 
     internal static class Tnju
     {
-        internal const char U6 = 'k';
+        internal const char U6 = 'w';
     }
 
     internal static class Tpqmo

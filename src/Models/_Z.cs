@@ -132,7 +132,7 @@ namespace Tool.Common
 
     internal static class Ztay
     {
-        internal const char C = '{';
+        internal const char C = '(';
     }
 
     internal static class Zte

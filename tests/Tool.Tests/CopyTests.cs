@@ -48,18 +48,36 @@ namespace Tool.Tests
         }
 
         [Fact]
-        public void SecondRunSkipsWhatWasStored()
+        public void SecondRunTakesTheNextFolderOrWithO1ResumesWhatFailed()
         {
             E.D4 = Site.Temp();
             E.D5 = Site.Temp();
             using (var s = Small())
             {
-                Run(s, new Ttdw(), "index.html");
-                var n = s.Hits;
-                Assert.Equal(5, n);
                 var r = Run(s, new Ttdw(), "index.html");
-                Assert.True(r.IsSuccess);
-                Assert.Equal(n, s.Hits);
+                Assert.Equal(5, s.Hits);
+                var r2 = Run(s, new Ttdw(), "index.html");
+                Assert.Equal(r.Dir + "_2", r2.Dir);
+                Assert.Equal(10, s.Hits);
+                Assert.True(File.Exists(Path.Combine(r2.Dir, "img", "bg.png")));
+                E.D4 = Site.Temp();
+                E.D5 = Site.Temp();
+                s.Pages.Remove("/img/a.png");
+                Gate.Open();
+                try
+                {
+                    r = Run(s, new Ttdw { O1 = true }, "index.html");
+                    Assert.False(File.Exists(Path.Combine(r.Dir, "img", "a.png")));
+                    // V1 accepts every status code, so the second run stores the 404 it asks for again.
+                    r2 = Run(s, new Ttdw { O1 = true, V1 = true }, "index.html");
+                    Assert.Equal(r.Dir, r2.Dir);
+                    Assert.Equal(16, s.Hits);
+                    Assert.True(File.Exists(Path.Combine(r.Dir, "img", "a.png")));
+                }
+                finally
+                {
+                    Gate.Close();
+                }
             }
         }
 
@@ -80,8 +98,12 @@ namespace Tool.Tests
                     Assert.Equal(3, n);
                     n = 0;
                     E.D5 = Site.Temp();
-                    r = Run(s, new Ttdw { N3 = true, N4 = "busy", N5 = 0, N6 = 1 }, "p.html");
+                    var f = Path.Combine(E.D5, Path.GetFileName(r.Dir) + "_2", "retry.txt");
+                    Directory.CreateDirectory(Path.GetDirectoryName(f));
+                    File.WriteAllText(f, "x");
+                    r = Run(s, new Ttdw { N3 = true, N4 = "busy", N5 = 0, N6 = 1, N7 = true }, "p.html");
                     Assert.False(r.IsSuccess);
+                    Assert.False(File.Exists(f));
                 }
             }
             finally
@@ -100,10 +122,10 @@ namespace Tool.Tests
             {
                 using (var s = Small())
                 {
-                    var r = Run(s, new Ttdw { S1 = true, S2 = true, S5 = "http://site.test" }, "index.html", "b.html");
-                    var map = File.ReadAllText(Path.Combine(r.Dir, "sitemap.xml"));
-                    Assert.Contains("<loc>http://site.test/index.html</loc>", map);
-                    Assert.Contains("<loc>http://site.test/b.html</loc>", map);
+                    var r = Run(s, new Ttdw { S1 = true, S2 = true, S4 = 1, S5 = "http://site.test" }, "index.html", "b.html");
+                    Assert.Contains("<loc>http://site.test/sitemap2.xml</loc>", File.ReadAllText(Path.Combine(r.Dir, "sitemap.xml")));
+                    Assert.Contains("<loc>http://site.test/index.html</loc>", File.ReadAllText(Path.Combine(r.Dir, "sitemap1.xml")));
+                    Assert.Contains("<loc>http://site.test/b.html</loc>", File.ReadAllText(Path.Combine(r.Dir, "sitemap2.xml")));
                     Assert.Contains("http://site.test/", File.ReadAllText(Path.Combine(r.Dir, "robots.txt")));
                 }
             }

@@ -73,6 +73,9 @@ namespace Tool.Tests
             Cftz.M7 = Xeq.D5;
             Ldrzp.V8 = new List<string> { Mund.M };
             Twve.D = Enumerable.Repeat("ab", 4).ToList();
+            Bjuu.C = () => false;
+            Ziu.A23 = false;
+            Avwj.Wg = true;
         }
 
         internal static void Close()
@@ -129,6 +132,9 @@ namespace Tool.Tests
             Cftz.M7 = string.Empty;
             Ldrzp.V8 = new List<string>();
             Twve.D = new List<string>();
+            Bjuu.C = () => true;
+            Ziu.A23 = null;
+            Avwj.Wg = false;
             Zh(null);
         }
 

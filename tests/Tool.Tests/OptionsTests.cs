@@ -80,11 +80,12 @@ namespace Tool.Tests
             {
                 using (var s = new Site())
                 {
-                    s.Pages["/d/p.html"] = () => H("<script>var a = \"" + s.Url + "img/x.png\"; document.write('<script src=\"/js/w.js\"></script>');</script>");
-                    s.Pages["/img/x.png"] = s.Pages["/js/w.js"] = () => "x";
-                    var r = Run(s, new Ttdw { C2 = 1 }, "d/p.html");
+                    s.Pages["/d/p.html"] = () => H("<script>var a = \"" + s.Url + "img/x.png\", j = \"" + s.Url + "d/x.json\"; document.write('<script src=\"/js/w.js\"></script>');</script>");
+                    s.Pages["/img/x.png"] = s.Pages["/js/w.js"] = s.Pages["/d/x.json"] = () => "x";
+                    var r = Run(s, new Ttdw { C2 = 1, C4 = 1 }, "d/p.html");
                     var p = Read(r, "d/p.html");
                     Assert.NotNull(Read(r, "img/x.png"));
+                    Assert.Contains("j = \"x.json\"", p);
                     Assert.NotNull(Read(r, "js/w.js"));
                     Assert.Contains("var a = \"../img/x.png\"", p);
                     Assert.Contains("src=\"../js/w.js\"", p);
@@ -188,13 +189,15 @@ namespace Tool.Tests
                 using (var s = new Site())
                 {
                     var v = 0;
-                    s.Pages["/p.html"] = () => H("<script src=\"a.js\"></script><img src=\"i.png?v=1\"><img src=\"i.png?v=2\"><img src=\"i.png?v=3\">");
-                    s.Pages["/a.js"] = () => "x";
+                    s.Pages["/p.html"] = () => H("<link rel=\"preload\" as=\"style\" href=\"p.css\"><script src=\"a.js\"></script><img src=\"i.png?v=1\"><img src=\"i.png?v=2\"><img src=\"i.png?v=3\">");
+                    s.Pages["/a.js"] = s.Pages["/p.css"] = () => "x";
                     s.Pages["/i.png"] = () => ++v < 3 ? "png" + v : "png2";
                     E.D1 = true;
-                    var r = Run(s, new Ttdw { T2 = "/scripts/" }, "p.html");
+                    var r = Run(s, new Ttdw { T1 = "/styles/", T2 = "/scripts/" }, "p.html");
                     var p = Read(r, "p.html");
                     Assert.Contains("src=\"scripts/a.js\"", p);
+                    Assert.Contains("href=\"styles/p.css\"", p);
+                    Assert.NotNull(Read(r, "styles/p.css"));
                     Assert.Equal("png1", Read(r, "i.png"));
                     Assert.Equal("png2", Read(r, "i_2.png"));
                     Assert.Contains("src=\"i_2.png\"><img src=\"i_2.png\"", p);
@@ -253,6 +256,37 @@ namespace Tool.Tests
                     Assert.Single(Program.Bat(new Ttdw { Bt = Bt.Bat1 }, urls, new Rpt()));
                     var rs = Program.Bat(new Ttdw { Bt = Bt.Bat2 }, urls, new Rpt());
                     Assert.Equal(2, rs.Count(x => x.IsSuccess));
+                }
+            });
+        }
+
+        [Fact]
+        public void J36CopyPrintsTheSummaryAndOpensTheLogFile()
+        {
+            Gated(() =>
+            {
+                using (var s = new Site())
+                {
+                    s.Pages["/p.html"] = () => H("<p>p</p>");
+                    E.D4 = Site.Temp();
+                    E.D5 = Site.Temp();
+                    var log = Path.Combine(Site.Temp(), "log.txt");
+                    File.WriteAllText(log, "x");
+                    var set = Path.Combine(Site.Temp(), "s.json");
+                    File.WriteAllText(set, "{\"I1\": \"" + log + "\", \"B4\": true}");
+                    var o = Console.Out;
+                    var w = new StringWriter();
+                    Console.SetOut(w);
+                    try
+                    {
+                        Assert.Equal(0, Program.Main(new[] { "copy", set, s.Url + "p.html" }));
+                    }
+                    finally
+                    {
+                        Console.SetOut(o);
+                    }
+                    Assert.Contains("open: " + Path.Combine(E.D4, Dms.Gdn("127.0.0.1")), w.ToString());
+                    Assert.Contains("open: " + log, w.ToString());
                 }
             });
         }

@@ -79,11 +79,11 @@ namespace Tool.Tests
         [Fact]
         public void OwnSiteLinksBecomeRelativeAndExcludedHostsLoseTheirLinks()
         {
-            var h = Page(new Ttdw { P1 = true, J10 = true, J11 = "other.test" },
-                "<html><body><a href=\"{site}c.html\">c</a><script>var u = '//{host}/d.html';</script><a href=\"http://other.test/x\">o</a></body></html>");
-            // A protocol-relative //host link loses its host too.
+            var h = Page(new Ttdw { P1 = true, P4 = true, J10 = true, J11 = "other.test" },
+                "<html><body><a href=\"{site}c.html\">c</a><script>var u = '//{host}/d.html', a = new URL(\"/api/y\"), n = new URL('{site}n.html');</script><a href=\"http://other.test/x\">o</a></body></html>");
+            // A protocol-relative //host link loses its host too; with P3 off a new URL(...) keeps it, and P4 gives it the page's base.
             Assert.Contains("href=\"/c.html\"", h);
-            Assert.DoesNotContain("127.0.0.1", h);
+            Assert.Contains("var u = '/d.html', a = new URL(\"/api/y\", location.href), n = new URL('http://127.0.0.1:", h);
             Assert.DoesNotContain("other.test", h);
         }
 

@@ -134,5 +134,35 @@ namespace Tool.Tests
         {
             Assert.Contains("<html><head></head><body><b>a</b></body></html>", Copy(new Ttdw { Y1 = true }, "<html><body><b>a</body></html>"));
         }
+
+        [Fact]
+        public void FormatsStoredStylesheetsAndScripts()
+        {
+            using (var s = new Site())
+            {
+                s.Pages["/index.html"] = () => "<html><head><link rel=\"stylesheet\" href=\"a.css\"><script src=\"a.js\"></script></head><body></body></html>";
+                s.Pages["/a.css"] = () => "body {\n  color : red;\n}\n";
+                s.Pages["/a.js"] = () => "function f(a){return a+1}";
+                var m = new Ttdw { W3 = true, W4 = (int)Ccf.X, W6 = true, W7 = (int)Ccf.U };
+                var urls = new List<string> { s.Url + "index.html" };
+                E.D4 = Site.Temp();
+                E.D5 = Site.Temp();
+                var r = Wdl.A(m, urls, new Rpt());
+                Assert.Equal("body {\n  color : red;\n}\n", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
+                Assert.Equal("function f(a){return a+1}", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
+                E.D5 = Site.Temp();
+                Gate.Open();
+                try
+                {
+                    r = Wdl.A(m, urls, new Rpt());
+                    Assert.Equal("body{color:#f00}", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
+                    Assert.Contains("return a + 1", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
+                }
+                finally
+                {
+                    Gate.Close();
+                }
+            }
+        }
     }
 }
