@@ -168,7 +168,7 @@ namespace Tool.Common
                 foreach (var f in fs) {
                     if (Path.GetExtension(f).IsEquals(Ku.Uk)) {
                         var fn = Path.GetFileName(f);
-                        if (!f.IsContains(Xpuqt.M)) {
+                        if (!fn.IsContains(Xpuqt.M)) {
                             return true;
                         }
                     }
@@ -200,7 +200,7 @@ namespace Tool.Common
                 foreach (var p2 in pair.Value) {
                     // Only the first item of each list decides the name; every item under that key
                     // later receives it.
-                    var m = p2.Value.FirstOrDefault();
+                    var m = p2.Value?.FirstOrDefault();
                     if (m != null) {
                         // 转换重复的文件名
                         var nn = string.Empty;
@@ -232,10 +232,9 @@ namespace Tool.Common
                     }
                 }
 
-                // Each group must hold at least one key with a non-empty list, since First throws
-                // otherwise. This item seeds the fallback names.
-                var fm = pair.Value.First().Value.First();
-                var fn = fm.FileName;
+                // The first item of the first non-empty list seeds the fallback names.
+                var fm = pair.Value.Values.FirstOrDefault(p => p != null && p.Count > 0)?.First();
+                var fn = fm?.FileName;
                 List<string> ary = null;
                 var k = 0;
                 foreach (var kk in pair.Value.Keys) {
@@ -309,10 +308,10 @@ namespace Tool.Common
                 return null;
             }
             // TotalMilliseconds times 10,000 gives ticks, so the span becomes a date counted from
-            // the first day of year 1. Day starts at 1, so Day - 1 is the number of whole days: 26
-            // hours gives Day 2, which is one day.
+            // the first day of year 1 whose time of day is the part below a day; the whole days
+            // come from the span itself: 26 hours gives one day.
             var dd = new System.DateTime((long)((et - bt).TotalMilliseconds * 10000));
-            return dd.ToString(dd.Day > 1 ? string.Format(Tz.Tu, (dd.Day - 1)) : Go.Ut);
+            return dd.ToString((et - bt).Days > 0 ? string.Format(Tz.Tu, (et - bt).Days) : Go.Ut);
         }
 
         /// <summary>
@@ -645,9 +644,11 @@ namespace Tool.Common
 
         internal static bool ImgWh(string p, int minWidth, int maxWidth, int minHeight, int maxHeight) {
             try {
-                var oi = new Bitmap(p);
-                var width = oi.Width;
-                var height = oi.Height;
+                int width, height;
+                using (var oi = new Bitmap(p)) {
+                    width = oi.Width;
+                    height = oi.Height;
+                }
                 // Bounds are inclusive on both sides for width and height.
                 if (width < minWidth) {
                     return false;

@@ -419,9 +419,12 @@ namespace Tool.Common
             }
             try
             {
-                MemoryStream stream = new MemoryStream(Encoding.Default.GetBytes(content));
-                MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
-                byte[] array = mD5CryptoServiceProvider.ComputeHash(stream);
+                byte[] array;
+                using (MemoryStream stream = new MemoryStream(Encoding.Default.GetBytes(content)))
+                using (MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider())
+                {
+                    array = mD5CryptoServiceProvider.ComputeHash(stream);
+                }
                 StringBuilder stringBuilder = new StringBuilder();
                 byte[] array2 = array;
                 foreach (byte item in array2)

@@ -203,6 +203,8 @@ namespace Tool.Tests
                     Assert.Contains("src=\"i_2.png\"><img src=\"i_2.png\"", p);
                     r = Run(s, new Ttdw { A27 = new Kbl { A20 = true, A21 = 5, A22 = 2, A23 = 100, A24 = true } }, "p.html");
                     Assert.NotNull(Read(r, "01.js"));
+                    var g = new Dictionary<string, List<Rso>> { { "a", new List<Rso>() }, { "b", new List<Rso> { new Rso { ObjectUrl = s.Url + "i.png", FileName = "i", FilePath = "", FileExtensionName = ".png" } } } };
+                    Assert.Single(Cmst.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { "i", g } }, new HashSet<string>(), new Rpt(), "png"));
                 }
             });
         }

@@ -109,7 +109,7 @@ namespace Tool.Tests
             var m = new Ttdw { U2 = true, U3 = "1-2", U4 = "3-5" };
             var page = Pg(m);
             Assert.Contains("<body><div style=\"display:none\"><", page);
-            Assert.Matches("<div style=\"display:none\"><[^>]+></[a-z]+>.*</div></body>", page);
+            Assert.Matches("<div style=\"display:none\"><[a-z]+ [^>]*>.*</[a-z]+></div></body>", page);
             Assert.DoesNotContain("display:none", Pg(m, Html, false));
         }
 
