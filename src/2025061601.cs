@@ -20,7 +20,7 @@ using static System.Net.WebRequestMethods;
 namespace Tool.Common
 {
     // 代码格式
-    internal class Idcf
+    internal class ResourceExtensionFilters
     { 
         #region 变量
         private static Alm F { get; set; }
@@ -169,7 +169,7 @@ namespace Tool.Common
         #endregion
     }
     // 代码格式
-    internal class Thi
+    internal class SiteTemplateMetaReplacer
     { 
         #region 变量
         /// <summary>
@@ -211,7 +211,7 @@ namespace Tool.Common
             if (!Ivlk.My.IsContains(Wyx.X7)) return;
             // 初始化替换数据集合
             bool b;
-            Tdm m1 = Cmst.Gtm(m, url,out b);
+            Tdm m1 = SiteCopyHelper.Gtm(m, url,out b);
             if (m1 == null) return;
             // At least one of title, keywords or description must be non-null. Empty values then
             // replace nothing.
@@ -244,7 +244,7 @@ namespace Tool.Common
         /// <returns></returns>
         internal static List<Tdm> Tm(string s, out List<string> msgs)
         {
-            Auvw o = new Auvw(G, R);
+            LineGroupSplitter o = new LineGroupSplitter(G, R);
             List<string[]> rs2 = o.Tm(s, out msgs);
             // With no parsed rows, msgs becomes null even if the parser wrote messages. Callers
             // must handle null.
@@ -315,14 +315,14 @@ namespace Tool.Common
         internal static string Ts(List<Tdm> rs)
         {
             if (rs == null) return null;
-            Auvw o = new Auvw(G,R);
+            LineGroupSplitter o = new LineGroupSplitter(G,R);
             // Field order must match the order Tm reads, so the output parses back the same.
             return o.Ts(rs.Select(p => new string[] { p.Dm, p.T, p.K, p.D, p.U, p.Hd, p.Bd }).ToList());
         }
         #endregion
     }
     // 代码格式
-    internal class Jqaz
+    internal class GoogleTranslatorSetup
     { 
         #region 变量
         /// <summary>
@@ -374,7 +374,7 @@ namespace Tool.Common
         #endregion
     }
     // 代码格式
-    internal class Bmbcy
+    internal class BaiduTranslatorSetup
     { 
         #region 变量
         /// <summary>
@@ -403,10 +403,10 @@ namespace Tool.Common
             if (md.H1.IsWhiteSpace() || md.H2.IsWhiteSpace()) return;
             string from = md.H9;
             string to = md.H10;
-            // The source value must be in the list from Btl.Gl(true), and the target in the list
-            // from Btl.Gl(false).
-            if (!Btl.Gl(true).Exists(p => p.Value.IsEquals(from))) return;
-            if (!Btl.Gl(false).Exists(p => p.Value.IsEquals(to))) return;
+            // The source value must be in the list from TranslationLanguageList.Gl(true), and the target in the list
+            // from TranslationLanguageList.Gl(false).
+            if (!TranslationLanguageList.Gl(true).Exists(p => p.Value.IsEquals(from))) return;
+            if (!TranslationLanguageList.Gl(false).Exists(p => p.Value.IsEquals(to))) return;
             Ftm m = new Ftm()
             {
                 Fm = from,
@@ -432,7 +432,7 @@ namespace Tool.Common
         #endregion
     }
     // 代码格式
-    internal class Btf
+    internal class RequestProxySettings
     { 
         #region 变量
         /// <summary>
@@ -514,11 +514,11 @@ namespace Tool.Common
         /// <summary>
         /// Each read builds a new Regex. Hold the instance when matching repeatedly.
         /// </summary>
-        internal static Regex A1 { get { return new Regex(Ce.Yc, Co.Sic); } }
-        internal static Regex A2 { get { return new Regex(Ce.Qj, Co.Sic); } }
-        internal static Regex A3 { get { return new Regex(Ce.Yv, Co.Sic); } }
-        internal static Regex A4 { get { return new Regex(Ce.Je, Co.Sic); } }
-        internal static Regex A5 { get { return new Regex(Ce.Mi, Co.Sic); } }
+        internal static Regex A1 { get { return new Regex(Ce.Yc, TextMatchOptions.Sic); } }
+        internal static Regex A2 { get { return new Regex(Ce.Qj, TextMatchOptions.Sic); } }
+        internal static Regex A3 { get { return new Regex(Ce.Yv, TextMatchOptions.Sic); } }
+        internal static Regex A4 { get { return new Regex(Ce.Je, TextMatchOptions.Sic); } }
+        internal static Regex A5 { get { return new Regex(Ce.Mi, TextMatchOptions.Sic); } }
         #endregion
     }
     // 代码格式

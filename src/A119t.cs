@@ -12,10 +12,10 @@ namespace Tool.Common
     /// Holds the sitemap settings (M) and the crawler text (R) that A computes and B writes. Both
     /// are static, so A must run for a site before B.
     /// </summary>
-    internal class Fbe
+    internal class SitemapRobotsWriter
     {
         #region Prop
-        private static Rfm M { get; set; }
+        private static SitemapSettings M { get; set; }
         public static string R { get; set; }
         #endregion
 
@@ -31,7 +31,7 @@ namespace Tool.Common
                 return;
             }
 
-            Tdm p = Cmst.Gtm(m, url, out bool ok);
+            Tdm p = SiteCopyHelper.Gtm(m, url, out bool ok);
             bool q = ok && p != null && p.U.HasValue();
 
             int num = m.S4;
@@ -42,10 +42,10 @@ namespace Tool.Common
                 num = Burle.L;
             }
 
-            // A URL returned by Cmst.Gtm takes precedence over m.S5 as the sitemap base.
+            // A URL returned by SiteCopyHelper.Gtm takes precedence over m.S5 as the sitemap base.
             if (q)
             {
-                M = new Rfm() { D = num, E = p.U };
+                M = new SitemapSettings() { D = num, E = p.U };
             }
             else if (m.S1)
             {
@@ -53,20 +53,20 @@ namespace Tool.Common
                 {
                     // Uxi.A22 counts from 1, so it is turned into a list index.
                     int row = Uxi.A22 - 1;
-                    // With se false, Lfru.A keeps blank lines as empty strings, so row positions
+                    // With se false, UrlLineSplitter.A keeps blank lines as empty strings, so row positions
                     // match line numbers. A missing row gives an empty base.
-                    if (Lfru.A(m.S5, out List<string> us, out string msg, false) && us.Count > row)
+                    if (UrlLineSplitter.A(m.S5, out List<string> us, out string msg, false) && us.Count > row)
                     {
-                        M = new Rfm() { D = num, E = us[row] };
+                        M = new SitemapSettings() { D = num, E = us[row] };
                     }
                     else
                     {
-                        M = new Rfm() { D = num, E = string.Empty };
+                        M = new SitemapSettings() { D = num, E = string.Empty };
                     }
                 }
                 else
                 {
-                    M = new Rfm() { D = num, E = m.S5 };
+                    M = new SitemapSettings() { D = num, E = m.S5 };
                 }
             }
 
@@ -210,13 +210,13 @@ namespace Tool.Common
     /// <summary>
     /// D is the maximum number of entries per sitemap file. E is the base URL placed in each entry.
     /// </summary>
-    internal class Rfm
+    internal class SitemapSettings
     {
         public int D { get; set; }
         public string E { get; set; }
     }
 
-    internal class Lfru
+    internal class UrlLineSplitter
     {
         /// <summary>
         /// Splits on two separator characters. Empty input returns true with an empty list. Blank

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Hbk
+    internal class HeadBodyCodeInserter
     {
         private static Ccm V { get; set; }
         private static int M { get; set; }
@@ -26,11 +26,11 @@ namespace Tool.Common
 
         internal static void Ai(Ttdw m, string url)
         {
-            Tdm qe = Cmst.Gtm(m, url, out bool ok);
+            Tdm qe = SiteCopyHelper.Gtm(m, url, out bool ok);
             bool has = false;
             if (ok && qe != null)
             {
-                // Header and body text from Cmst.Gtm takes precedence over settings E30 to E37.
+                // Header and body text from SiteCopyHelper.Gtm takes precedence over settings E30 to E37.
                 has = qe.Hd.HasValue() || qe.Bd.HasValue();
             }
 
@@ -117,9 +117,9 @@ namespace Tool.Common
                 return s;
             }
 
-            // Only positions that Iuel.A found (above -1) and that have a value are used. V.E goes
+            // Only positions that HeadBodyPositionFinder.A found (above -1) and that have a value are used. V.E goes
             // at k.F, and k.E is never an insertion point.
-            Miqw k = Iuel.A(s);
+            HeadBodyPositions k = HeadBodyPositionFinder.A(s);
 
             List<KeyValue<int, string>> ls = new List<KeyValue<int, string>>();
             if (k.A > -1 && V.A.HasValue())
@@ -169,7 +169,7 @@ namespace Tool.Common
         }
     }
 
-    internal class Miqw
+    internal class HeadBodyPositions
     {
         internal int A { get; set; } = -1;
         internal int B { get; set; } = -1;
@@ -181,7 +181,7 @@ namespace Tool.Common
         internal int H { get; set; } = -1;
     }
 
-    internal class Iuel
+    internal class HeadBodyPositionFinder
     {
         /// <summary>
         /// A single forward, case-insensitive scan finds each marker's first occurrence. A and B
@@ -189,9 +189,9 @@ namespace Tool.Common
         /// searched only after a1 is found. E and F work like A and B for a3, and G and H like C
         /// and D for a4. -1 means not found.
         /// </summary>
-        internal static Miqw A(string s)
+        internal static HeadBodyPositions A(string s)
         {
-            Miqw b = new Miqw();
+            HeadBodyPositions b = new HeadBodyPositions();
             string a1 = Krkm.J;
             string a2 = Xhww.Z;
             string a3 = Fqjt.Qq;

@@ -7,17 +7,17 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Cus
+    internal class LineUrlParser
     {
         internal static bool Gn(string l, out string u)
         {
             u = null;
-            Regex tidashesRegex = new Regex(Ro.Hm, Co.Sic);
+            Regex tidashesRegex = new Regex(Ro.Hm, TextMatchOptions.Sic);
             var matTidash = tidashesRegex.Match(l);
             if (matTidash.Success)
             {
                 var tidash = matTidash.Value;
-                string[] arrs = l.Split(new string[] { tidash }, Co.Ree);
+                string[] arrs = l.Split(new string[] { tidash }, TextMatchOptions.Ree);
                 if (arrs.Length > 1)
                 {
                     string part = arrs[1];
@@ -46,7 +46,7 @@ namespace Tool.Common
                 return "";
             }
 
-            Regex r1 = new Regex(Fs.Uq, Co.Ic);
+            Regex r1 = new Regex(Fs.Uq, TextMatchOptions.Ic);
             if (r1.Match(u).Success)
             {
                 return u.Insert(6, Eben.Mq);
@@ -57,9 +57,9 @@ namespace Tool.Common
 
     }
 
-    internal class Dms
+    internal class OutputFolderNamer
     {
-        private static readonly Regex Ccr = new Regex(Ro.Se, Co.Sic);
+        private static readonly Regex Ccr = new Regex(Ro.Se, TextMatchOptions.Sic);
         internal static string Rcc(string a)
         {
             if (a.IsWhiteSpace())
@@ -191,7 +191,7 @@ namespace Tool.Common
     }
 
 
-    internal class Mes
+    internal class UrlRepairer
     {
         internal static string Gav(string url)
         {
@@ -219,19 +219,19 @@ namespace Tool.Common
             }
             if (url.IsStartsWith(Mzq.M))
             {
-                Regex re = new Regex(Jwm.Z, Co.Ic);
+                Regex re = new Regex(Jwm.Z, TextMatchOptions.Ic);
                 newUrl = re.Replace(url, Wa.Yk);
                 return true;
             }
             if (url.IsStartsWith(Zsc.K))
             {
-                Regex re2 = new Regex(Fao.Kt, Co.Ic);
+                Regex re2 = new Regex(Fao.Kt, TextMatchOptions.Ic);
                 newUrl = re2.Replace(url, Wa.Rj);
                 return true;
             }
             if (url.IsStartsWith(Amoz.H))
             {
-                Regex re = new Regex(Bao.N, Co.Ic);
+                Regex re = new Regex(Bao.N, TextMatchOptions.Ic);
                 if (re.IsMatch(url))
                 {
                     newUrl = re.Replace(url, Wa.Yk);
@@ -240,7 +240,7 @@ namespace Tool.Common
             }
             if (url.IsStartsWith(Ffx.K))
             {
-                Regex re2 = new Regex(Zet.Hi, Co.Ic);
+                Regex re2 = new Regex(Zet.Hi, TextMatchOptions.Ic);
                 if (re2.IsMatch(url))
                 {
                     newUrl = re2.Replace(url, Wa.Rj);

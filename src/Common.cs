@@ -79,7 +79,7 @@ namespace Tool.Common
 
    
 
-    internal class Epe
+    internal class ResourceHostExcluder
     {
         private static HashSet<string> Es { get; set; }
 
@@ -96,7 +96,7 @@ namespace Tool.Common
                 return;
             }
        
-            var rs = rel.Split(new char[] { Swk.A }, Co.Ree).Distinct(Co.Sc).Where(p => !p.IsWhiteSpace()).Select(p => p.ToLower().Trim()).ToHashSetNew();
+            var rs = rel.Split(new char[] { Swk.A }, TextMatchOptions.Ree).Distinct(TextMatchOptions.Sc).Where(p => !p.IsWhiteSpace()).Select(p => p.ToLower().Trim()).ToHashSetNew();
             if (rs.Count > 0)
             {
                 Es = rs;
@@ -128,7 +128,7 @@ namespace Tool.Common
     }
 
 
-    internal class Fih
+    internal class TextLineReader
     {
         internal static string Racs(string path, Encoding defaultEncoding)
         {
@@ -145,12 +145,12 @@ namespace Tool.Common
 
         internal static List<string> Rtl(string path)
         {
-            return FileHelper.ReadText(path).Split(new char[] { Nlc.H, Ver.K }, Co.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
+            return FileHelper.ReadText(path).Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
         }
 
         internal static List<string> Tls(string s)
         {
-            return s.Split(new char[] { Nlc.H, Ver.K }, Co.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
+            return s.Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
         }
 
 

@@ -46,7 +46,7 @@ namespace Tool.Common
 
             // One part is a single positive number. Two parts form a range where both are positive
             // and the first is not larger, equal allowed. Three or more parts fail.
-            List<string> lis = nb.Trim().Split(new[] { Kxsq.Nw }, Co.Ree).ToList();
+            List<string> lis = nb.Trim().Split(new[] { Kxsq.Nw }, TextMatchOptions.Ree).ToList();
 
             if (lis.Count == 1)
             {
@@ -88,7 +88,7 @@ namespace Tool.Common
                 Jkn.V,
                 Ygu.H,
                 Watm.V,
-            }.ToStr(Jtt.G), Co.Sic);
+            }.ToStr(Jtt.G), TextMatchOptions.Sic);
         }
 
         internal static string Rjd(string html)

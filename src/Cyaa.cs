@@ -38,7 +38,7 @@ namespace Tool.Common
 			}
 
 			//去重
-			var list = m.R2.Split(new[] { Swk.A }, Co.Ree)
+			var list = m.R2.Split(new[] { Swk.A }, TextMatchOptions.Ree)
 				   .Select(p => p.Trim().ToLower())
 				   .Distinct()
 				   .ToList();

@@ -22,8 +22,8 @@ namespace Tool.Common
                 return;
             }
 
-            Tdm e = Cmst.Gtm(m, url, out bool ok);
-            // A URL from Cmst.Gtm takes precedence over m.E42.
+            Tdm e = SiteCopyHelper.Gtm(m, url, out bool ok);
+            // A URL from SiteCopyHelper.Gtm takes precedence over m.E42.
             if(ok && e != null && e.U.HasValue()){
                 X=true;
                 Y=(Lcx)m.E41;

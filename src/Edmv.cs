@@ -92,7 +92,7 @@ namespace Tool.Common
                 else if (tm == Dcf.X)
                 {
                     var hs = new HtmlSettings() { RemoveAttributeQuotes = false };
-                    foreach (var item in So.Ec.Split(new[] { Swk.A }, Co.Ree).Select(p => p.Trim()).ToList())
+                    foreach (var item in So.Ec.Split(new[] { Swk.A }, TextMatchOptions.Ree).Select(p => p.Trim()).ToList())
                     {
                         hs.KeepTags.Add(item);
                     }
@@ -173,7 +173,7 @@ namespace Tool.Common
             {
                 return null;
             }
-            var ss = s.Split(new[] { Swk.A }, Co.Ree)
+            var ss = s.Split(new[] { Swk.A }, TextMatchOptions.Ree)
                 .Select(p => p.Trim()).Where(p => p.HasValue()).Distinct().ToList();
             if (ss.Count == 0)
             {

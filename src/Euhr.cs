@@ -23,7 +23,7 @@ internal class Euhr
         {
             return S;
         }
-        S = Resources.ExcUrlPre.Split(new char[2] { Nlc.H, Ver.K }, Co.Ree)
+        S = Resources.ExcUrlPre.Split(new char[2] { Nlc.H, Ver.K }, TextMatchOptions.Ree)
             .Where(p => p.HasValue() && !p.IsStartsWith(Vjg.R))
             .ToList();
         return S;
@@ -44,7 +44,7 @@ internal class Euhr
         {
             return W;
         }
-        W = Resources.ExcUrlMatch.Split(new char[2] { Nlc.H, Ver.K }, Co.Ree)
+        W = Resources.ExcUrlMatch.Split(new char[2] { Nlc.H, Ver.K }, TextMatchOptions.Ree)
             .Where(p => p.HasValue() && !p.IsStartsWith(Vjg.R))
             .ToList();
         return W;

@@ -46,7 +46,7 @@ namespace Tool.Common
 			{
 				return;
 			}
-			G = (List<IOb> rs, HashSet<string> hs, string et) => Ajpia.A(rs, hs, et, r.A22, r.A21, r.A25);
+			G = (List<IOb> rs, HashSet<string> hs, string et) => NewFileNameGenerator.A(rs, hs, et, r.A22, r.A21, r.A25);
 			if (r.A23 == 100)
 			{
 				R = () => true;

@@ -21,7 +21,7 @@ namespace Tool.Common
         {
             // These run before the new values are stored, so they still see the previous ones
             // through B and C.
-            Chio.I();
+            OwnHostStripper.I();
             Guht.A();
             Md = md;
             Urls = urls;

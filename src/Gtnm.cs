@@ -75,7 +75,7 @@ namespace Tool.Common
                 return html;
 
             var sbs = new List<int>();
-            var r1 = new Regex(Pzv.Um, Co.Sic);
+            var r1 = new Regex(Pzv.Um, TextMatchOptions.Sic);
             var m1 = r1.Match(html);
 
             if (m1.Success)

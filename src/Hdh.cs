@@ -146,6 +146,6 @@ namespace Tool.Common
             return s;
         }
 
-        private static readonly Regex Reg = new Regex(Ce.Qk, Co.Sic);
+        private static readonly Regex Reg = new Regex(Ce.Qk, TextMatchOptions.Sic);
     }
 }

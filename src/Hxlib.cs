@@ -42,15 +42,15 @@ namespace Tool.Common
             var noSpace = md.K2 == 1;
             Rb = md.K2 == 2;
             if (noSpace || Rb)
-                R1 = new Regex(Fs.Em, Co.Sic);
+                R1 = new Regex(Fs.Em, TextMatchOptions.Sic);
 
             if (md.K3)
-                R2 = new Regex(Fs.Jy, Co.Sic);
+                R2 = new Regex(Fs.Jy, TextMatchOptions.Sic);
 
             if (md.K4)
-                R3 = new Regex(Fs.Tf, Co.Sic);
+                R3 = new Regex(Fs.Tf, TextMatchOptions.Sic);
             else if (noSpace || Rb)
-                R3 = new Regex(Fs.Ks, Co.Sic);
+                R3 = new Regex(Fs.Ks, TextMatchOptions.Sic);
 
             M = md.K5;
             Wt = md.K6;

@@ -38,7 +38,7 @@ namespace Tool.Common
                 if (B(sv, out Ipxfq mv, tk))
                 {
                     //解析正则
-                    if (Cbla.A(sv, tk, out Regex rg, out Regex rp))
+                    if (DirectoryRegexParser.A(sv, tk, out Regex rg, out Regex rp))
                     {
                         mv.H = rg;
                         mv.I = rp;
@@ -120,7 +120,7 @@ namespace Tool.Common
                 mv.G = Ec(rscs, mv.E);
             }
             //解析扩展名
-            if (Bgve.Ghs(txt, out Dictionary<string, string> fsf))
+            if (DirectoryExtensionParser.Ghs(txt, out Dictionary<string, string> fsf))
             {
                 mv.F = fsf;
             }

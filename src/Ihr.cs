@@ -22,7 +22,7 @@ namespace Tool.Common
             M.C4 += 1;
             if (m.Pin)
             {
-                D = Bmd.Hp(E.D5);
+                D = PinyinDictionaryReader.Hp(E.D5);
             }
 
             if (m.Char)

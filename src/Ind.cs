@@ -22,7 +22,7 @@ namespace Tool.Common
                 {
                     return null;
                 }
-                List<string> lss = rel.Split(new char[] { Nlc.H, Ver.K }, Co.Ree).ToList();
+                List<string> lss = rel.Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).ToList();
                 List<KeyValue> rs = new List<KeyValue>();
                 foreach (var ls in lss)
                 {

@@ -39,7 +39,7 @@ namespace Tool.Common
             }
             // Blank entries are dropped, and patterns that fail to compile are skipped without
             // notice.
-            List<string> regs = m.J9.Split(new string[] { Wjh.Ny }, Co.Ree).Where(p => p.HasValue()).ToList();
+            List<string> regs = m.J9.Split(new string[] { Wjh.Ny }, TextMatchOptions.Ree).Where(p => p.HasValue()).ToList();
             List<Regex> list = new List<Regex>();
             foreach (string reg in regs)
             {

@@ -32,7 +32,7 @@ namespace Tool.Common
         internal static bool Gl(string url, out string h)
         {
             h = null;
-            var regex = new Regex(Ro.Sn, Co.Sic);
+            var regex = new Regex(Ro.Sn, TextMatchOptions.Sic);
             var match = regex.Match(url);
             if (!match.Success)
             {
@@ -40,7 +40,7 @@ namespace Tool.Common
             }
 
             var replace = match.Value;
-            var uris = url.Split(new[] { replace }, Co.Ree);
+            var uris = url.Split(new[] { replace }, TextMatchOptions.Ree);
             if (uris.Length <= 1)
             {
                 return !h.IsWhiteSpace();

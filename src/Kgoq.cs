@@ -44,7 +44,7 @@ namespace Tool.Common
 
 				Reg = new Regex(
 					string.Format(Zz.Ma, St,Et),
-						Co.Sic);
+						TextMatchOptions.Sic);
 			}
 		}
 		

@@ -13,7 +13,7 @@ using static System.Net.WebRequestMethods;
 namespace Tool.Common
 {
     // 代码格式
-    internal class Kjz:Chio
+    internal class Kjz:OwnHostStripper
     { 
         #region 变量
         private static TrieTreeBiz<bool> Biz { get; set; }
@@ -60,7 +60,7 @@ namespace Tool.Common
                         else return string.Format(Kdjr.Z, uri.Host, uri.Port);
                     })
                     .Where(p => !p.IsWhiteSpace())
-                    .Distinct(Co.Sc)
+                    .Distinct(TextMatchOptions.Sc)
                     .ToList();
                 rs.AddRange(rs1);
                 // Extra hosts from the callback are added only when E.G9 is 16.
@@ -75,7 +75,7 @@ namespace Tool.Common
             #region 不替换的域名
             if (md.J10 && md.J11.HasValue())
             {
-                HashSet<string> obs1 = Aypi.C(md.J11);
+                HashSet<string> obs1 = UnreplacedHostFilter.C(md.J11);
                 if (obs1.HasRow())
                 {
                     obs1.Foreach(p =>
@@ -92,7 +92,7 @@ namespace Tool.Common
             #region js
             if (!md.P2.IsWhiteSpace())
             {
-                List<string> rs2 = md.P2.Split(new char[] { Nlc.H, Ver.K }, Co.Ree).Select(p => p.Trim()).Where(p => !p.IsWhiteSpace()).ToList();
+                List<string> rs2 = md.P2.Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).Select(p => p.Trim()).Where(p => !p.IsWhiteSpace()).ToList();
                 rs.AddRange(rs2);
             }
             #endregion
@@ -120,7 +120,7 @@ namespace Tool.Common
             return tf;
         }
         /// <summary>
-        /// Drops entries that Apqo.A matches against the Efwit.B list. The result has no
+        /// Drops entries that WildcardRuleMatcher.A matches against the Efwit.B list. The result has no
         /// duplicates.
         /// </summary>
         private static HashSet<string> Tl(List<string> rs)
@@ -129,7 +129,7 @@ namespace Tool.Common
             List<string> rs2 = new List<string>();
             foreach (string url in rs)
             {
-                if (Apqo.IsContains(kvs, url)) continue;
+                if (WildcardRuleMatcher.IsContains(kvs, url)) continue;
                 rs2.Add(url);
             }
             return rs2.ToHashSetNew();
@@ -144,7 +144,7 @@ namespace Tool.Common
         /// <returns></returns>
         internal static string B(string s, Cts cts, Rpt rpt = null)
         {
-            return Chio.A(s, Biz, rpt, cts, M1, M2);
+            return OwnHostStripper.A(s, Biz, rpt, cts, M1, M2);
         }
         /// <summary>
         /// 从文档中移除所有配置中的链接

@@ -25,7 +25,7 @@ namespace Tool.Common
             if (m.V2.HasValue())
             {
                 // Codes are listed with Etj.D2 separators; each entry goes through ToInt.
-                _A = m.V2.Split(Etj.D2.ToCharArray(), Co.Ree)
+                _A = m.V2.Split(Etj.D2.ToCharArray(), TextMatchOptions.Ree)
                     .Select(p => p.ToInt()).ToHashSetNew();
                 return;
             }

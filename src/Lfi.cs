@@ -31,7 +31,7 @@ namespace Tool.Common
 			{
 				return;
 			}
-			List<string> list = m.I3.Split(new char[1] { Mgri.Qx }, Co.Ree).Where(File.Exists).ToList();
+			List<string> list = m.I3.Split(new char[1] { Mgri.Qx }, TextMatchOptions.Ree).Where(File.Exists).ToList();
 			if (list.Count == 0)
 			{
 				return;

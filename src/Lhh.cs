@@ -41,7 +41,7 @@ namespace Tool.Common
         private static List<string> ExtractLines(string? text, Alm m, Dtm dt)
         {
             var lines = text
-                .Split(new[] { Nlc.H, Ver.K }, Co.Ree)
+                .Split(new[] { Nlc.H, Ver.K }, TextMatchOptions.Ree)
                 .ToList();
             var result = new List<string>();
             foreach (var line in lines)
@@ -51,9 +51,9 @@ namespace Tool.Common
                 result.AddRange(found);
             }
 
-            // Values found on several lines are kept once, compared with Co.Sc, in the order they
+            // Values found on several lines are kept once, compared with TextMatchOptions.Sc, in the order they
             // were first found.
-            return result.Distinct(Co.Sc).ToList();
+            return result.Distinct(TextMatchOptions.Sc).ToList();
         }
 
         /// <summary>
@@ -99,9 +99,9 @@ namespace Tool.Common
                     continue;
                 }
 
-                // With ai set, Cmst.Al must accept the value; for K4 and K1 a V2 right stop then
+                // With ai set, SiteCopyHelper.Al must accept the value; for K4 and K1 a V2 right stop then
                 // also rejects it.
-                if (!Cmst.Al(value, keyword, dt)) continue;
+                if (!SiteCopyHelper.Al(value, keyword, dt)) continue;
                 if (dt.Le != Lte.K4 && dt.Le != Lte.K1)
                 {
                     next = pos + length;

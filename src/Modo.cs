@@ -40,8 +40,8 @@ namespace Tool.Common
             {
                 return;
             }
-            List<string> t1 = Fih.Rtl(md.D1);
-            List<string> t2 = Fih.Rtl(md.D2);
+            List<string> t1 = TextLineReader.Rtl(md.D1);
+            List<string> t2 = TextLineReader.Rtl(md.D2);
             if (t1.Count == 0 || t2.Count == 0)
             {
                 return;
@@ -117,9 +117,9 @@ namespace Tool.Common
                 // The last piece has no placeholder after it, so nothing is inserted there.
                 if (ms.Count > i)
                 {
-                    // A new selection from the D2 lines, made by Cmm.G with Cmm.Num(v), for every
+                    // A new selection from the D2 lines, made by SymbolTextHelper.G with SymbolTextHelper.Num(v), for every
                     // placeholder.
-                    string l1 = string.Join("", Cmm.G(t2, Cmm.Num(v)));
+                    string l1 = string.Join("", SymbolTextHelper.G(t2, SymbolTextHelper.Num(v)));
                     sb.Append(string.Format(Ovus.X, l1, ms[i].Value));
                 }
             }

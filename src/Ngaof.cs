@@ -38,7 +38,7 @@ namespace Tool.Common
 
             // With X15 set, each entry is passed through Tu.
             L = a.X15 ? ss.Select(p => p.Tu()).ToList() : ss;
-            U = new HashSet<string>(Co.Sc);
+            U = new HashSet<string>(TextMatchOptions.Sc);
         }
 
         internal static List<HtmlNode> B(ref HtmlDocument d, Uri u)

@@ -30,7 +30,7 @@ namespace Tool.Common
 			}
 
 			//去掉空格 截取#>前面
-			var ss = m.R8.Split(new[] { Nlc.H, Ver.K }, Co.Ree);
+			var ss = m.R8.Split(new[] { Nlc.H, Ver.K }, TextMatchOptions.Ree);
 
 			// Sorted by ascending length, so shorter keys are replaced first in B.
 			var list = ss

@@ -24,7 +24,7 @@ namespace Tool.Common
         /// Built once and shared by every IsMl call, so the Fs.Js pattern is not parsed again for
         /// each URL.
         /// </summary>
-        private static readonly Regex Reg = new Regex(Fs.Js, Co.Sic);
+        private static readonly Regex Reg = new Regex(Fs.Js, TextMatchOptions.Sic);
 
         /// <summary>
         /// Yields 20 whenever St equals Yalc.Dt and ignores d in that case; any other St returns d
@@ -140,7 +140,7 @@ namespace Tool.Common
             {
                 return true;
             }
-            var array = (from p in s.Split(new char[2] { Nlc.H, Ver.K }, Co.Ree)
+            var array = (from p in s.Split(new char[2] { Nlc.H, Ver.K }, TextMatchOptions.Ree)
                          where !p.IsWhiteSpace()
                          select p).ToList();
             if (array.Count > 0)
@@ -215,7 +215,7 @@ namespace Tool.Common
             {
                 return null;
             }
-            return (from p in s.Split(sp, Co.Ree)
+            return (from p in s.Split(sp, TextMatchOptions.Ree)
                     select p.Trim()).ToList();
         }
 
@@ -399,7 +399,7 @@ namespace Tool.Common
             };
             // The patterns are joined with Jtt.G into one case-insensitive regex, rebuilt on every
             // call.
-            Regex regex = new Regex(string.Join(Jtt.G, patterns), Co.Sic);
+            Regex regex = new Regex(string.Join(Jtt.G, patterns), TextMatchOptions.Sic);
             if (regex.IsMatch(u))
             {
                 return false;
@@ -550,7 +550,7 @@ namespace Tool.Common
             // Built on first use and reused afterwards.
             if (RegA == null)
             {
-                RegA = new Regex(Ss.Ui, Co.Ic);
+                RegA = new Regex(Ss.Ui, TextMatchOptions.Ic);
             }
             MatchCollection matchCollection = RegA.Matches(s);
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -670,7 +670,7 @@ namespace Tool.Common
                 return null;
             }
             // RepairUrl may rewrite the URL first. Relative or invalid input ends as null.
-            if (Mes.RepairUrl(url, out string nm))
+            if (UrlRepairer.RepairUrl(url, out string nm))
             {
                 url = nm;
             }
@@ -826,7 +826,7 @@ namespace Tool.Common
             {
                 return false;
             }
-            List<string> list = Tz.Pw.Split(new char[] { Swk.A }, Co.Ree).ToList();
+            List<string> list = Tz.Pw.Split(new char[] { Swk.A }, TextMatchOptions.Ree).ToList();
             int num = 0;
             foreach (string item in list)
             {
@@ -1050,7 +1050,7 @@ namespace Tool.Common
             }
             // Pairs are URL-decoded before splitting, so an encoded separator inside a value also
             // splits it.
-            return url.Query.TrimStart(Fka.Nt).Split(new string[2] { Hyhri.O0, Csrv.Bw }, Co.Ree)
+            return url.Query.TrimStart(Fka.Nt).Split(new string[2] { Hyhri.O0, Csrv.Bw }, TextMatchOptions.Ree)
                 .Select((string s) => HttpUtility.UrlDecode(s)).ToList()
                 .Select((string arr) => arr.Split(Flxe.I))
                 .Where((string[] ss) => ss.Length > 1)
@@ -1061,7 +1061,7 @@ namespace Tool.Common
                     // empty are dropped.
                     if (text.IsStartsWith(Ynea.Fn))
                     {
-                        text = new Regex(Vflw.H7, Co.Sic).Replace(text, string.Empty);
+                        text = new Regex(Vflw.H7, TextMatchOptions.Sic).Replace(text, string.Empty);
                     }
                     return text.Teic();
                 })
@@ -1124,7 +1124,7 @@ namespace Tool.Common
             }
             try
             {
-                return Hxlib.Dt(Fih.Rahs(text, Encoding.UTF8));
+                return Hxlib.Dt(TextLineReader.Rahs(text, Encoding.UTF8));
             }
             catch (Exception)
             {
@@ -1142,7 +1142,7 @@ namespace Tool.Common
             }
             try
             {
-                return Fih.Racs(text, Encoding.UTF8);
+                return TextLineReader.Racs(text, Encoding.UTF8);
             }
             catch (Exception)
             {
@@ -1162,9 +1162,9 @@ namespace Tool.Common
             }
             if (split == null)
             {
-                return str.Split(new char[2] { Fwli.E, Swk.A }, Co.Ree).ToList();
+                return str.Split(new char[2] { Fwli.E, Swk.A }, TextMatchOptions.Ree).ToList();
             }
-            return str.Split(split, Co.Ree).ToList();
+            return str.Split(split, TextMatchOptions.Ree).ToList();
         }
     }
 }

@@ -95,7 +95,7 @@ namespace Tool.Common
 
         internal static Regex Gr(List<string> rs, Rro pc)
         {
-            RegexOptions op = Cmst.Gro(pc);
+            RegexOptions op = SiteCopyHelper.Gro(pc);
             return new Regex(string.Join(Xpnk.H, rs), op);
         }
 
@@ -154,7 +154,7 @@ namespace Tool.Common
             regs = null;
             msg = null;
             List<string> list1 = regTxt.Split(new char[] { Ver.K },
-                Co.Ree)
+                TextMatchOptions.Ree)
                 .Where(p => p.HasValue()).ToList();
             List<string> list2 = new List<string>();
             foreach (string p in list1)

@@ -15,19 +15,19 @@ namespace Tool.Common
             var rpt = new Rpt { Rt = d => Console.WriteLine(d.Message) };
             var res = Bat(m, urls, rpt);
             Action<string> ps = p => Console.WriteLine("open: " + p);
-            Console.WriteLine(Cmst.Tm(Path.GetFileName(settings), res, ps));
+            Console.WriteLine(SiteCopyHelper.Tm(Path.GetFileName(settings), res, ps));
             Cpe.A(ps);
             return res.Count > 0 && res.All(r => r.IsSuccess) ? 0 : 1;
         }
 
         /// <summary>
-        /// One run and result for each batch of the batch type (Cmst.Gbus; all together when unset); E.G9 3 numbers the
+        /// One run and result for each batch of the batch type (SiteCopyHelper.Gbus; all together when unset); E.G9 3 numbers the
         /// batches from 1 for the features that read a row each (Uxi.A22).
         /// </summary>
         internal static List<Res> Bat(Ttdw m, List<string> urls, Rpt rpt)
         {
             var res = new List<Res>();
-            var bs = Cmst.Gbus(urls, m.Bt ?? Bt.Bat0);
+            var bs = SiteCopyHelper.Gbus(urls, m.Bt ?? BatchTypes.Bat0);
             for (int i = 0; i < bs.Count; i++)
             {
                 if (E.G9 == 3)

@@ -45,7 +45,7 @@ namespace Tool.Common
         /// <returns></returns>
         internal static string Gt(string txt)
         {
-            string[] rs = txt.Split(new char[] { Wlydg.Hj, Bhpp.Yh }, Co.Ree);
+            string[] rs = txt.Split(new char[] { Wlydg.Hj, Bhpp.Yh }, TextMatchOptions.Ree);
             List<string> cs = new List<string>();
             foreach (string sc in rs)
             {

@@ -19,7 +19,7 @@ namespace Tool.Common
         private static bool Ec { get; set; }
 
         /// <summary>
-        /// Lines are trimmed and de-duplicated with Co.So. Each count is fixed, or drawn anew per
+        /// Lines are trimmed and de-duplicated with TextMatchOptions.So. Each count is fixed, or drawn anew per
         /// page when the setting gives a range.
         /// </summary>
         internal static void A(Ttdw m)
@@ -41,7 +41,7 @@ namespace Tool.Common
             var rs = File.ReadAllLines(m.X4)
                 .Where(p => p.HasValue())
                 .Select(p => p.Trim())
-                .Distinct(Co.So)
+                .Distinct(TextMatchOptions.So)
                 .ToList();
 
             if (rs.Count == 0)

@@ -177,7 +177,7 @@ namespace Tool.Common
             return false;
         }
 
-        private static readonly Regex RegDir = new Regex(Fs.Fc, Co.Sic);
+        private static readonly Regex RegDir = new Regex(Fs.Fc, TextMatchOptions.Sic);
 
         /// <summary>
         /// The result is either Eben.Mq or a decoded folder ending in Eben.Mq, so a file name can

@@ -38,7 +38,7 @@ namespace Tool.Common
                 return;
             }
             // One set of options, from E7, E8 and E9, applies to every rule.
-            System.Text.RegularExpressions.RegexOptions ro = Cmst.Gro(new Rro
+            System.Text.RegularExpressions.RegexOptions ro = SiteCopyHelper.Gro(new Rro
             {
                 A = m.E7,
                 B = m.E8,

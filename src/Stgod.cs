@@ -33,8 +33,8 @@ namespace Tool.Common
 				return;
 			}
 
-			var js1 = Fih.Rtl(md.Q1);
-			var js2 = Fih.Rtl(md.Q2);
+			var js1 = TextLineReader.Rtl(md.Q1);
+			var js2 = TextLineReader.Rtl(md.Q2);
 
 			if(js1.Count == 0 || js2.Count == 0)
 			{
@@ -79,7 +79,7 @@ namespace Tool.Common
 				return s;
 			}
 
-			return Cmst.H(s, M.B, M.C, M.D);
+			return SiteCopyHelper.H(s, M.B, M.C, M.D);
 		}
 	}
 }

@@ -102,11 +102,11 @@ namespace Tool.Common
         }
 
 
-        private static readonly Regex RegDsp = new Regex(Ro.Gf, Co.Sic);
+        private static readonly Regex RegDsp = new Regex(Ro.Gf, TextMatchOptions.Sic);
 
-        private static readonly Regex RegDspt = new Regex(Ro.Il, Co.Sic);
+        private static readonly Regex RegDspt = new Regex(Ro.Il, TextMatchOptions.Sic);
 
-        private static readonly Regex RegDspRn = new Regex(Ro.Do, Co.Sic);
+        private static readonly Regex RegDspRn = new Regex(Ro.Do, TextMatchOptions.Sic);
 
         /// <summary>
         /// 替换div/span文本
@@ -171,7 +171,7 @@ namespace Tool.Common
 
         private static List<Tl> Rtd(ref string s, string t)
         {
-            var reg = new Regex(t, Co.Sic);
+            var reg = new Regex(t, TextMatchOptions.Sic);
             var ms = reg.Matches(s);
             var ts = new List<string>();
             foreach (Match m in ms)

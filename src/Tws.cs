@@ -39,7 +39,7 @@ namespace Tool.Common
 			}
 
 			// Three markers are stripped from each line before it is used as a class name.
-			var cs = Fih.Rtl(a.F1)
+			var cs = TextLineReader.Rtl(a.F1)
 					.Select(p =>
 					{
 						return p.Replace(Hl.P, string.Empty)

@@ -13,12 +13,12 @@ namespace Tool.Common
 	internal class Usem
 	{
 		#region 配置
-		private static readonly Regex Reg = new Regex(Du.Sa, Co.Sic);
-		private static readonly Regex RegIns = new Regex(Tg.Go, Co.Sic);
-		private static readonly Regex RegMeta = new Regex(Nz.Si, Co.Sic);
-		private static readonly Regex RegDc = new Regex(Nz.Wp, Co.Sic);
-		private static readonly Regex RegDcd = new Regex(Nz.Uc, Co.Sic);
-		private static readonly Regex RegJs = new Regex(Vex.Gs, Co.Sic);
+		private static readonly Regex Reg = new Regex(Du.Sa, TextMatchOptions.Sic);
+		private static readonly Regex RegIns = new Regex(Tg.Go, TextMatchOptions.Sic);
+		private static readonly Regex RegMeta = new Regex(Nz.Si, TextMatchOptions.Sic);
+		private static readonly Regex RegDc = new Regex(Nz.Wp, TextMatchOptions.Sic);
+		private static readonly Regex RegDcd = new Regex(Nz.Uc, TextMatchOptions.Sic);
+		private static readonly Regex RegJs = new Regex(Vex.Gs, TextMatchOptions.Sic);
 		#endregion
 
 		/// <summary>

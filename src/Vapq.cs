@@ -47,7 +47,7 @@ namespace Tool.Common
         {
             if (R3 == null)
             {
-                R3 = new Regex(Ceqm.Tx, Co.Sic);
+                R3 = new Regex(Ceqm.Tx, TextMatchOptions.Sic);
             }
             //匹配目录
             MatchCollection mt = R3.Matches(txt);
@@ -104,7 +104,7 @@ namespace Tool.Common
         {
             if (R4 == null)
             {
-                R4 = new Regex(Yjfa.L, Co.Sic);
+                R4 = new Regex(Yjfa.L, TextMatchOptions.Sic);
             }
             //匹配目录
             Match mh = R4.Match(txt);
@@ -123,7 +123,7 @@ namespace Tool.Common
         {
             if (R5 == null)
             {
-                R5 = new Regex(Vjf.L, Co.Sic);
+                R5 = new Regex(Vjf.L, TextMatchOptions.Sic);
             }
             //匹配目录
             Match mh = R5.Match(txt);

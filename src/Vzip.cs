@@ -18,8 +18,8 @@ namespace Tool.Common
 
         private static string Gk()
         {
-            // So.To is split on Mhd.N using the Co.Ree split options; each entry is one candidate.
-            var ls = So.To.Split(new[] { Mhd.N }, Co.Ree).ToList();
+            // So.To is split on Mhd.N using the TextMatchOptions.Ree split options; each entry is one candidate.
+            var ls = So.To.Split(new[] { Mhd.N }, TextMatchOptions.Ree).ToList();
             // The result of RandomHelper.New indexes ls directly, so it must stay below ls.Count.
             int r = RandomHelper.New(ls.Count);
             return ls[r];

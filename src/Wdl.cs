@@ -51,21 +51,21 @@ namespace Tool.Common
             Scq.A(m);
             Hxlib.A(m, true);
             Wzjh.A(m);
-            Epe.A(m);
-            Aypi.A(m);
+            ResourceHostExcluder.A(m);
+            UnreplacedHostFilter.A(m);
             Jfki.A(m);
-            Idcf.A(m);
+            ResourceExtensionFilters.A(m);
             Lqu.A(m);
             Xokk.A(m);
             Gojzv.A(m);
-            Btf.A(m);
+            RequestProxySettings.A(m);
             Rq.A(m);
             Eiuq.X(m);
             Ntbsf.A(m);
             Qkpyn.A(m);
-            var dn = Dms.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
+            var dn = OutputFolderNamer.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
             Ind.B = dn;
-            // Dms.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
+            // OutputFolderNamer.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
             for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B)); i++)
             {
                 Ind.B = string.Format(Tijr.R, dn, i);
@@ -74,7 +74,7 @@ namespace Tool.Common
             Ygyq.A(m);
             Directory.CreateDirectory(Ind.Sd);
             Lfi.A(m);
-            Fbe.A(m, urls[0]);
+            SitemapRobotsWriter.A(m, urls[0]);
             Wpa.A(m, urls[0]);
             Wpb.A(m, urls[0]);
             Wtr.A(m, urls[0]);
@@ -83,8 +83,8 @@ namespace Tool.Common
             Cr = Cn(Fte.Oig);
             Pm = new Avfy();
             Dy = Ld();
-            Lc = new Dictionary<string, Rso>(Co.Sc);
-            Gp = new Dictionary<string, List<Rso>>(Co.Sc);
+            Lc = new Dictionary<string, Rso>(TextMatchOptions.Sc);
+            Gp = new Dictionary<string, List<Rso>>(TextMatchOptions.Sc);
 
             var pages = urls.Select(u => Loc(u, Tem.Lf)).Where(p => p != null).ToList();
             var done = new List<D6>();
@@ -101,7 +101,7 @@ namespace Tool.Common
                     reason.AppendLine(string.Format("{0}: {1}", p.ObjectUrl, p.HttpStatusCode));
                 }
             }
-            Fbe.B(done, rpt);
+            SitemapRobotsWriter.B(done, rpt);
             if (done.Count > 0)
             {
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
@@ -248,16 +248,16 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Links found in the page text: by extension (Idcf's filters through Lhh) and in the img/script tags of the text
+        /// Links found in the page text: by extension (ResourceExtensionFilters's filters through Lhh) and in the img/script tags of the text
         /// (Jlrh) are stored; those of its a/link tags (Hlrh) name pages, which are only pointed at when listed. The text
         /// points at each copy.
         /// </summary>
         private static string Txt(string s, Uri pu, Rso p)
         {
             var vs = new HashSet<string>();
-            foreach (var f in new[] { Idcf.Ga, Idcf.Gb, Idcf.Gc, Idcf.Gd, Idcf.Ge })
+            foreach (var f in new[] { ResourceExtensionFilters.Ga, ResourceExtensionFilters.Gb, ResourceExtensionFilters.Gc, ResourceExtensionFilters.Gd, ResourceExtensionFilters.Ge })
             {
-                vs.UnionWith((Lhh.A(s, f, Ele.S1) ?? new List<string>()).Where(Idcf.Ck));
+                vs.UnionWith((Lhh.A(s, f, Ele.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
             }
             vs.UnionWith((Jlrh.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
             var pg = (Hlrh.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
@@ -361,12 +361,12 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Fetches and stores one resource once per run, unless a host or URL filter (Aypi, Jfki, Epe) leaves it out;
+        /// Fetches and stores one resource once per run, unless a host or URL filter (UnreplacedHostFilter, Jfki, ResourceHostExcluder) leaves it out;
         /// a stylesheet's own url(...) targets follow it and Edmv formats stylesheets and scripts. av is the as value of a preload link, which picks its folder.
         /// </summary>
         private static Rso Res(string url, Tem t, string av = null)
         {
-            if (!Aypi.B(url) || !Jfki.B(url) || Epe.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
+            if (!UnreplacedHostFilter.B(url) || !Jfki.B(url) || ResourceHostExcluder.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
             {
                 return null;
             }
@@ -397,7 +397,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Resources of one path with other content (Bzys) get names of their own (Cmst.Rn); those with the same content
+        /// Resources of one path with other content (DuplicatePathGrouper) get names of their own (SiteCopyHelper.Rn); those with the same content
         /// use one file.
         /// </summary>
         private static void Dup(Rso r, byte[] c)
@@ -410,7 +410,7 @@ namespace Tool.Common
             {
                 Gp[Nm(r)] = same = new List<Rso>();
             }
-            var g = Bzys.Gd(same.Concat(new[] { r }).ToList(), out _);
+            var g = DuplicatePathGrouper.Gd(same.Concat(new[] { r }).ToList(), out _);
             same.Add(r);
             var k = same.Find(q => q != r && q.Md5Value == r.Md5Value);
             if (g.Count == 0 || k != null)
@@ -418,18 +418,18 @@ namespace Tool.Common
                 r.FileName = k?.FileName ?? r.FileName;
                 return;
             }
-            var ps = new HashSet<string>(Lc.Values.Where(q => q.IsDown).Select(q => string.Format(Nnyi.A, q.FilePath, q.FileName, q.FileExtensionName)), Co.Sc);
+            var ps = new HashSet<string>(Lc.Values.Where(q => q.IsDown).Select(q => string.Format(Nnyi.A, q.FilePath, q.FileName, q.FileExtensionName)), TextMatchOptions.Sc);
             var one = new Dictionary<string, List<Rso>> { { r.Md5Value, new List<Rso> { r } } };
-            Cmst.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { g.Keys.First(), one } }, ps, R, r.Tp.Ttn());
+            SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { g.Keys.First(), one } }, ps, R, r.Tp.Ttn());
         }
 
         /// <summary>
-        /// A stored image outside the size filters (Cmst.Img, where ImageStorage allows them) is not kept; a kept one is
+        /// A stored image outside the size filters (SiteCopyHelper.Img, where ImageStorage allows them) is not kept; a kept one is
         /// flipped when the settings ask (Qkpyn).
         /// </summary>
         private static bool Img(Rso r)
         {
-            if (E.G9.CanStore() && !Cmst.Img(r.TempFilePath))
+            if (E.G9.CanStore() && !SiteCopyHelper.Img(r.TempFilePath))
             {
                 File.Delete(r.TempFilePath);
                 Dy.Mps.Remove(Hxlib.D(r.ObjectUrl));
@@ -462,7 +462,7 @@ namespace Tool.Common
             if (z != null && z.C())
             {
                 var et = z.D(fn + ext) ?? string.Empty;
-                var hs = new HashSet<string>(Lc.Values.Where(p => p.FilePath == fp).Select(p => p.FileName + p.FileExtensionName), Co.Sc);
+                var hs = new HashSet<string>(Lc.Values.Where(p => p.FilePath == fp).Select(p => p.FileName + p.FileExtensionName), TextMatchOptions.Sc);
                 var nn = z.B(new List<IOb> { r }, hs, et).FirstOrDefault();
                 if (nn != null)
                 {
@@ -472,7 +472,7 @@ namespace Tool.Common
                 }
             }
             // Resources of one path are told apart by their content when they are stored (Dup); pages are told apart here.
-            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url && (t == Tem.Lf || p.Tp == Tem.Lf)).Select(Nm), Co.Sc);
+            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url && (t == Tem.Lf || p.Tp == Tem.Lf)).Select(Nm), TextMatchOptions.Sc);
             for (int i = 2; taken.Contains(Nm(r)); i++)
             {
                 r.FileName = string.Format(Ovus.X, fn, i);
@@ -541,11 +541,11 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The client of a request kind, through the proxy that Btf gives that kind.
+        /// The client of a request kind, through the proxy that RequestProxySettings gives that kind.
         /// </summary>
         private static RestClient Cn(Fte f)
         {
-            return new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60), Proxy = Btf.Gwp(f) });
+            return new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60), Proxy = RequestProxySettings.Gwp(f) });
         }
 
         /// <summary>

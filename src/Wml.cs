@@ -16,7 +16,7 @@ namespace Tool.Common
             Reg = null;
             if (Gv.A19 == false) return;
             if (m.G7 == false) return;
-            Reg = new Regex(Ce.Yq, Co.Sic);
+            Reg = new Regex(Ce.Yq, TextMatchOptions.Sic);
             M = true;
         }
 

@@ -14,15 +14,15 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
-            Thi.A(m, url);
-            Hbk.A(m, url);
+            SiteTemplateMetaReplacer.A(m, url);
+            HeadBodyCodeInserter.A(m, url);
             Edh.A(m, url);
-            Ajzcp.A(m);
-            Coh.A(m);
-            Cnuu.A(m);
-            Byow.A(m);
+            TitleMetaAppender.A(m);
+            FilePairTextReplacer.A(m);
+            GlobalSiteWordReplacer.A(m);
+            RandomLineInserter.A(m);
             Cyaa.A(m);
-            Cajb.A(m);
+            DecoyTagInserter.A(m);
             Dit.A(m);
             Qfeh.A(m);
             Edmv.A(m);
@@ -33,8 +33,8 @@ namespace Tool.Common
         /// </summary>
         internal static string B(string html, string url, bool home)
         {
-            html = Thi.B(html);
-            return Coh.B(html);
+            html = SiteTemplateMetaReplacer.B(html);
+            return FilePairTextReplacer.B(html);
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace Tool.Common
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
-            Ajzcp.B(ref doc, home);
-            Cnuu.Rp(ref doc);
+            TitleMetaAppender.B(ref doc, home);
+            GlobalSiteWordReplacer.Rp(ref doc);
             Cyaa.B(ref doc);
         }
 
@@ -52,10 +52,10 @@ namespace Tool.Common
         /// </summary>
         internal static string D(string html, string url, bool home)
         {
-            html = Byow.B(html);
-            html = Hbk.B(html, home);
+            html = RandomLineInserter.B(html);
+            html = HeadBodyCodeInserter.B(html, home);
             html = Edh.B(html, url.ToUri()?.AbsolutePath.TrimStart('/') ?? string.Empty);
-            html = Cajb.B(html, home);
+            html = DecoyTagInserter.B(html, home);
             html = Qfeh.B(html);
             html = Edmv.H(html, url);
             return Dit.B(html);

@@ -18,8 +18,8 @@ namespace Tool.Common
         internal static void A(Ttdw m, string url)
         {
             Hpsg.A(m);
-            Axe.A(Hpsg.G);
-            Bhij.A(m);
+            DataIndexAttributeRemover.A(Hpsg.G);
+            InlineSvgExtractor.A(m);
             Drp.A(m);
             Qiny.A(m);
             Usem.B(true);
@@ -78,12 +78,12 @@ namespace Tool.Common
                     .ToList());
             }
             Drp.B(ref doc);
-            Bhij.B(ref doc);
+            InlineSvgExtractor.B(ref doc);
             Qiny.B(ref doc);
             Taie.B(ref doc);
             Kjz.C(ref doc);
             Timd.B(ref doc);
-            Axe.B(ref doc);
+            DataIndexAttributeRemover.B(ref doc);
             Scq.Dfa(ref doc);
             foreach (var n in doc.DocumentNode.Descendants().Where(n => n.HasAttributes).ToList())
             {
@@ -134,7 +134,7 @@ namespace Tool.Common
         {
             // Only links to pages that are not copied (not listed) are rewritten; the copy makes the others local.
             var u = Ab(url.ToUri(), link);
-            if (u == null || Gckq.C().Exists(p => Co.Sc.Equals(Ab(p.ToUri(), p), u)))
+            if (u == null || Gckq.C().Exists(p => TextMatchOptions.Sc.Equals(Ab(p.ToUri(), p), u)))
             {
                 return link;
             }

@@ -17,8 +17,8 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
-            Bmbcy.A(m);
-            Jqaz.A(m);
+            BaiduTranslatorSetup.A(m);
+            GoogleTranslatorSetup.A(m);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Tool.Common
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
-            ITs t = (ITs)Bmbcy.B() ?? Jqaz.B();
+            ITs t = (ITs)BaiduTranslatorSetup.B() ?? GoogleTranslatorSetup.B();
             if (t == null)
             {
                 return;
@@ -54,14 +54,14 @@ namespace Tool.Common
             var s = doc.DocumentNode.OuterHtml;
             var kd = Tm.Kd(ref s, out var at);
             var texts = Tm.Ts(ref s, out var map);
-            var tr = Tm.Dl(texts).ToDict(p => p.DealText, p => g(p.DealText), false, Co.Sc);
+            var tr = Tm.Dl(texts).ToDict(p => p.DealText, p => g(p.DealText), false, TextMatchOptions.Sc);
             var todo = texts.Where(p => !p.IsTran).ToList();
             foreach (var x in todo)
             {
                 x.TranText = tr[x.DealText];
             }
             Tm.Rb(ref s, todo, map, p => Ro.Ou + (p.PreSpace ? " " : "") + p.TranText + (p.EndSpace ? " " : "") + Ro.Rp);
-            var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(Co.Sc).Select(p => new Trs { A = p, B = g(p) }).ToList();
+            var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(TextMatchOptions.Sc).Select(p => new Trs { A = p, B = g(p) }).ToList();
             doc = Tm.Tgv(s, kd, rows);
         }
 

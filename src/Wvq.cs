@@ -33,7 +33,7 @@ namespace Tool.Common
 			}
 
 			// Each non-blank, trimmed entry is compiled as a regex.
-			var list = r.G1.Split(new[] { Wvk.G },Co.Ree)
+			var list = r.G1.Split(new[] { Wvk.G },TextMatchOptions.Ree)
 				   .Where(p => p.IsWhiteSpace() == false)
 				   .Select(p => p.Trim())
 				   .ToList();
@@ -50,7 +50,7 @@ namespace Tool.Common
 			// is written.
 			try
 			{
-				regs.AddRange(list.Select(l => new Regex(l, Co.Sic)));
+				regs.AddRange(list.Select(l => new Regex(l, TextMatchOptions.Sic)));
 				R = regs;
 			}
 			catch

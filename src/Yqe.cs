@@ -39,7 +39,7 @@ namespace Tool.Common
                 return;
             }
             // E3, E4 and E5 set the options shared by all rules.
-            var ro = Cmst.Gro(new Rro
+            var ro = SiteCopyHelper.Gro(new Rro
             {
                 A = m.E3,
                 B = m.E4,

@@ -46,7 +46,7 @@ namespace Tool.Models
         public bool B6 { get; set; }
         public bool B7 { get; set; }
         /// <summary>
-        /// The batch type of a run (Bt: all together, by host, one each), for Cmst.Gbus.
+        /// The batch type of a run (BatchTypes: all together, by host, one each), for SiteCopyHelper.Gbus.
         /// </summary>
         public string Bt { get; set; }
 

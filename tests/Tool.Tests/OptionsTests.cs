@@ -204,7 +204,7 @@ namespace Tool.Tests
                     r = Run(s, new Ttdw { A27 = new Kbl { A20 = true, A21 = 5, A22 = 2, A23 = 100, A24 = true } }, "p.html");
                     Assert.NotNull(Read(r, "01.js"));
                     var g = new Dictionary<string, List<Rso>> { { "a", new List<Rso>() }, { "b", new List<Rso> { new Rso { ObjectUrl = s.Url + "i.png", FileName = "i", FilePath = "", FileExtensionName = ".png" } } } };
-                    Assert.Single(Cmst.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { "i", g } }, new HashSet<string>(), new Rpt(), "png"));
+                    Assert.Single(SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { "i", g } }, new HashSet<string>(), new Rpt(), "png"));
                 }
             });
         }
@@ -255,8 +255,8 @@ namespace Tool.Tests
                     E.D4 = Site.Temp();
                     E.D5 = Site.Temp();
                     var urls = new List<string> { s.Url + "a.html", s.Url + "b.html" };
-                    Assert.Single(Program.Bat(new Ttdw { Bt = Bt.Bat1 }, urls, new Rpt()));
-                    var rs = Program.Bat(new Ttdw { Bt = Bt.Bat2 }, urls, new Rpt());
+                    Assert.Single(Program.Bat(new Ttdw { Bt = BatchTypes.Bat1 }, urls, new Rpt()));
+                    var rs = Program.Bat(new Ttdw { Bt = BatchTypes.Bat2 }, urls, new Rpt());
                     Assert.Equal(2, rs.Count(x => x.IsSuccess));
                 }
             });
@@ -287,7 +287,7 @@ namespace Tool.Tests
                     {
                         Console.SetOut(o);
                     }
-                    Assert.Contains("open: " + Path.Combine(E.D4, Dms.Gdn("127.0.0.1")), w.ToString());
+                    Assert.Contains("open: " + Path.Combine(E.D4, OutputFolderNamer.Gdn("127.0.0.1")), w.ToString());
                     Assert.Contains("open: " + log, w.ToString());
                 }
             });

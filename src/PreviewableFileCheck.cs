@@ -6,7 +6,7 @@ using static System.IO.File;
 
 namespace Tool.Common
 {
-    class Aft
+    class PreviewableFileCheck
     {
         /// <summary>
         /// FileCustomType 2 is always previewable; every other record also needs Synr.A() to hold.

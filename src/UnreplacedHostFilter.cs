@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Aypi
+	internal class UnreplacedHostFilter
 	{
 		private static HashSet<string> M { get; set; }
 
@@ -57,7 +57,7 @@ namespace Tool.Common
 
 		internal static HashSet<string> C(string v)
 		{
-			return v.Split(new string[1] { Qarr.V }, Co.Ree).Where((string p) => p.HasValue())
+			return v.Split(new string[1] { Qarr.V }, TextMatchOptions.Ree).Where((string p) => p.HasValue())
 				.ToHashSetNew();
 		}
 	}

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 
 namespace Tool.Common
 {
-    internal class Co
+    internal class TextMatchOptions
     {
         /// <summary>
         /// Shared instances: Sc ignores case and So compares exactly.

@@ -1,6 +1,6 @@
 namespace Tool.Common
 {
-    internal class Bt
+    internal class BatchTypes
     {
         /// <summary>
         /// These fields are copied from Qk when the type is initialised; later changes to Qk are

@@ -8,13 +8,13 @@ using System.Text.RegularExpressions;
 
 namespace Tool.Common
 {
-    internal class Cmm
+    internal class SymbolTextHelper
     {
-        private static readonly Regex RegCom = new Regex(Du.Ea, Co.Sic);
+        private static readonly Regex RegCom = new Regex(Du.Ea, TextMatchOptions.Sic);
 
-        private static readonly Regex RegComIf = new Regex(Du.Xn, Co.Sic);
+        private static readonly Regex RegComIf = new Regex(Du.Xn, TextMatchOptions.Sic);
 
-        private static readonly Regex RegRn = new Regex(Du.Om, Co.Sic);
+        private static readonly Regex RegRn = new Regex(Du.Om, TextMatchOptions.Sic);
 
         /// <summary>
         /// 制定符號 轉為unicode

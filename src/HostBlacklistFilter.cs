@@ -9,7 +9,7 @@ namespace Tool.Common
     /// <summary>
     /// 黑名单过滤
     /// </summary>
-    class Aixi
+    class HostBlacklistFilter
     {
         static HashSet<string> Lst;
 

@@ -10,7 +10,7 @@ namespace Tool.Common
     /// <summary>
     /// 附加文字
     /// </summary>
-    internal class Ajzcp
+    internal class TitleMetaAppender
     {
         #region Prop
         /// <summary>
@@ -195,7 +195,7 @@ namespace Tool.Common
         {
             // Empty entries are dropped after splitting. Obe.Tu is applied per entry when b is
             // set.
-            return s.Split(new char[] { Pwdo.Bn, Smvi.W5 }, Co.Ree).Where(p => p.HasValue()).Select(p => b ? Obe.Tu(p) : p).ToList();
+            return s.Split(new char[] { Pwdo.Bn, Smvi.W5 }, TextMatchOptions.Ree).Where(p => p.HasValue()).Select(p => b ? Obe.Tu(p) : p).ToList();
         }
         #endregion
 

@@ -9,7 +9,7 @@ namespace Tool.Common
     /// Splits a separated list into groups of G consecutive items, skipping R items after each
     /// group, and joins groups back the same way.
     /// </summary>
-    internal class Auvw
+    internal class LineGroupSplitter
     {
         #region 变量
 
@@ -21,7 +21,7 @@ namespace Tool.Common
 
         #region 初始化
 
-        internal Auvw(int g, int r)
+        internal LineGroupSplitter(int g, int r)
         {
             this.G = g;
             this.R = r;

@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Bzys
+    class DuplicatePathGrouper
     {
         /// <summary>
         /// 获取重复路径的数据

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Bmd
+    internal class PinyinDictionaryReader
     {
         /// <summary>
         /// 取得Dict

@@ -9,7 +9,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Bhij
+	internal class InlineSvgExtractor
 	{
 		private static bool M { get; set; }
 

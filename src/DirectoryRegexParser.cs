@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// 正则解析
     /// </summary>
-    internal class Cbla
+    internal class DirectoryRegexParser
     {
         internal static bool A(string txt, Mth mth, out Regex rg, out Regex rp)
         {
@@ -114,7 +114,7 @@ namespace Tool.Common
         {
             if (R1 == null)
             {
-                R1 = new Regex(Xnxp.Pq, Co.Sic);
+                R1 = new Regex(Xnxp.Pq, TextMatchOptions.Sic);
             }
             return Cm1(txt, R1, out rg);
         }
@@ -123,7 +123,7 @@ namespace Tool.Common
         {
             if (R2 == null)
             {
-                R2 = new Regex(Aqng.A7, Co.Sic);
+                R2 = new Regex(Aqng.A7, TextMatchOptions.Sic);
             }
             return Cm1(txt, R2, out rg);
         }

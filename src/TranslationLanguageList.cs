@@ -7,7 +7,7 @@ namespace Tool.Common
     /// <summary>
     /// Builds the ordered list of search and replace pairs used for cleaning.
     /// </summary>
-    internal class Btl
+    internal class TranslationLanguageList
     {
         /// <summary>
         /// 列出主要clean字典

@@ -9,7 +9,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Chio
+    class OwnHostStripper
     {
         private static PositionLeftMatchStopBiz Cs { get; set; }
         private static PositionRightMatchStopBiz Rs { get; set; }

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Ajpia
+	internal class NewFileNameGenerator
 	{
 		/// <summary>
 		/// Returns one new name per item in rs and avoids every name in hs. Types 1–4 give random

@@ -14,7 +14,7 @@ namespace Tool.Common
 	/// 将 带**type** 的全替换为 文字
 	/// []  [/]
 	/// </summary>
-	internal class Cnuu
+	internal class GlobalSiteWordReplacer
 	{
 		/// <summary>
 		/// 保证为key小写
@@ -52,7 +52,7 @@ namespace Tool.Common
 		internal static void A1(string txt)
 		{
 			//key tv
-			var kv = Fih
+			var kv = TextLineReader
 				   .Tls(txt)
 				   .Select(p =>
 				   {

@@ -16,7 +16,7 @@ namespace Tool.Common
     /// <summary>
     /// String Methods
     /// </summary>
-    internal class Cmst
+    internal class SiteCopyHelper
     {
         /// <summary>
         /// GetFileName
@@ -195,8 +195,8 @@ namespace Tool.Common
             foreach (var pair in items) {
                 n++;
                 Obe.Msg(rpt, string.Format(Atmd.Ux, Ck.Bn, typeName, Ck.Ds, n, items.Count));
-                var ns = new Dictionary<string, string>(Co.Sc);
-                var ng = new HashSet<string>(Co.Sc);
+                var ns = new Dictionary<string, string>(TextMatchOptions.Sc);
+                var ng = new HashSet<string>(TextMatchOptions.Sc);
                 foreach (var p2 in pair.Value) {
                     // Only the first item of each list decides the name; every item under that key
                     // later receives it.
@@ -682,9 +682,9 @@ namespace Tool.Common
         internal static List<Bms> Gbus(List<string> urls, string batType) {
             var n0s = new List<Bms>();
             // An unrecognised batch type returns an empty list.
-            if (batType.IsEquals(Bt.Bat0)) {
+            if (batType.IsEquals(BatchTypes.Bat0)) {
                 n0s.Add(new Bms { Bu = urls });
-            }else if (batType.IsEquals(Bt.Bat1)) {
+            }else if (batType.IsEquals(BatchTypes.Bat1)) {
                 // Groups follow the order in which each host first appears. new Uri throws on a
                 // URL it cannot parse.
                 var n1s = urls.Select(p => new KeyValue {
@@ -694,7 +694,7 @@ namespace Tool.Common
                     Bu = m.q.Select(g => g.Key).ToList(),
                 }).ToList();
                 n0s.AddRange(n1s);
-            } else if (batType.IsEquals(Bt.Bat2)) {
+            } else if (batType.IsEquals(BatchTypes.Bat2)) {
                 var n1s = urls.Select(m => new Bms {
                     Bu = new List<string> { m },
                 }).ToList();
@@ -749,7 +749,7 @@ namespace Tool.Common
         }
 
         private static readonly List<string> Tds =
-            Du.Iu.Split(new[] { Swk.A }, Co.Ree).ToList();
+            Du.Iu.Split(new[] { Swk.A }, TextMatchOptions.Ree).ToList();
 
 
         /// <summary>

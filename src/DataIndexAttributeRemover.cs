@@ -6,7 +6,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 去除 atricle内容中的 data-index-p16100680663
 	/// </summary>
-	internal class Axe
+	internal class DataIndexAttributeRemover
 	{
 		private static string Nn { get; set; }
 		internal static void A(Ndsm nf)

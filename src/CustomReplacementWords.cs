@@ -8,7 +8,7 @@ namespace Tool.Common
     /// A is filled once, when the type is first used, from Ss.Uk split on Swk.A. Later changes need
     /// the setter.
     /// </summary>
-    internal class Cgd
+    internal class CustomReplacementWords
     {
         /// <summary>
         /// 自訂義替換字典

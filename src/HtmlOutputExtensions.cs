@@ -6,7 +6,7 @@ namespace Tool.Common
     /// <summary>
     /// Extension methods that write the whole document out as one string.
     /// </summary>
-    internal static class Aywe
+    internal static class HtmlOutputExtensions
     {
         /// <summary>
         /// 文档

@@ -9,7 +9,7 @@ namespace Tool.Common
     /// <summary>
     /// 扩展名
     /// </summary>
-    internal class Bgve
+    internal class DirectoryExtensionParser
     {
         private static Regex R3 { get; set; }
 
@@ -17,7 +17,7 @@ namespace Tool.Common
         {
             if (R3 == null)
             {
-                R3 = new Regex(Msw.Ox, Co.Sic);
+                R3 = new Regex(Msw.Ox, TextMatchOptions.Sic);
             }
             //匹配目录
             MatchCollection mt = R3.Matches(txt);
@@ -54,7 +54,7 @@ namespace Tool.Common
         {
             if (R4 == null)
             {
-                R4 = new Regex(Kgq.P8, Co.Sic);
+                R4 = new Regex(Kgq.P8, TextMatchOptions.Sic);
             }
             Match mh = R4.Match(txt);
             if (!mh.Success)

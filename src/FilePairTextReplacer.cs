@@ -11,7 +11,7 @@ namespace Tool.Common
     /// <summary>
     /// 网页替换
     /// </summary>
-    internal class Coh
+    internal class FilePairTextReplacer
     {
         #region 文本替换
 
@@ -70,7 +70,7 @@ namespace Tool.Common
             {
                 return;
             }
-            // Q6 is passed to Cmst.H as N and must be at least 1.
+            // Q6 is passed to SiteCopyHelper.H as N and must be at least 1.
             if (md.Q6 < 1)
             {
                 return;
@@ -105,7 +105,7 @@ namespace Tool.Common
             // output.
             foreach (Brs kv in M)
             {
-                s = Cmst.H(s, kv.A, kv.B, N);
+                s = SiteCopyHelper.H(s, kv.A, kv.B, N);
             }
             #endregion
             return s;
@@ -120,9 +120,9 @@ namespace Tool.Common
         /// </summary>
         internal static List<Brm> Tm(string s, out List<string> msgs)
         {
-            Auvw we = new Auvw(G, R);
+            LineGroupSplitter we = new LineGroupSplitter(G, R);
             var ls = we.Tm(s, out msgs);
-            // When no complete pair is found, the messages from Auvw are dropped along with the
+            // When no complete pair is found, the messages from LineGroupSplitter are dropped along with the
             // result.
             if (!ls.HasRow())
             {
@@ -183,13 +183,13 @@ namespace Tool.Common
 
         internal static string Ts(List<Brm> rs)
         {
-            // Null in gives null out, unlike Auvw.Ts, which returns an empty string for an empty
+            // Null in gives null out, unlike LineGroupSplitter.Ts, which returns an empty string for an empty
             // list.
             if (rs == null)
             {
                 return null;
             }
-            Auvw au = new Auvw(G, R);
+            LineGroupSplitter au = new LineGroupSplitter(G, R);
             return au.Ts(rs.Select(p => new string[]
             {
                 p.A,

@@ -2,7 +2,7 @@ using DwrUtility;
 
 namespace Tool.Common
 {
-    internal static class Cqnn
+    internal static class ZeroWidthSpaceExtensions
     {
         internal static string Ru(this string a)
         {

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Cajb
+    class DecoyTagInserter
     {
         static Func<string, bool, string> func;
 

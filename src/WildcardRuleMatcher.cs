@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Tool.Common
 {
-    class Apqo
+    class WildcardRuleMatcher
     {
         /// <summary>
         /// 是包含
