@@ -476,31 +476,31 @@ namespace Tool.Common
             return true;
         }
         /// <summary>
-        /// The proxy is returned only for a request type whose Ind.C flag is set. Unknown types get
+        /// The proxy is returned only for a request type whose CopyRunState.C flag is set. Unknown types get
         /// null.
         /// </summary>
         internal static IWebProxy Gwp(Fte type)
         {
             if (Wpx == null) return null;
-            if (Ind.C == null) return null;
+            if (CopyRunState.C == null) return null;
             if (type == Fte.Qiq)
             {
-                if (!Ind.C.M6) return null;
+                if (!CopyRunState.C.M6) return null;
                 return Wpx;
             }
             else if (type == Fte.Oig)
             {
-                if (!Ind.C.M7) return null;
+                if (!CopyRunState.C.M7) return null;
                 return Wpx;
             }
             else if (type == Fte.F8)
             {
-                if (!Ind.C.M8) return null;
+                if (!CopyRunState.C.M8) return null;
                 return Wpx;
             }
             else if (type == Fte.F9)
             {
-                if (!Ind.C.M9) return null;
+                if (!CopyRunState.C.M9) return null;
                 return Wpx;
             }
             return null;

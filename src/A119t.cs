@@ -115,7 +115,7 @@ namespace Tool.Common
         /// </summary>
         internal static void B(List<D6> list, Rpt rpt)
         {
-            string dir = Ind.Sd;
+            string dir = CopyRunState.Sd;
             if (M != null)
             {
                 Obe.Msg(rpt, Fs.Or);

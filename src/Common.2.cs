@@ -121,7 +121,7 @@ namespace Tool.Common
         internal static string Gsd(string dir)
         {
             string str;
-            string path = string.Format(Tz.Py, E.D5, Ind.B);
+            string path = string.Format(Tz.Py, E.D5, CopyRunState.B);
             path.CreateDirByFilePath();
             if (Wzjh.G() && File.Exists(path))
             {

@@ -147,14 +147,14 @@ namespace Tool.Common
             }
 
             // The Jzjn route is tried first. Sd is only the fallback and applies only when
-            // Ind.C.A19 is set.
+            // CopyRunState.C.A19 is set.
             if (Sram.T(4) && Jzjn.Gl(ul, out string x))
             {
                 wct = string.Format(Vex.Zs, x);
                 return true;
             }
 
-            if (Ind.C.A19)
+            if (CopyRunState.C.A19)
             {
                 string pt = Sd(ul, true);
 
@@ -229,7 +229,7 @@ namespace Tool.Common
             else
                 return;
 
-            var g = Ind.C;
+            var g = CopyRunState.C;
 
             if (g == null)
                 return;

@@ -31,9 +31,9 @@ namespace Tool.Common
                 foreach (var item in lists)
                 {
                     var url = item.ObjectUrl;
-                    // Lookups use the Hxlib.D form of the URL, so keys in Ers and Mps must be
+                    // Lookups use the WaybackCleaner.D form of the URL, so keys in Ers and Mps must be
                     // stored in that same form.
-                    url = Hxlib.D(url);
+                    url = WaybackCleaner.D(url);
                     // Ers is checked first. An item matched there is marked as downloaded but
                     // lands in neither list.
                     if (dym.Ers.TryGetValue(url, out var ur) && ur != null && Kpe.B(ur.HttpStatusCode))

@@ -35,7 +35,7 @@ namespace Tool.Common
 			{
 				// The file name comes from the markup's MD5 hash and its length. Identical
 				// graphics therefore share one file, which is rewritten each time.
-				C(Ind.Sd, ref doc, (string v) => string.Format(Ijlgy.C, v.ToMd5(), v.Length));
+				C(CopyRunState.Sd, ref doc, (string v) => string.Format(Ijlgy.C, v.ToMd5(), v.Length));
 			}
 		}
 
@@ -179,14 +179,14 @@ namespace Tool.Common
 		}
 
 		/// <summary>
-		/// Writes the wrapped markup, after passing it through Hgwg.C, under p, creating the
+		/// Writes the wrapped markup, after passing it through SvgCaseRestorer.C, under p, creating the
 		/// directory. Returns the relative path used in the document.
 		/// </summary>
 		private static string Cn(string p, string v, string n)
 		{
 			string relativePath = string.Format(Aripk.Kn, n);
 			string path = System.IO.Path.Combine(p, relativePath.TrimStartSlash());
-			string contents = Hgwg.C(string.Format(Aaxpz.Z9, v));
+			string contents = SvgCaseRestorer.C(string.Format(Aaxpz.Z9, v));
 			System.IO.File.WriteAllText(path.CreateDirByFilePath(), contents, Encoding.UTF8);
 			return relativePath;
 		}

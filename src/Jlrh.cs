@@ -69,7 +69,7 @@ namespace Tool.Common
             var ret = new List<Hlm>();
             if(Rls == null)
             {
-                // Unlike the patterns in Hlrh, these are compiled without Singleline, so "." stops
+                // Unlike the patterns in AnchorLinkExtractor, these are compiled without Singleline, so "." stops
                 // at line breaks.
                 Rls = Hlrb.Gl(Vms.Dx).Select(rg => new System.Text.RegularExpressions.Regex(rg,
                     System.Text.RegularExpressions.RegexOptions.IgnoreCase)).ToList();

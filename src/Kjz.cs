@@ -42,8 +42,8 @@ namespace Tool.Common
             if (ps == null || ps.Count <= ix || ps[ix] == null) return;
             if (ps[ix].Length <= Tool.Models.Oyuiz.Ht) return;
             if (E.G9 == 16 && E.G26) return;
-            Ttdw md = Gckq.B();
-            List<string> urls= Gckq.C();
+            Ttdw md = CopyTaskInput.B();
+            List<string> urls= CopyTaskInput.C();
             List<string> rs = new List<string>();
             #region 替换域名
             if (md.P1)
@@ -97,10 +97,10 @@ namespace Tool.Common
             }
             #endregion
             // Entries must match the Jpqc.Yz pattern and not be dropped by Tl. Hosts returned by
-            // Guht.C are then left out.
+            // UrlHostRecorder.C are then left out.
             HashSet<string> hs1 = Tl(rs.Where(Ck).ToList());
             if (hs1.Count == 0) return;
-            HashSet<string> ifs = Guht.C();
+            HashSet<string> ifs = UrlHostRecorder.C();
             // Ordered longest first before the trie is built.
             Biz = new TrieTreeBiz<bool>(hs1.Where(p => !ifs.Contains(p)).ToList().OrderByDescending(p => p.Length).ToDict(p => p, p => false, true), true);
             M1 = md.P3;
@@ -120,12 +120,12 @@ namespace Tool.Common
             return tf;
         }
         /// <summary>
-        /// Drops entries that WildcardRuleMatcher.A matches against the Efwit.B list. The result has no
+        /// Drops entries that WildcardRuleMatcher.A matches against the ThirdPartyHostPatterns.B list. The result has no
         /// duplicates.
         /// </summary>
         private static HashSet<string> Tl(List<string> rs)
         {
-            List<KeyValue<string, bool>> kvs = Efwit.B();
+            List<KeyValue<string, bool>> kvs = ThirdPartyHostPatterns.B();
             List<string> rs2 = new List<string>();
             foreach (string url in rs)
             {

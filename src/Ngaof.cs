@@ -46,7 +46,7 @@ namespace Tool.Common
             if (L == null)
                 return null;
 
-            var m1 = new Hddlm()
+            var m1 = new PageUriDocument()
             {
                 Uri = u,
                 Doc = d,

@@ -93,7 +93,7 @@ namespace Tool.Common
 
 			//  [xxx] (xxx)
 
-			return Hdh.H1(s, Regs, v =>
+			return MaskedTextEditor.H1(s, Regs, v =>
 			{
 				foreach (var item in keys)
 				{

@@ -41,7 +41,7 @@ namespace Tool.Common
 
         internal static string Rin(this string u)
         {
-            return Gdkw.B(u);
+            return IndexHtmlLinkTrimmer.B(u);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Tool.Common
                 // the replacements below leave it intact.
                 s = string.Format(Ovus.X, replaceName, s.Substring(2, s.Length - 2));
             }
-            if (Jhfw.B(s, (string p) => Amp(p, mum), out string e))
+            if (UrlSchemeReplacer.B(s, (string p) => Amp(p, mum), out string e))
             {
                 s = e;
             }
@@ -220,7 +220,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Lowercases only when Ind.C.B2 is false; null becomes an empty string either way.
+        /// Lowercases only when CopyRunState.C.B2 is false; null becomes an empty string either way.
         /// </summary>
         internal static string Tol(this string u)
         {
@@ -228,7 +228,7 @@ namespace Tool.Common
             {
                 return "";
             }
-            if (!Ind.C.B2)
+            if (!CopyRunState.C.B2)
             {
                 return u.ToLower();
             }
@@ -494,9 +494,9 @@ namespace Tool.Common
             {
                 return false;
             }
-            // Matches only the host, with wildcards from Ind.Hts. A string that does not parse as
+            // Matches only the host, with wildcards from CopyRunState.Hts. A string that does not parse as
             // a URI gives false.
-            return Ind.Hts.Exists((string p) => uri.Host.IsMatchWildcard(p));
+            return CopyRunState.Hts.Exists((string p) => uri.Host.IsMatchWildcard(p));
         }
 
         internal static string ToMd(this string s)
@@ -608,16 +608,16 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Builds a path from sf to rp. Returns rp unchanged when Ind.C.B1 is 2, when B1 is 3 and
+        /// Builds a path from sf to rp. Returns rp unchanged when CopyRunState.C.B1 is 2, when B1 is 3 and
         /// tem is not Lf, or when E.G9 is 16 and E.G22 is set.
         /// </summary>
         internal static string Trp(this string sf, string rp, Tem tem)
         {
-            if (Ind.C.B1 == 2)
+            if (CopyRunState.C.B1 == 2)
             {
                 return rp;
             }
-            if (Ind.C.B1 == 3 && tem != Tem.Lf)
+            if (CopyRunState.C.B1 == 3 && tem != Tem.Lf)
             {
                 return rp;
             }
@@ -629,7 +629,7 @@ namespace Tool.Common
             string[] array2 = rp.Split(Eaq.G);
             int num = (array.Length >= array2.Length) ? array2.Length : array.Length;
             int num2 = -1;
-            bool flag = Ind.C.B1 == 1 || Ind.C.B1 == 3;
+            bool flag = CopyRunState.C.B1 == 1 || CopyRunState.C.B1 == 3;
             // With flag set, the last common index is never compared, so the final segment of rp
             // is always emitted.
             for (int i = 0; i < num && (!flag || i != num - 1) && array[i] == array2[i]; i++)
@@ -962,7 +962,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Ttp(this Tem typeEnum)
         {
-            string text = string.Format(Mtk.W, Ind.B);
+            string text = string.Format(Mtk.W, CopyRunState.B);
             switch (typeEnum)
             {
                 case Tem.Lf:
@@ -1124,7 +1124,7 @@ namespace Tool.Common
             }
             try
             {
-                return Hxlib.Dt(TextLineReader.Rahs(text, Encoding.UTF8));
+                return WaybackCleaner.Dt(TextLineReader.Rahs(text, Encoding.UTF8));
             }
             catch (Exception)
             {

@@ -78,7 +78,7 @@ namespace Tool.Common
 
                 if (b1 == false)
                 {
-                    var ts = Gtuw.A<bool>(s);
+                    var ts = NewUrlCallFinder.A<bool>(s);
                     var bks = Koum.ChineseOverride(kps, ts);
                     if (0 < bks.Count)
                     {

@@ -13,10 +13,10 @@ namespace Tool.Common
                 Console.Error.WriteLine("serve: no such folder: " + folder);
                 return 1;
             }
-            Pqwc p;
+            PreviewServerHost p;
             try
             {
-                p = Wsh.A(new Gcma() { Dir = folder, Dm = port });
+                p = Wsh.A(new PreviewServerOptions() { Dir = folder, Dm = port });
             }
             catch (Exception e)
             {

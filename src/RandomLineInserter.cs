@@ -66,7 +66,7 @@ namespace Tool.Common
             if (O == false) return s;
             if (s.IsWhiteSpace()) return s;
             // H1 inserts text through the patterns first, then Iat handles attribute values.
-            return Iat(Hdh.H1(s, Regs, Is));
+            return Iat(MaskedTextEditor.H1(s, Regs, Is));
         }
 
 

@@ -52,8 +52,8 @@ namespace Tool.Common
         /// <returns></returns>
         internal static bool TryGetTarget(Imeih pm, out string pt)
         {
-            // The Hulzu.B target takes precedence. The URL-based lookup runs only when it fails.
-            if (Hulzu.B(pm, out pt))
+            // The RedirectTargetPicker.B target takes precedence. The URL-based lookup runs only when it fails.
+            if (RedirectTargetPicker.B(pm, out pt))
             {
                 return true;
             }

@@ -20,7 +20,7 @@ namespace Tool.Common
             // These defaults are what callers get when the URL cannot be parsed.
             filePath = Eben.Mq;
             fileName = Dhz.Eb;
-            var uri = Hxlib.C(url).ToUr();
+            var uri = WaybackCleaner.C(url).ToUr();
             if (uri == null)
             {
                 return;
@@ -105,7 +105,7 @@ namespace Tool.Common
             if (typeEnum == Tem.Css)
             {
                 //css 的路径 中折叠
-                if (Hxlib.E())
+                if (WaybackCleaner.E())
                 {
                     return;
                 }
@@ -134,7 +134,7 @@ namespace Tool.Common
                 //“替换”功能
                 if (E.D1 && fe != Fze.I1)
                 {
-                    var isf = Eiuq.Y(typeEnum, asValue);
+                    var isf = ResourceFolderNames.Y(typeEnum, asValue);
                     if (!isf.IsWhiteSpace())
                     {
                         filePath = isf;

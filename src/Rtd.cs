@@ -60,7 +60,7 @@ namespace Tool.Common
             if (RandomHelper.New(1, 11) > P) return s;
             var rn = Ls.GetRandomRecord();
             // The same keyword rn goes into the body through H2 and in front of the title.
-            s = Hdh.H2(s, Regs, rn, T);
+            s = MaskedTextEditor.H2(s, Regs, rn, T);
             var ps = s.GetHtmlTitle();
             s = s.SetHtmlTitle(string.Format(Fs.Xs, rn, ps));
             return s;

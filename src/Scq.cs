@@ -106,7 +106,7 @@ namespace Tool.Common
                 {
                     var hs = a.Host;
                     // Hosts are matched by suffix, so subdomains of a listed host also match.
-                    if (Ind.Hs.Any(h => hs.IsEndsWith(h)))
+                    if (CopyRunState.Hs.Any(h => hs.IsEndsWith(h)))
                     {
                         nu = Ss.Yv;
                         if (tg != null)

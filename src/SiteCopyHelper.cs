@@ -511,13 +511,13 @@ namespace Tool.Common
                     r = string.Format(Jdng.Ur, cs[0], System.Environment.NewLine, cs[1], d);
                     if (System.IO.Directory.Exists(d))
                     {
-                        // Mode 8 always opens the folder and its summary page. Otherwise Ind.C
+                        // Mode 8 always opens the folder and its summary page. Otherwise CopyRunState.C
                         // decides, and when it is null both are opened.
                         if (E.G9 == 8) {
                             ps.Invoke(d);
                             Oh(d, ps);
                         } else {
-                            var m = Ind.C;
+                            var m = CopyRunState.C;
                             if (m != null) {
                                 if (m.B4) {
                                     ps.Invoke(d);
@@ -553,12 +553,12 @@ namespace Tool.Common
                 var cs = Eb.Wp.Split(Swk.A);
                 string sn = string.Empty;
                 if (E.G9 == 13) {
-                    sn = Dbu.Grd();
+                    sn = TargetUrlPlaceholder.Grd();
                 }
-                var d = Path.GetFullPath(string.Format(Ovus.X, Fns.Gd, sn));
+                var d = Path.GetFullPath(string.Format(Ovus.X, OutputRootPaths.Gd, sn));
                 r = string.Format(Jdng.Ur, cs[0], System.Environment.NewLine, cs[1], d);
                 DwrUtility.DirectoryHelper.OpenDirSelectFile(d);
-                var f = Fns.Gip.CreateDirByFilePath();
+                var f = OutputRootPaths.Gip.CreateDirByFilePath();
                 // The report is written without a byte order mark and is opened only if the file
                 // exists afterwards.
                 File.WriteAllText(f, Rh(title, list), new System.Text.UTF8Encoding(false));

@@ -256,17 +256,17 @@ namespace Tool.Common
                 if (T != null)
                 {
                     string s = T();
-                    Ish.St(ref doc, st, s, ap, F);
+                    TitleMetaWriter.St(ref doc, st, s, ap, F);
                 }
                 if (K != null)
                 {
                     string s = K();
-                    Ish.Sk(ref doc, st, si_k, s, ap, F);
+                    TitleMetaWriter.Sk(ref doc, st, si_k, s, ap, F);
                 }
                 if (D != null)
                 {
                     string s = D();
-                    Ish.Sd(ref doc, st, si_d, s, ap, F);
+                    TitleMetaWriter.Sd(ref doc, st, si_d, s, ap, F);
                 }
                 return;
             }
@@ -278,9 +278,9 @@ namespace Tool.Common
                 var m = Rs();
                 if (m != null)
                 {
-                    Ish.St(ref doc, st, m.A, ap, F);
-                    Ish.Sk(ref doc, st, si_k, m.B, ap, F);
-                    Ish.Sd(ref doc, st, si_d, m.C, ap, F);
+                    TitleMetaWriter.St(ref doc, st, m.A, ap, F);
+                    TitleMetaWriter.Sk(ref doc, st, si_k, m.B, ap, F);
+                    TitleMetaWriter.Sd(ref doc, st, si_d, m.C, ap, F);
                 }
                 return;
             }
@@ -290,9 +290,9 @@ namespace Tool.Common
                 var m = Mv;
                 if (m != null)
                 {
-                    Ish.St(ref doc, st, m.A, ap, F);
-                    Ish.Sk(ref doc, st, si_k, m.B, ap, F);
-                    Ish.Sd(ref doc, st, si_d, m.C, ap, F);
+                    TitleMetaWriter.St(ref doc, st, m.A, ap, F);
+                    TitleMetaWriter.Sk(ref doc, st, si_k, m.B, ap, F);
+                    TitleMetaWriter.Sd(ref doc, st, si_d, m.C, ap, F);
                 }
                 return;
             }

@@ -15,7 +15,7 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// 下载: stores the listed pages and the resources they use under Ind.Sd, with local links.
+    /// 下载: stores the listed pages and the resources they use under CopyRunState.Sd, with local links.
     /// </summary>
     internal class Wdl
     {
@@ -45,40 +45,40 @@ namespace Tool.Common
         internal static Res A(Ttdw m, List<string> urls, Rpt rpt)
         {
             R = rpt;
-            Ind.C = m;
-            Gckq.A(m, urls);
+            CopyRunState.C = m;
+            CopyTaskInput.A(m, urls);
             Kpe.A(m);
             Scq.A(m);
-            Hxlib.A(m, true);
+            WaybackCleaner.A(m, true);
             Wzjh.A(m);
             ResourceHostExcluder.A(m);
             UnreplacedHostFilter.A(m);
-            Jfki.A(m);
+            UrlRegexFilter.A(m);
             ResourceExtensionFilters.A(m);
             Lqu.A(m);
             Xokk.A(m);
             Gojzv.A(m);
             RequestProxySettings.A(m);
             Rq.A(m);
-            Eiuq.X(m);
+            ResourceFolderNames.X(m);
             Ntbsf.A(m);
             Qkpyn.A(m);
             var dn = OutputFolderNamer.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
-            Ind.B = dn;
+            CopyRunState.B = dn;
             // OutputFolderNamer.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
-            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B)); i++)
+            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), CopyRunState.B)); i++)
             {
-                Ind.B = string.Format(Tijr.R, dn, i);
+                CopyRunState.B = string.Format(Tijr.R, dn, i);
             }
-            Ind.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.B);
+            CopyRunState.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), CopyRunState.B);
             Ygyq.A(m);
-            Directory.CreateDirectory(Ind.Sd);
+            Directory.CreateDirectory(CopyRunState.Sd);
             Lfi.A(m);
             SitemapRobotsWriter.A(m, urls[0]);
             Wpa.A(m, urls[0]);
             Wpb.A(m, urls[0]);
             Wtr.A(m, urls[0]);
-            Cth.In();
+            DownloadedSizeTotal.In();
             Cl = Cn(Fte.Qiq);
             Cr = Cn(Fte.Oig);
             Pm = new Avfy();
@@ -105,12 +105,12 @@ namespace Tool.Common
             if (done.Count > 0)
             {
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
-                RedirectPage.Create(new Imeih { A = E.G9, B = Ind.Sd, R1 = new Rlte { A = first.ObjectUrl, B = Rel(first) } });
+                RedirectPage.Create(new Imeih { A = E.G9, B = CopyRunState.Sd, R1 = new Rlte { A = first.ObjectUrl, B = Rel(first) } });
             }
             Lfi.B();
             Sv();
-            rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, Cth.Gt()));
-            return new Res { Dir = Ind.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
+            rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, DownloadedSizeTotal.Gt()));
+            return new Res { Dir = CopyRunState.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Tool.Common
 
         /// <summary>
         /// Links found in the page text: by extension (ResourceExtensionFilters's filters through Lhh) and in the img/script tags of the text
-        /// (Jlrh) are stored; those of its a/link tags (Hlrh) name pages, which are only pointed at when listed. The text
+        /// (Jlrh) are stored; those of its a/link tags (AnchorLinkExtractor) name pages, which are only pointed at when listed. The text
         /// points at each copy.
         /// </summary>
         private static string Txt(string s, Uri pu, Rso p)
@@ -260,7 +260,7 @@ namespace Tool.Common
                 vs.UnionWith((Lhh.A(s, f, Ele.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
             }
             vs.UnionWith((Jlrh.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
-            var pg = (Hlrh.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
+            var pg = (AnchorLinkExtractor.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
             var loc = new HashSet<string>(Lc.Values.Where(q => q.IsDown || q.Tp == Tem.Lf).Select(q => Rel(p, q)));
             foreach (var v in vs.Concat(pg).Distinct().Where(v => !loc.Contains(v)).ToList())
             {
@@ -361,12 +361,12 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Fetches and stores one resource once per run, unless a host or URL filter (UnreplacedHostFilter, Jfki, ResourceHostExcluder) leaves it out;
-        /// a stylesheet's own url(...) targets follow it and Edmv formats stylesheets and scripts. av is the as value of a preload link, which picks its folder.
+        /// Fetches and stores one resource once per run, unless a host or URL filter (UnreplacedHostFilter, UrlRegexFilter, ResourceHostExcluder) leaves it out;
+        /// a stylesheet's own url(...) targets follow it and PageCodeFormatter formats stylesheets and scripts. av is the as value of a preload link, which picks its folder.
         /// </summary>
         private static Rso Res(string url, Tem t, string av = null)
         {
-            if (!UnreplacedHostFilter.B(url) || !Jfki.B(url) || ResourceHostExcluder.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
+            if (!UnreplacedHostFilter.B(url) || !UrlRegexFilter.B(url) || ResourceHostExcluder.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
             {
                 return null;
             }
@@ -386,11 +386,11 @@ namespace Tool.Common
             }
             if (t == Tem.Css || av == Ehyr.I)
             {
-                c = Encoding.UTF8.GetBytes(Edmv.C(Css(Encoding.UTF8.GetString(c), url.ToUri(), r), url));
+                c = Encoding.UTF8.GetBytes(PageCodeFormatter.C(Css(Encoding.UTF8.GetString(c), url.ToUri(), r), url));
             }
             else if (t == Tem.Kl)
             {
-                c = Encoding.UTF8.GetBytes(Edmv.J(Encoding.UTF8.GetString(c), url));
+                c = Encoding.UTF8.GetBytes(PageCodeFormatter.J(Encoding.UTF8.GetString(c), url));
             }
             Dup(r, c);
             return Put(r, c) && (t != Tem.Yk || Img(r)) ? r : null;
@@ -432,7 +432,7 @@ namespace Tool.Common
             if (E.G9.CanStore() && !SiteCopyHelper.Img(r.TempFilePath))
             {
                 File.Delete(r.TempFilePath);
-                Dy.Mps.Remove(Hxlib.D(r.ObjectUrl));
+                Dy.Mps.Remove(WaybackCleaner.D(r.ObjectUrl));
                 r.IsDown = false;
                 return false;
             }
@@ -483,7 +483,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The kind under which Eiuq keeps the folder setting of a resource kind (E.D1): scripts T2, fonts T4, media T5,
+        /// The kind under which ResourceFolderNames keeps the folder setting of a resource kind (E.D1): scripts T2, fonts T4, media T5,
         /// images and the rest T6.
         /// </summary>
         private static Tem Fd(Tem t)
@@ -512,7 +512,7 @@ namespace Tool.Common
                 return page && File.Exists(r.TempFilePath) ? File.ReadAllBytes(r.TempFilePath) : null;
             }
             var ct = new CancellationTokenSource();
-            var slot = Dph.Get(ct);
+            var slot = DownloadSlotTable.Get(ct);
             try
             {
                 Func<System.Threading.Tasks.Task<RestResponse>> f = () => (page ? Cl : Cr).ExecuteAsync(new RestRequest(r.ObjectUrl) { ResponseWriter = s => Rd(s, ct) }, ct.Token);
@@ -521,12 +521,12 @@ namespace Tool.Common
                 r.ContentType = res.ContentType;
                 if (!Kpe.C(r.HttpStatusCode) || res.RawBytes == null)
                 {
-                    Dy.Ers[Hxlib.D(r.ObjectUrl)] = r;
+                    Dy.Ers[WaybackCleaner.D(r.ObjectUrl)] = r;
                     R.Msg(string.Format("{0} {1}", r.HttpStatusCode, r.ObjectUrl));
                     return null;
                 }
-                Eahv.A(res.RawBytes.Length);
-                Cth.Ad(res.RawBytes.Length);
+                DownloadSpeedMeter.A(res.RawBytes.Length);
+                DownloadedSizeTotal.Ad(res.RawBytes.Length);
                 return res.RawBytes;
             }
             catch (Exception e)
@@ -536,7 +536,7 @@ namespace Tool.Common
             }
             finally
             {
-                Dph.SetCall(new Dpm(slot, ct));
+                DownloadSlotTable.SetCall(new Dpm(slot, ct));
             }
         }
 
@@ -567,12 +567,12 @@ namespace Tool.Common
 
         private static bool Put(Rso r, byte[] c)
         {
-            var f = Path.Combine(Ind.Sd, Nm(r));
+            var f = Path.Combine(CopyRunState.Sd, Nm(r));
             File.WriteAllBytes(f.CreateDirByFilePath(), c);
             r.IsDown = true;
             r.TempFilePath = f;
             r.TempFileName = Path.GetFileName(f);
-            Dy.Mps[Hxlib.D(r.ObjectUrl)] = new Dym.Lp { StatusCode = r.HttpStatusCode, TempPathName = f, TempFileName = r.TempFileName, ContentType = r.ContentType, FileExtensionName = r.FileExtensionName };
+            Dy.Mps[WaybackCleaner.D(r.ObjectUrl)] = new Dym.Lp { StatusCode = r.HttpStatusCode, TempPathName = f, TempFileName = r.TempFileName, ContentType = r.ContentType, FileExtensionName = r.FileExtensionName };
             return true;
         }
 
@@ -591,7 +591,7 @@ namespace Tool.Common
         /// </summary>
         private static string Df()
         {
-            return Path.Combine(E.D5, Ind.B + ".json");
+            return Path.Combine(E.D5, CopyRunState.B + ".json");
         }
 
         private static Dym Ld()

@@ -16,16 +16,16 @@ namespace Tool.Common
         {
             SiteTemplateMetaReplacer.A(m, url);
             HeadBodyCodeInserter.A(m, url);
-            Edh.A(m, url);
+            CanonicalLinkInserter.A(m, url);
             TitleMetaAppender.A(m);
             FilePairTextReplacer.A(m);
             GlobalSiteWordReplacer.A(m);
             RandomLineInserter.A(m);
-            Cyaa.A(m);
+            RandomAttributeAdder.A(m);
             DecoyTagInserter.A(m);
-            Dit.A(m);
+            MarkerTextInserter.A(m);
             Qfeh.A(m);
-            Edmv.A(m);
+            PageCodeFormatter.A(m);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Tool.Common
         {
             TitleMetaAppender.B(ref doc, home);
             GlobalSiteWordReplacer.Rp(ref doc);
-            Cyaa.B(ref doc);
+            RandomAttributeAdder.B(ref doc);
         }
 
         /// <summary>
@@ -54,11 +54,11 @@ namespace Tool.Common
         {
             html = RandomLineInserter.B(html);
             html = HeadBodyCodeInserter.B(html, home);
-            html = Edh.B(html, url.ToUri()?.AbsolutePath.TrimStart('/') ?? string.Empty);
+            html = CanonicalLinkInserter.B(html, url.ToUri()?.AbsolutePath.TrimStart('/') ?? string.Empty);
             html = DecoyTagInserter.B(html, home);
             html = Qfeh.B(html);
-            html = Edmv.H(html, url);
-            return Dit.B(html);
+            html = PageCodeFormatter.H(html, url);
+            return MarkerTextInserter.B(html);
         }
     }
 }

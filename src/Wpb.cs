@@ -17,10 +17,10 @@ namespace Tool.Common
         /// </summary>
         internal static void A(Ttdw m, string url)
         {
-            Hpsg.A(m);
-            DataIndexAttributeRemover.A(Hpsg.G);
+            DomCleanupSettings.A(m);
+            DataIndexAttributeRemover.A(DomCleanupSettings.G);
             InlineSvgExtractor.A(m);
-            Drp.A(m);
+            FrameDataUriDecoder.A(m);
             Qiny.A(m);
             Usem.B(true);
             Kgoq.A(m);
@@ -29,11 +29,11 @@ namespace Tool.Common
             Wvq.A(m);
             Wml.A(m);
             Kjz.A(() => new List<string>());
-            Gdkw.A(m);
+            IndexHtmlLinkTrimmer.A(m);
             Zyhih.A(m);
-            Fvdgl.A(m);
+            FixedScriptInserter.A(m);
             Lhvm.A(m);
-            Gtnm.A(m);
+            BodySnippetInserter.A(m);
             Wqps.A(m);
             Modo.A(m);
             Stgod.A(m);
@@ -56,7 +56,7 @@ namespace Tool.Common
         {
             html = Tyxh.B(html);
             html = Usem.A(html);
-            html = Djc.A(html);
+            html = BlankLinkRemover.A(html);
             html = Wvq.Dc(html);
             html = Wml.B(html);
             html = Yqe.B(html);
@@ -77,7 +77,7 @@ namespace Tool.Common
                     .Where(u => u != null)
                     .ToList());
             }
-            Drp.B(ref doc);
+            FrameDataUriDecoder.B(ref doc);
             InlineSvgExtractor.B(ref doc);
             Qiny.B(ref doc);
             Taie.B(ref doc);
@@ -121,9 +121,9 @@ namespace Tool.Common
             html = Tws.Rp(html);
             html = Qplo.B(html, home);
             html = Ngaof.D(html, url);
-            Fvdgl.B(ref html);
+            FixedScriptInserter.B(ref html);
             Lhvm.B(ref html);
-            html = Gtnm.B(html, home);
+            html = BodySnippetInserter.B(html, home);
             return Wqps.B1(html);
         }
 
@@ -134,7 +134,7 @@ namespace Tool.Common
         {
             // Only links to pages that are not copied (not listed) are rewritten; the copy makes the others local.
             var u = Ab(url.ToUri(), link);
-            if (u == null || Gckq.C().Exists(p => TextMatchOptions.Sc.Equals(Ab(p.ToUri(), p), u)))
+            if (u == null || CopyTaskInput.C().Exists(p => TextMatchOptions.Sc.Equals(Ab(p.ToUri(), p), u)))
             {
                 return link;
             }

@@ -16,10 +16,10 @@ namespace Tool.Common
         /// <summary>
         /// 在 127.0.0.1 的端口 Dm 上启动 Dir 目录的服务器
         /// </summary>
-        internal static Pqwc A(Gcma a)
+        internal static PreviewServerHost A(PreviewServerOptions a)
         {
             string dir = Path.GetFullPath(a.Dir).TrimEndSlash();
-            Pqwc p = new Pqwc()
+            PreviewServerHost p = new PreviewServerHost()
             {
                 Ws = new EmbedIO.WebServer(a.Dm),
                 Rs = new Dictionary<string, Wsb>()
@@ -56,17 +56,17 @@ namespace Tool.Common
 
         private static async Task C(HttpListenerContext c, Wsb wsb)
         {
-            Ahjr res = Ztbb.A(D(c.Request), wsb);
+            PreviewResponse res = Ztbb.A(D(c.Request), wsb);
             await E(c.Response, res).ConfigureAwait(false);
         }
 
         /// <summary>
         /// 请求参数
         /// </summary>
-        internal static Wvtc D(HttpListenerRequest rq)
+        internal static PreviewRequest D(HttpListenerRequest rq)
         {
             Uri u = rq.Url;
-            return new Wvtc()
+            return new PreviewRequest()
             {
                 A = u.AbsolutePath,
                 B = u.PathAndQuery,
@@ -79,7 +79,7 @@ namespace Tool.Common
         /// <summary>
         /// 写回响应
         /// </summary>
-        internal static async Task E(HttpListenerResponse rs, Ahjr res)
+        internal static async Task E(HttpListenerResponse rs, PreviewResponse res)
         {
             rs.StatusCode = res.B.C;
             foreach (KeyValue kv in res.A)
@@ -93,11 +93,11 @@ namespace Tool.Common
                     rs.AddHeader(kv.Key, kv.Value);
                 }
             }
-            if (res.B is Okzo o)
+            if (res.B is RedirectBody o)
             {
                 rs.RedirectLocation = o.D;
             }
-            byte[] bts = res.B is Uwe w ? w.A : (res.B as Hcrf)?.A;
+            byte[] bts = res.B is StaticFileBody w ? w.A : (res.B as ExpressionFileBody)?.A;
             if (bts != null)
             {
                 rs.ContentLength64 = bts.Length;

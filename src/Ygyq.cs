@@ -48,7 +48,7 @@ namespace Tool.Common
             if (m.N7)
             {
                 // Runs whenever N7 is set and the D8 gate passed, even if retry stays off.
-                DwrUtility.FileHelper.DeleteFile(Eqoci.A, false);
+                DwrUtility.FileHelper.DeleteFile(RetryFilePath.A, false);
             }
         }
 

@@ -21,9 +21,9 @@ namespace Tool.Common
         /// 返回 通过表达式和目录 组合成完整的静态文件地址
         /// 如果存在文件则输出内容
         /// </summary>
-        internal static Ahjr A(Wvtc pm, Wsb wsb)
+        internal static PreviewResponse A(PreviewRequest pm, Wsb wsb)
         {
-            Ahjr res = A1(pm, wsb);
+            PreviewResponse res = A1(pm, wsb);
             res.A.Add(new KeyValue(Esw.Xq, Qywj.Or));
             return res;
         }
@@ -34,7 +34,7 @@ namespace Tool.Common
         /// <param name="pm"></param>
         /// <param name="wsb"></param>
         /// <returns></returns>
-        internal static Ahjr A1(Wvtc pm, Wsb wsb)
+        internal static PreviewResponse A1(PreviewRequest pm, Wsb wsb)
         {
             //1. 地址路径
             string pc = Pyw.Ud(pm.A);
@@ -107,9 +107,9 @@ namespace Tool.Common
                 {
                     string rht = string.Format(Krid.T7, urlf, pm.E);
 
-                    Ahjr res = new Ahjr()
+                    PreviewResponse res = new PreviewResponse()
                     {
-                        B = new Okzo() { C = 302, D = rht }
+                        B = new RedirectBody() { C = 302, D = rht }
                     };
                     return res;
                 }
@@ -127,35 +127,35 @@ namespace Tool.Common
         /// <param name="fullPath"></param>
         /// <param name="dir">决定返回xml的根目录</param>
         /// <returns></returns>
-        private static Ahjr Rsp(Wvtc pm, string fullPath, string dir)
+        private static PreviewResponse Rsp(PreviewRequest pm, string fullPath, string dir)
         {
             //是xml 按照Xml表达式处理
             if (Path.GetExtension(fullPath) == Tz.Pm)
             {
                 if (!File.Exists(fullPath))
                 {
-                    Ahjr res2 = new Ahjr()
+                    PreviewResponse res2 = new PreviewResponse()
                     {
                         A = {
                             new KeyValue(Vex.Wp,fullPath)
                         },
-                        B = new Stzt() { C = 404 }
+                        B = new MissingFileBody() { C = 404 }
                     };
                     return res2;
                 }
                 string txt = File.ReadAllText(fullPath);
                 if (!txt.IsContains(Cttji.U))
                 {
-                    return Hroi.A(pm, fullPath);
+                    return StaticFileResponder.A(pm, fullPath);
                 }
                 else
                 {
-                    return Ctad.A(pm, fullPath, dir, txt);
+                    return DirectoryExpressionResponder.A(pm, fullPath, dir, txt);
                 }
             }
             else
             {
-                return Hroi.A(pm, fullPath);
+                return StaticFileResponder.A(pm, fullPath);
             }
         }
     }

@@ -6,12 +6,12 @@ namespace Tool.Models
     internal class Dym
     {
         /// <summary>
-        /// Items that ended with a status code, keyed by the Hxlib.D form of their URL.
+        /// Items that ended with a status code, keyed by the WaybackCleaner.D form of their URL.
         /// </summary>
         public Dictionary<string, IOb> Ers { get; set; } = new Dictionary<string, IOb>();
 
         /// <summary>
-        /// Files already stored, keyed by the Hxlib.D form of their URL.
+        /// Files already stored, keyed by the WaybackCleaner.D form of their URL.
         /// </summary>
         public Dictionary<string, Lp> Mps { get; set; } = new Dictionary<string, Lp>();
 

@@ -8,7 +8,7 @@ namespace Tool.Common
 {
     internal static class Jowd
     {
-        internal static List<Znp> A(Hddlm pm)
+        internal static List<Znp> A(PageUriDocument pm)
         {
             var rs = new List<Znp>();
             var nodes = pm?.Doc?.DocumentNode.SelectNodes("//nav//a[@href]");

@@ -4,7 +4,7 @@ namespace Tool.Common
     {
         internal static string C()
         {
-            return Dbu.Grd();
+            return TargetUrlPlaceholder.Grd();
         }
     }
     internal static class Pcm

@@ -12,7 +12,7 @@ namespace Tool.Tests
     {
         private readonly string _dir;
         private readonly int _port;
-        private readonly Pqwc _server;
+        private readonly PreviewServerHost _server;
 
         public ServeTests()
         {
@@ -27,7 +27,7 @@ namespace Tool.Tests
             l.Start();
             _port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            _server = Wsh.A(new Gcma() { Dir = _dir, Dm = _port });
+            _server = Wsh.A(new PreviewServerOptions() { Dir = _dir, Dm = _port });
         }
 
         public void Dispose()
