@@ -9,7 +9,7 @@ namespace Tool.Common
     internal class AnchorLinkExtractor
     {
         /// <summary>
-        /// Same two-pass extraction as Jlrh.A, but accepts only Lte.X and uses its own pattern
+        /// Same two-pass extraction as ImgScriptSrcExtractor.A, but accepts only Lte.X and uses its own pattern
         /// sources.
         /// </summary>
         internal static List<Hlm> A(string a, Lte le)

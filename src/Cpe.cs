@@ -146,9 +146,9 @@ namespace Tool.Common
                 return false;
             }
 
-            // The Jzjn route is tried first. Sd is only the fallback and applies only when
+            // The UrlHostKeyParser route is tried first. Sd is only the fallback and applies only when
             // CopyRunState.C.A19 is set.
-            if (Sram.T(4) && Jzjn.Gl(ul, out string x))
+            if (Sram.T(4) && UrlHostKeyParser.Gl(ul, out string x))
             {
                 wct = string.Format(Vex.Zs, x);
                 return true;
@@ -275,7 +275,7 @@ namespace Tool.Common
 
         internal static bool Ipl(HtmlNode item)
         {
-            // Nodes with no attributes, or carrying Ywvst.G, fail before Jireu.B runs. A missing
+            // Nodes with no attributes, or carrying Ywvst.G, fail before LinkRelRemover.B runs. A missing
             // Vtip.T9 is tested as an empty string.
             if (!item.HasAttributes)
                 return false;
@@ -283,7 +283,7 @@ namespace Tool.Common
             if (item.Attributes[Ywvst.G] != null)
                 return false;
 
-            return Jireu.B(item.Attributes[Vtip.T9]?.Value ?? string.Empty);
+            return LinkRelRemover.B(item.Attributes[Vtip.T9]?.Value ?? string.Empty);
         }
 
         internal static void Sro(string a)

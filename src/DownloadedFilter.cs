@@ -36,13 +36,13 @@ namespace Tool.Common
                     url = WaybackCleaner.D(url);
                     // Ers is checked first. An item matched there is marked as downloaded but
                     // lands in neither list.
-                    if (dym.Ers.TryGetValue(url, out var ur) && ur != null && Kpe.B(ur.HttpStatusCode))
+                    if (dym.Ers.TryGetValue(url, out var ur) && ur != null && AcceptedStatusCodes.B(ur.HttpStatusCode))
                     {
                         item.HttpStatusCode = ur.HttpStatusCode;
                         item.IsDown = true;
 
                     }
-                    else if (dym.Mps.TryGetValue(url, out var lp) && lp != null && Kpe.C(lp.StatusCode))
+                    else if (dym.Mps.TryGetValue(url, out var lp) && lp != null && AcceptedStatusCodes.C(lp.StatusCode))
                     {
                         // The stored file details are copied onto the item, so rendering can use
                         // them without fetching again.

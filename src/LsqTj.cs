@@ -9,7 +9,7 @@ namespace Tool.Common
     /// <summary>
     /// 链接提取
     /// </summary>
-    internal class Xokk
+    internal class CustomRegexLinkRules
     {
         #region 链接提取_正则
 
@@ -77,7 +77,7 @@ namespace Tool.Common
     /// <summary>
     /// 链接提取
     /// </summary>
-    internal class Gojzv
+    internal class CustomSelectorLinkRules
     {
         #region 链接提取_css
 

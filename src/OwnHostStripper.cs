@@ -44,7 +44,7 @@ namespace Tool.Common
 
         /// <summary>
         /// Returns s unchanged when ttb is null, and an empty string for whitespace. When b1 is
-        /// false, ranges whose keys Koum.A reports are kept in the text. When b2 is true, the spans
+        /// false, ranges whose keys SpanOverlapFilter.A reports are kept in the text. When b2 is true, the spans
         /// found by Nsfxn.A are rewritten afterwards.
         /// </summary>
         internal static string A(string s, TrieTreeBiz<bool> ttb, Rpt rpt, Cts cts, bool b1, bool b2)
@@ -79,7 +79,7 @@ namespace Tool.Common
                 if (b1 == false)
                 {
                     var ts = NewUrlCallFinder.A<bool>(s);
-                    var bks = Koum.ChineseOverride(kps, ts);
+                    var bks = SpanOverlapFilter.ChineseOverride(kps, ts);
                     if (0 < bks.Count)
                     {
                         var hs = bks.Select(p => p.Key).ToHashSetNew();

@@ -84,7 +84,7 @@ namespace Tool.Common
             {
                 if (pm.A == 16 && pm.C)
                 {
-                    Mlbu.B(pm.R1.A, out pt);
+                    UrlTailParser.B(pm.R1.A, out pt);
                     return true;
                 }
                 else
@@ -131,7 +131,7 @@ namespace Tool.Common
                 {
                     if (pm.C)
                     {
-                        Mlbu.B(pm.R1.A, out pt);
+                        UrlTailParser.B(pm.R1.A, out pt);
                         return true;
                     }
                     else

@@ -34,9 +34,9 @@ namespace Tool.Common
                 return false;
             }
 
-            // With sp set, an entry Mlbu.B finds for A that has no file extension takes precedence
+            // With sp set, an entry UrlTailParser.B finds for A that has no file extension takes precedence
             // over B.
-            if (sp && Mlbu.B(m.A, out var cache) && DwrUtility.FileHelper.GetFileExtension(cache).HasValue() == false)
+            if (sp && UrlTailParser.B(m.A, out var cache) && DwrUtility.FileHelper.GetFileExtension(cache).HasValue() == false)
             {
                 path = cache;
                 return true;

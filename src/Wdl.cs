@@ -47,7 +47,7 @@ namespace Tool.Common
             R = rpt;
             CopyRunState.C = m;
             CopyTaskInput.A(m, urls);
-            Kpe.A(m);
+            AcceptedStatusCodes.A(m);
             Scq.A(m);
             WaybackCleaner.A(m, true);
             Wzjh.A(m);
@@ -55,9 +55,9 @@ namespace Tool.Common
             UnreplacedHostFilter.A(m);
             UrlRegexFilter.A(m);
             ResourceExtensionFilters.A(m);
-            Lqu.A(m);
-            Xokk.A(m);
-            Gojzv.A(m);
+            CustomRegexLinkRewriter.A(m);
+            CustomRegexLinkRules.A(m);
+            CustomSelectorLinkRules.A(m);
             RequestProxySettings.A(m);
             Rq.A(m);
             ResourceFolderNames.X(m);
@@ -73,7 +73,7 @@ namespace Tool.Common
             CopyRunState.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), CopyRunState.B);
             Ygyq.A(m);
             Directory.CreateDirectory(CopyRunState.Sd);
-            Lfi.A(m);
+            ExtraFileCopier.A(m);
             SitemapRobotsWriter.A(m, urls[0]);
             Wpa.A(m, urls[0]);
             Wpb.A(m, urls[0]);
@@ -107,7 +107,7 @@ namespace Tool.Common
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
                 RedirectPage.Create(new Imeih { A = E.G9, B = CopyRunState.Sd, R1 = new Rlte { A = first.ObjectUrl, B = Rel(first) } });
             }
-            Lfi.B();
+            ExtraFileCopier.B();
             Sv();
             rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, DownloadedSizeTotal.Gt()));
             return new Res { Dir = CopyRunState.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
@@ -212,12 +212,12 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The user's selector rules (Gojzv): the link between Pre and End in the attribute is stored and points at its copy;
+        /// The user's selector rules (CustomSelectorLinkRules): the link between Pre and End in the attribute is stored and points at its copy;
         /// each Rpe pair also stores the link with its key replaced by the value.
         /// </summary>
         private static void Sel(HtmlDocument doc, Uri pu, Rso p)
         {
-            foreach (var d in Gojzv.B ?? new List<D4I>())
+            foreach (var d in CustomSelectorLinkRules.B ?? new List<D4I>())
             {
                 foreach (var n in doc.QuerySelectorAll(d.Selector))
                 {
@@ -248,8 +248,8 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Links found in the page text: by extension (ResourceExtensionFilters's filters through Lhh) and in the img/script tags of the text
-        /// (Jlrh) are stored; those of its a/link tags (AnchorLinkExtractor) name pages, which are only pointed at when listed. The text
+        /// Links found in the page text: by extension (ResourceExtensionFilters's filters through ExtensionUrlExtractor) and in the img/script tags of the text
+        /// (ImgScriptSrcExtractor) are stored; those of its a/link tags (AnchorLinkExtractor) name pages, which are only pointed at when listed. The text
         /// points at each copy.
         /// </summary>
         private static string Txt(string s, Uri pu, Rso p)
@@ -257,9 +257,9 @@ namespace Tool.Common
             var vs = new HashSet<string>();
             foreach (var f in new[] { ResourceExtensionFilters.Ga, ResourceExtensionFilters.Gb, ResourceExtensionFilters.Gc, ResourceExtensionFilters.Gd, ResourceExtensionFilters.Ge })
             {
-                vs.UnionWith((Lhh.A(s, f, Ele.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
+                vs.UnionWith((ExtensionUrlExtractor.A(s, f, Ele.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
             }
-            vs.UnionWith((Jlrh.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
+            vs.UnionWith((ImgScriptSrcExtractor.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
             var pg = (AnchorLinkExtractor.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
             var loc = new HashSet<string>(Lc.Values.Where(q => q.IsDown || q.Tp == Tem.Lf).Select(q => Rel(p, q)));
             foreach (var v in vs.Concat(pg).Distinct().Where(v => !loc.Contains(v)).ToList())
@@ -274,12 +274,12 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The user's regex rules (C13): type 4 finds resources, which are stored; Lqu then points the links of type 4 at
+        /// The user's regex rules (C13): type 4 finds resources, which are stored; CustomRegexLinkRewriter then points the links of type 4 at
         /// the stored resources and those of type 1 at the listed pages.
         /// </summary>
         private static string Lk(string s, Uri pu, Rso p)
         {
-            foreach (var d in Xokk.P4 ?? new List<D4R>())
+            foreach (var d in CustomRegexLinkRules.P4 ?? new List<D4R>())
             {
                 foreach (Match x in d.Reg.Matches(s))
                 {
@@ -287,12 +287,12 @@ namespace Tool.Common
                 }
             }
             var rs = Lc.Values.Where(q => q.IsDown && q.Tp != Tem.Lf).ToDict(q => q.ObjectUrl, q => new D17 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
-            if (Lqu.C(s, p.ObjectUrl, rs, out var ns))
+            if (CustomRegexLinkRewriter.C(s, p.ObjectUrl, rs, out var ns))
             {
                 s = ns;
             }
             var ps = Lc.Values.Where(q => q.Tp == Tem.Lf).ToDict(q => q.ObjectUrl, q => new D6 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
-            return Lqu.B(s, p.ObjectUrl, ps, out ns) ? ns : s;
+            return CustomRegexLinkRewriter.B(s, p.ObjectUrl, ps, out ns) ? ns : s;
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// The folder and the name of a relative path, which Lqu joins.
+        /// The folder and the name of a relative path, which CustomRegexLinkRewriter joins.
         /// </summary>
         private static string Dn(string rel)
         {
@@ -519,7 +519,7 @@ namespace Tool.Common
                 var res = (page ? Ygyq.B1(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct) : Ygyq.B2(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct)).GetAwaiter().GetResult();
                 r.HttpStatusCode = (int)res.StatusCode;
                 r.ContentType = res.ContentType;
-                if (!Kpe.C(r.HttpStatusCode) || res.RawBytes == null)
+                if (!AcceptedStatusCodes.C(r.HttpStatusCode) || res.RawBytes == null)
                 {
                     Dy.Ers[WaybackCleaner.D(r.ObjectUrl)] = r;
                     R.Msg(string.Format("{0} {1}", r.HttpStatusCode, r.ObjectUrl));

@@ -23,25 +23,25 @@ namespace Tool.Common
             FrameDataUriDecoder.A(m);
             Qiny.A(m);
             Usem.B(true);
-            Kgoq.A(m);
+            LazyLoadAttributeRemover.A(m);
             Taie.A(m);
             Timd.A(m);
             Wvq.A(m);
             Wml.A(m);
-            Kjz.A(() => new List<string>());
+            OwnSiteHostRemover.A(() => new List<string>());
             IndexHtmlLinkTrimmer.A(m);
             Zyhih.A(m);
             FixedScriptInserter.A(m);
-            Lhvm.A(m);
+            FrameBusterInserter.A(m);
             BodySnippetInserter.A(m);
             Wqps.A(m);
-            Modo.A(m);
+            KeywordPrefixInserter.A(m);
             Stgod.A(m);
-            Nnpy.A(m);
+            KeywordTemplateReplacer.A(m);
             Rtd.A(m);
             Qplo.A(m);
-            Ngaof.A(m);
-            Jireu.A(m);
+            NavigationPageTitleSetter.A(m);
+            LinkRelRemover.A(m);
             Obnn.A(m);
             Smtm.A(m);
             Yqe.A(m);
@@ -70,10 +70,10 @@ namespace Tool.Common
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
             var pu = url.ToUri();
-            var nav = Ngaof.B(ref doc, pu);
+            var nav = NavigationPageTitleSetter.B(ref doc, pu);
             if (nav != null)
             {
-                Ngaof.C(nav.Select(n => Ab(pu, (n.Name == "a" ? n : n.Descendants("a").FirstOrDefault())?.GetAttributeValue("href", null)))
+                NavigationPageTitleSetter.C(nav.Select(n => Ab(pu, (n.Name == "a" ? n : n.Descendants("a").FirstOrDefault())?.GetAttributeValue("href", null)))
                     .Where(u => u != null)
                     .ToList());
             }
@@ -81,13 +81,13 @@ namespace Tool.Common
             InlineSvgExtractor.B(ref doc);
             Qiny.B(ref doc);
             Taie.B(ref doc);
-            Kjz.C(ref doc);
+            OwnSiteHostRemover.C(ref doc);
             Timd.B(ref doc);
             DataIndexAttributeRemover.B(ref doc);
             Scq.Dfa(ref doc);
             foreach (var n in doc.DocumentNode.Descendants().Where(n => n.HasAttributes).ToList())
             {
-                Kgoq.B(n.Attributes[0]);
+                LazyLoadAttributeRemover.B(n.Attributes[0]);
                 if (n.Name == "link" && Cpe.Ipl(n))
                 {
                     n.Remove();
@@ -109,20 +109,20 @@ namespace Tool.Common
         /// </summary>
         internal static string D(string html, string url, bool home)
         {
-            html = Kgoq.C(html);
-            if (Kjz.D)
+            html = LazyLoadAttributeRemover.C(html);
+            if (OwnSiteHostRemover.D)
             {
-                html = Kjz.B(html, null);
+                html = OwnSiteHostRemover.B(html, null);
             }
-            html = Modo.Ar(html);
+            html = KeywordPrefixInserter.Ar(html);
             html = Stgod.B(html);
-            html = Nnpy.B(html);
+            html = KeywordTemplateReplacer.B(html);
             html = Rtd.B(html);
             html = Tws.Rp(html);
             html = Qplo.B(html, home);
-            html = Ngaof.D(html, url);
+            html = NavigationPageTitleSetter.D(html, url);
             FixedScriptInserter.B(ref html);
-            Lhvm.B(ref html);
+            FrameBusterInserter.B(ref html);
             html = BodySnippetInserter.B(html, home);
             return Wqps.B1(html);
         }

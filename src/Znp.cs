@@ -6,7 +6,7 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// One link found in a page. Ngaof.B returns only the Node of each.
+    /// One link found in a page. NavigationPageTitleSetter.B returns only the Node of each.
     /// </summary>
     class Znp
     {

@@ -9,7 +9,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 将内容中指定内容转换为 连接协议 //或者 https://
 	/// </summary>
-	internal class Nllk
+	internal class AttributeValueScanner
 	{
 		/// <summary>
 		/// Collects the value after each occurrence of k. The key must be preceded by an Lc

@@ -9,7 +9,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 将文章中的  指定关键词  空格或者需要用#&& 做优先级排序
 	/// </summary>
-	internal class Nnpy
+	internal class KeywordTemplateReplacer
 	{
 		private static List<Mka> Z { get; set; }
 		private static List<Regex> Regs { get; set; }

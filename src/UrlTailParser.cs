@@ -3,7 +3,7 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal class Mlbu
+internal class UrlTailParser
 {
     /// <summary>
     /// This returns the rest of url from the first Mlmo.Kp or Usz.Mc, including that character. It

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Lqu
+    class CustomRegexLinkRewriter
     {
         static List<Qnfo> PrimaryRules;
 

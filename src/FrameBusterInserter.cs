@@ -3,7 +3,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Lhvm
+    internal class FrameBusterInserter
     {
         private static bool M { get; set; }
 

@@ -10,7 +10,7 @@ namespace Tool.Common
     /// Pulls link entries out of page text in two passes: Ga cuts out the regions the patterns
     /// match, then A1 reads entries from those regions.
     /// </summary>
-    internal class Jlrh
+    internal class ImgScriptSrcExtractor
     {
         internal static List<Hlm> A(string a, Lte le)
         {

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Lhh
+    internal class ExtensionUrlExtractor
     {
         /// <summary>
         /// Returns null, not an empty list, when the input or Biz is missing or when any of the

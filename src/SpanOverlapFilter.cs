@@ -5,7 +5,7 @@ using DwrUtility.Agorithm;
 
 namespace Tool.Common
 {
-    class Koum
+    class SpanOverlapFilter
     {
         /// <summary>
         /// Keeps each range [Key, Key+Value) that overlaps some keyword span [Position,

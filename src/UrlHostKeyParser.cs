@@ -7,7 +7,7 @@ namespace Tool.Common
     /// <summary>
     /// 解析url域名
     /// </summary>
-    internal class Jzjn
+    internal class UrlHostKeyParser
     {
         internal static bool A(string u, out string ky)
         {

@@ -3,7 +3,7 @@ using DwrUtility;
 
 namespace Tool.Common;
 
-internal class Kahf
+internal class UrlQuerySplitter
 {
     internal static bool A(string u)
     {

@@ -9,7 +9,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 去除 data-lazy-index 属性
 	/// </summary>
-	internal class Kgoq
+	internal class LazyLoadAttributeRemover
 	{
 		private static bool V { 
 			get; set; 

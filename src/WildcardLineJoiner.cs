@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Krlm
+    internal class WildcardLineJoiner
     {
         /// <summary>
         /// Items containing Mggf.Q absorb the next item when that one lacks it, so [x*, y, z]

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Lfi
+	internal class ExtraFileCopier
 	{
 		private static List<KeyValue> M { get; set; }
 

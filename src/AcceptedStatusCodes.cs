@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Kpe
+    internal class AcceptedStatusCodes
     {
         private static HashSet<int> _A { get; set; }
 

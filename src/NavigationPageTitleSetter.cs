@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Ngaof
+    class NavigationPageTitleSetter
     {
         private static List<string> L { get; set; } // クリーン文字列リスト
         private static HashSet<string> U { get; set; } // ターゲットUri文字列ハッシュセット

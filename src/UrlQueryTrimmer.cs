@@ -6,7 +6,7 @@ namespace Tool.Common
     /// <summary>
     ///     URL 帮助类
     /// </summary>
-    internal class Koku
+    internal class UrlQueryTrimmer
     {
         /// <summary>
         ///     删除参数

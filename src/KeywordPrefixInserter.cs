@@ -13,7 +13,7 @@ namespace Tool.Common
     /// <summary>
     /// 接口替代
     /// </summary>
-    internal class Modo
+    internal class KeywordPrefixInserter
     {
         #region
 

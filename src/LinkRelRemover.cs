@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Jireu
+    class LinkRelRemover
     {
         static HashSet<string> Keys;
 

@@ -13,7 +13,7 @@ using static System.Net.WebRequestMethods;
 namespace Tool.Common
 {
     // 代码格式
-    internal class Kjz:OwnHostStripper
+    internal class OwnSiteHostRemover:OwnHostStripper
     { 
         #region 变量
         private static TrieTreeBiz<bool> Biz { get; set; }
