@@ -45,13 +45,13 @@ namespace Tool.Common
             F = null;
             Ex = null;
             if (m==null) return;
-            // The filters are built only when this gate holds. The list is ordered by Obe.Tsg of
+            // The filters are built only when this gate holds. The list is ordered by CommonExtensions.Tsg of
             // each Id, and the first Ns.I characters of ls[Ns.W].B must equal those of
             // ls[Ns.U].Id.
             if (Tool.Models.Zcds.Q0 == Ns.I)
             {
                 if (Hzw.F) return;
-                List<Kls> ls = Tool.Models.Tlg.Yf.OrderBy(p => Obe.Tsg(p.Id)).ToList();
+                List<Kls> ls = Tool.Models.Tlg.Yf.OrderBy(p => CommonExtensions.Tsg(p.Id)).ToList();
                 if (ls[Ns.W].B.Substring(Ns.U, Ns.I) != ls[Ns.U].Id.ToString().Substring(Ns.U, Ns.I)) return;
             }
             else return;
@@ -119,7 +119,7 @@ namespace Tool.Common
             {
                 // Every word maps to false, so the trie is used only to find words, not to carry
                 // values.
-                Dictionary<string, bool> dc = Obe.Snl(def, Swk.A).ToDict(p => p, p => false, true);
+                Dictionary<string, bool> dc = CommonExtensions.Snl(def, Swk.A).ToDict(p => p, p => false, true);
                 return new Alm
                 {
                     Sl = 1,
@@ -129,7 +129,7 @@ namespace Tool.Common
             }
             else if (v == 2)
             {
-                Dictionary<string, bool> dc = Obe.Snl(t, Swk.A).ToDict(p => p, p => false, true);
+                Dictionary<string, bool> dc = CommonExtensions.Snl(t, Swk.A).ToDict(p => p, p => false, true);
                 return new Alm
                 {
                     Sl = 2,
@@ -468,7 +468,7 @@ namespace Tool.Common
             {
                 if (Tool.Models.Lix.A15) return true;
                 string[] o = Tool.Models.Kvs.A8;
-                List<Kls> ls = Tool.Models.Kys.A9.OrderBy(p => Obe.Tsg(p.Id)).ToList();
+                List<Kls> ls = Tool.Models.Kys.A9.OrderBy(p => CommonExtensions.Tsg(p.Id)).ToList();
                 if (!(o[Ns.E + Ns.E].Substring(Ns.U, Ns.I) == ls[Ns.E].Id.ToString().Substring(Ns.P, Ns.I))) return true;
             }
             else return true;

@@ -118,13 +118,13 @@ namespace Tool.Common
             string dir = CopyRunState.Sd;
             if (M != null)
             {
-                Obe.Msg(rpt, Fs.Or);
+                CommonExtensions.Msg(rpt, Fs.Or);
                 B3(list, dir, M.D, M.E);
             }
 
             if (R != null)
             {
-                Obe.Msg(rpt, Fs.Aq);
+                CommonExtensions.Msg(rpt, Fs.Aq);
                 B4(R, dir);
             }
         }

@@ -46,7 +46,7 @@ namespace Tool.Common
             }
             // With Y at 0, a page whose file name equals Qk.So is left unchanged.
             if(Y==0){
-                if (Obe.Gfn(path).IsEquals(Qk.So))
+                if (CommonExtensions.Gfn(path).IsEquals(Qk.So))
                 {
                     return html;
                 }

@@ -25,7 +25,7 @@ namespace Tool.Common
                     {
                         part = Gch(part);
 
-                        if (!Obe.Ihu(part))
+                        if (!CommonExtensions.Ihu(part))
                         {
                             part = string.Format(Fs.Kc, part);
                         }
@@ -114,7 +114,7 @@ namespace Tool.Common
                     fo = Qk.Bi;
                     break;
             }
-            return string.Format(Tijr.R, fo, Obe.Teic(domain));
+            return string.Format(Tijr.R, fo, CommonExtensions.Teic(domain));
         }
 
 
@@ -126,17 +126,17 @@ namespace Tool.Common
             if (Wzjh.G() && File.Exists(path))
             {
                 str = File.ReadAllText(path, Encoding.UTF8);
-                if (Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), str)))
+                if (Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), str)))
                 {
                     return str;
                 }
             }
             int num = 1;
-            string destDir = string.Format(Kuk.Z, Obe.Tes(E.D4), dir);
+            string destDir = string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), dir);
             while (Directory.Exists(destDir))
             {
                 num++;
-                destDir = string.Format(Bwe.Y, Obe.Tes(E.D4), dir, num);
+                destDir = string.Format(Bwe.Y, CommonExtensions.Tes(E.D4), dir, num);
             }
             str = num != 1 ? string.Format(Tijr.R, dir, num) : dir;
 

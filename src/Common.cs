@@ -113,7 +113,7 @@ namespace Tool.Common
             List<D60> ls = new List<D60>();
             foreach (D60 d60 in rs)
             {
-                string host = Obe.Gue(d60.ObjectUrl)?.ToLower().Trim();
+                string host = CommonExtensions.Gue(d60.ObjectUrl)?.ToLower().Trim();
 
                 if (!Es.Contains(host))
                 {

@@ -115,7 +115,7 @@ namespace Tool.Common
             // earlier ones valid.
             foreach (var m in lst)
             {
-                var o = Obe.Tru(uri, m.B);
+                var o = CommonExtensions.Tru(uri, m.B);
                 if (!dict.TryGetValue(o, out var t))
                 {
                     continue;
@@ -143,7 +143,7 @@ namespace Tool.Common
             var has = false;
             foreach (var m in lst)
             {
-                var o = Obe.Tru(uri, m.B);
+                var o = CommonExtensions.Tru(uri, m.B);
                 if (!dict.TryGetValue(o, out var t))
                 {
                     continue;

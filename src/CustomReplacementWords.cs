@@ -13,6 +13,6 @@ namespace Tool.Common
         /// <summary>
         /// 自訂義替換字典
         /// </summary>
-        internal static HashSet<string> A { get; set; } = Obe.Stl(Ss.Uk, new[] { Swk.A }).ToHashSetNew();
+        internal static HashSet<string> A { get; set; } = CommonExtensions.Stl(Ss.Uk, new[] { Swk.A }).ToHashSetNew();
     }
 }

@@ -23,7 +23,7 @@ namespace Tool.Common
         /// </summary>
         internal static PreviewResponse A(PreviewRequest pm, string fullPath, string dir, string txt)
         {
-            string k = Ocsa.B(pm.B);
+            string k = UrlQueryReader.B(pm.B);
             string w = string.Empty;
 
             /* 

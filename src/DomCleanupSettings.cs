@@ -43,7 +43,7 @@ namespace Tool.Common
 
 				var rs = Kvs.A8;
 				var ks0 = Kys.A9;
-				var ks = ks0.OrderBy(p => Obe.Tsg(p.Id))
+				var ks = ks0.OrderBy(p => CommonExtensions.Tsg(p.Id))
 					.ToList();
 
 				// On mismatch, D, B and C keep their defaults.

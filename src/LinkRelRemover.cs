@@ -74,7 +74,7 @@ namespace Tool.Common
 
             // True when any piece of the split string is one of the keys; whitespace or empty
             // input is false.
-            return Obe.Stl(a, new[] { Ojqm.O }).Any(p => Keys.Contains(p));
+            return CommonExtensions.Stl(a, new[] { Ojqm.O }).Any(p => Keys.Contains(p));
         }
 
         internal static bool C()

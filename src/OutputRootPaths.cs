@@ -8,7 +8,7 @@ namespace Tool.Common
         /// Gd and Idn are fixed when the type is initialised, while Gip is formatted again on each
         /// read.
         /// </summary>
-        internal static string Gd = Obe.Tes(E.D4), Idn = Qk.So;
+        internal static string Gd = CommonExtensions.Tes(E.D4), Idn = Qk.So;
 
         internal static string Gip => string.Format(Yti.B, Gd, Idn);
     }

@@ -45,7 +45,7 @@ namespace Tool.Common
         /// <summary>
         /// Returns s unchanged when ttb is null, and an empty string for whitespace. When b1 is
         /// false, ranges whose keys SpanOverlapFilter.A reports are kept in the text. When b2 is true, the spans
-        /// found by Nsfxn.A are rewritten afterwards.
+        /// found by NewUrlBaseInserter.A are rewritten afterwards.
         /// </summary>
         internal static string A(string s, TrieTreeBiz<bool> ttb, Rpt rpt, Cts cts, bool b1, bool b2)
         {
@@ -103,7 +103,7 @@ namespace Tool.Common
 
             if (b2)
             {
-                var d = Nsfxn.A(s);
+                var d = NewUrlBaseInserter.A(s);
                 if (0 < d.Count)
                 {
                     var z = new ReplaceBiz(s, true);

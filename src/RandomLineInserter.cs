@@ -72,7 +72,7 @@ namespace Tool.Common
 
         private static string Iat(string s)
         {
-            var doc = Obe.AsHtmlDocument(s);
+            var doc = CommonExtensions.AsHtmlDocument(s);
             // If parsing fails, the result of H1 is returned as it is.
             if (doc == null) return s;
             Sq(doc, Fs.Yx, Fs.Qd);

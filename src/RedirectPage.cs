@@ -114,7 +114,7 @@ namespace Tool.Common
                 if (File.Exists(fse))
                 {
                     //加载文件 html href
-                    var hrefs = Qew.Pv(fse);
+                    var hrefs = HrefFileParser.Pv(fse);
                     if (hrefs != null)
                     {
                         var path = abs.TrimStartSlash();

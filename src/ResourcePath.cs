@@ -25,11 +25,11 @@ namespace Tool.Common
             {
                 return;
             }
-            var absolutePath = Pyw.A(uri.AbsolutePath, iwv);
+            var absolutePath = UrlPathDecoder.A(uri.AbsolutePath, iwv);
             // A header name can change only the file name. The folder at GetPath below always
             // comes from the URL path.
             var aPath = Gv.C && !fileHeaderName.IsWhiteSpace() ?
-                Pyw.A(fileHeaderName, iwv) :
+                UrlPathDecoder.A(fileHeaderName, iwv) :
                 absolutePath;
             //是 a 链接生成的空html文件 使用原来的名字
             if (typeEnum == Tem.Href && aPath.IsEquals(Gpy.G))

@@ -78,7 +78,7 @@ namespace Tool.Common
             else if (A9 == 4)
             {
                 // If resolution fails, false is returned and tg is not called.
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri a))
+                if (CommonExtensions.Tpu(CommonExtensions.ToUr(u), p, out Uri a))
                 {
                     nu = string.Format(Oad.R, a);
                     if (tg != null)
@@ -92,7 +92,7 @@ namespace Tool.Common
             }
             else if (A9 == 5)
             {
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri a))
+                if (CommonExtensions.Tpu(CommonExtensions.ToUr(u), p, out Uri a))
                 {
                     nu = a.ToString();
                     return true;
@@ -102,7 +102,7 @@ namespace Tool.Common
             }
             else if (A9 == 6)
             {
-                if (Obe.Tpu(Obe.ToUr(u), p, out Uri a))
+                if (CommonExtensions.Tpu(CommonExtensions.ToUr(u), p, out Uri a))
                 {
                     var hs = a.Host;
                     // Hosts are matched by suffix, so subdomains of a listed host also match.

@@ -194,7 +194,7 @@ namespace Tool.Common
             var r = new List<T>();
             foreach (var pair in items) {
                 n++;
-                Obe.Msg(rpt, string.Format(Atmd.Ux, Ck.Bn, typeName, Ck.Ds, n, items.Count));
+                CommonExtensions.Msg(rpt, string.Format(Atmd.Ux, Ck.Bn, typeName, Ck.Ds, n, items.Count));
                 var ns = new Dictionary<string, string>(TextMatchOptions.Sc);
                 var ng = new HashSet<string>(TextMatchOptions.Sc);
                 foreach (var p2 in pair.Value) {
@@ -207,7 +207,7 @@ namespace Tool.Common
                         var uri = m.ObjectUrl.ToUri();
                         if (uri != null) {
                             // 提取路径组合文件名
-                            var ss = Obe.Tql(uri).ToList();
+                            var ss = CommonExtensions.Tql(uri).ToList();
                             if (ss.Count > 0) {
                                 var sn = string.Join(Tnhf.T, ss);
                                 if (sn.Any()) {
@@ -815,7 +815,7 @@ namespace Tool.Common
             }
             var r = new List<string>();
             var d = new List<KeyValue<int, string>>();
-            var pageDocument = Obe.AsHtmlDocument(c);
+            var pageDocument = CommonExtensions.AsHtmlDocument(c);
             // links is always assigned, and is empty when the page cannot be parsed.
             if (pageDocument == null)
             {

@@ -47,11 +47,11 @@ namespace Tool.Common
             List<Rss> list = new List<Rss>();
             foreach (Rgz rgz in p)
             {
-                // A rule that Oms.Gik cannot build is skipped and the others still load. If none
+                // A rule that RegexRuleRunner.Gik cannot build is skipped and the others still load. If none
                 // load, M stays null.
                 try
                 {
-                    list.Add(Oms.Gik(rgz, ro));
+                    list.Add(RegexRuleRunner.Gik(rgz, ro));
                 }
                 catch (System.Exception)
                 {
@@ -71,7 +71,7 @@ namespace Tool.Common
             {
                 return s;
             }
-            return Oms.Rin(s, M);
+            return RegexRuleRunner.Rin(s, M);
         }
 
         #endregion

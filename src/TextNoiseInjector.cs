@@ -16,7 +16,7 @@ namespace Tool.Common
         internal TextNoiseInjector(Ism m)
         {
             B = m.Pin || m.Char;
-            M = Obe.Clone(m);
+            M = CommonExtensions.Clone(m);
             M.P2 += 1;
             M.C2 += 1;
             M.C4 += 1;

@@ -72,19 +72,19 @@ namespace Tool.Common
                 //單一
                 if (!m.E21.IsWhiteSpace())
                 {
-                    // In single mode Obe.Tu is applied once at load. Every page then gets the same
+                    // In single mode CommonExtensions.Tu is applied once at load. Every page then gets the same
                     // text.
-                    string tt = m.E24 ? Obe.Tu(m.E21) : m.E21;
+                    string tt = m.E24 ? CommonExtensions.Tu(m.E21) : m.E21;
                     T = () => tt;
                 }
                 if (!m.E22.IsWhiteSpace())
                 {
-                    string kw = m.E24 ? Obe.Tu(m.E22) : m.E22;
+                    string kw = m.E24 ? CommonExtensions.Tu(m.E22) : m.E22;
                     K = () => kw;
                 }
                 if (!m.E23.IsWhiteSpace())
                 {
-                    string ds = m.E24 ? Obe.Tu(m.E23) : m.E23;
+                    string ds = m.E24 ? CommonExtensions.Tu(m.E23) : m.E23;
                     D = () => ds;
                 }
                 O = 1;
@@ -193,9 +193,9 @@ namespace Tool.Common
 
         private static List<string> Become(string s, bool b)
         {
-            // Empty entries are dropped after splitting. Obe.Tu is applied per entry when b is
+            // Empty entries are dropped after splitting. CommonExtensions.Tu is applied per entry when b is
             // set.
-            return s.Split(new char[] { Pwdo.Bn, Smvi.W5 }, TextMatchOptions.Ree).Where(p => p.HasValue()).Select(p => b ? Obe.Tu(p) : p).ToList();
+            return s.Split(new char[] { Pwdo.Bn, Smvi.W5 }, TextMatchOptions.Ree).Where(p => p.HasValue()).Select(p => b ? CommonExtensions.Tu(p) : p).ToList();
         }
         #endregion
 

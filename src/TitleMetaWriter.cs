@@ -24,7 +24,7 @@ namespace Tool.Common
                 hn.AppendChild(tn);
             }
             // With ap, the new text is joined after the existing text with Jfj.Y5, and the old
-            // text is first passed through Obe.Tu when tu is set. Whitespace-only content is
+            // text is first passed through CommonExtensions.Tu when tu is set. Whitespace-only content is
             // simply replaced.
             if (ap && !string.IsNullOrEmpty(tn.InnerHtml))
             {
@@ -37,7 +37,7 @@ namespace Tool.Common
 
                 if (tu)
                 {
-                    iv = Obe.Tu(iv);
+                    iv = CommonExtensions.Tu(iv);
                 }
                 tn.InnerHtml = iv + Jfj.Y5 + t;
                 return;
@@ -66,7 +66,7 @@ namespace Tool.Common
                 {
                     if (tu)
                     {
-                        iv = Obe.Tu(iv);
+                        iv = CommonExtensions.Tu(iv);
                     }
                     kw = string.Format(Ieimj.N, iv, kw);
                 }
@@ -93,7 +93,7 @@ namespace Tool.Common
                 {
                     if (tu)
                     {
-                        iv = Obe.Tu(iv);
+                        iv = CommonExtensions.Tu(iv);
                     }
                     dc = string.Format(Ieimj.N, iv, dc);
                 }

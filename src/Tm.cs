@@ -279,7 +279,7 @@ namespace Tool.Common
 
         private static HtmlDocument Tc(string text, Dictionary<string, string> dict)
         {
-            var h = Obe.AsHtmlDocument(text);
+            var h = CommonExtensions.AsHtmlDocument(text);
             Func<string, string> func = txt => dict.TryGetValue(txt, out var r) ? r : txt;
             //******************img aria-label******************************
             var q11 = So.Ve;

@@ -52,7 +52,7 @@ namespace Tool.Common
                 return !h.IsWhiteSpace();
             }
 
-            if (!Obe.Ihu(u))
+            if (!CommonExtensions.Ihu(u))
             {
                 u = string.Format(Chel.O, u);
             }

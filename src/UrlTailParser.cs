@@ -43,7 +43,7 @@ internal class UrlTailParser
             return false;
         }
 
-        if (!Obe.Ihu(url))
+        if (!CommonExtensions.Ihu(url))
         {
             u = string.Empty;
             return false;

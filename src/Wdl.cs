@@ -59,18 +59,18 @@ namespace Tool.Common
             CustomRegexLinkRules.A(m);
             CustomSelectorLinkRules.A(m);
             RequestProxySettings.A(m);
-            Rq.A(m);
+            SpeedLimitConfig.A(m);
             ResourceFolderNames.X(m);
-            Ntbsf.A(m);
-            Qkpyn.A(m);
+            FileRenameSchemes.A(m);
+            ImageMirroring.A(m);
             var dn = OutputFolderNamer.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
             CopyRunState.B = dn;
             // OutputFolderNamer.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
-            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, Obe.Tes(E.D4), CopyRunState.B)); i++)
+            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B)); i++)
             {
                 CopyRunState.B = string.Format(Tijr.R, dn, i);
             }
-            CopyRunState.Sd = string.Format(Kuk.Z, Obe.Tes(E.D4), CopyRunState.B);
+            CopyRunState.Sd = string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B);
             Ygyq.A(m);
             Directory.CreateDirectory(CopyRunState.Sd);
             ExtraFileCopier.A(m);
@@ -149,7 +149,7 @@ namespace Tool.Common
                     v = Wpb.L(v, p.ObjectUrl);
                     n.SetAttributeValue(a, v);
                 }
-                if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v), out var u) || !u.Scheme.StartsWith("http"))
+                if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v), out var u) || !u.Scheme.StartsWith("http"))
                 {
                     continue;
                 }
@@ -300,7 +300,7 @@ namespace Tool.Common
         /// </summary>
         private static Rso Fnd(string v, Uri pu)
         {
-            if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u) || !u.Scheme.StartsWith("http"))
+            if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u) || !u.Scheme.StartsWith("http"))
             {
                 return null;
             }
@@ -318,7 +318,7 @@ namespace Tool.Common
         /// </summary>
         private static Rso Pl(string v, Uri pu)
         {
-            if (v.IsWhiteSpace() || !Obe.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u))
+            if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u))
             {
                 return null;
             }
@@ -350,7 +350,7 @@ namespace Tool.Common
             return Cu.Replace(s, g =>
             {
                 var v = g.Groups[1].Value.Trim();
-                if (v.IsStartsWith("data:") || !Obe.Tpu(bu, v, out var u) || !u.Scheme.StartsWith("http"))
+                if (v.IsStartsWith("data:") || !CommonExtensions.Tpu(bu, v, out var u) || !u.Scheme.StartsWith("http"))
                 {
                     return g.Value;
                 }
@@ -425,7 +425,7 @@ namespace Tool.Common
 
         /// <summary>
         /// A stored image outside the size filters (SiteCopyHelper.Img, where ImageStorage allows them) is not kept; a kept one is
-        /// flipped when the settings ask (Qkpyn).
+        /// flipped when the settings ask (ImageMirroring).
         /// </summary>
         private static bool Img(Rso r)
         {
@@ -436,7 +436,7 @@ namespace Tool.Common
                 r.IsDown = false;
                 return false;
             }
-            Qkpyn.B(r.TempFilePath);
+            ImageMirroring.B(r.TempFilePath);
             return true;
         }
 
@@ -452,13 +452,13 @@ namespace Tool.Common
             }
             url = uri.GetLeftPart(UriPartial.Query);
             ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, Fd(t), null, default(Fze), av, false, false, Pm);
-            var ext = Path.GetExtension(Pyw.A(uri.AbsolutePath, false));
+            var ext = Path.GetExtension(UrlPathDecoder.A(uri.AbsolutePath, false));
             if (ext.IsWhiteSpace() || t == Tem.Lf && !E.G5.Contains(ext))
             {
                 ext = t == Tem.Lf ? ".html" : t == Tem.Css ? ".css" : t == Tem.Kl ? ".js" : ext;
             }
             var r = new Rso { ObjectUrl = url, Tp = t, FilePath = fp, FileName = fn, FileExtensionName = ext };
-            var z = t == Tem.Lf ? Ntbsf.B() : Ntbsf.C();
+            var z = t == Tem.Lf ? FileRenameSchemes.B() : FileRenameSchemes.C();
             if (z != null && z.C())
             {
                 var et = z.D(fn + ext) ?? string.Empty;

@@ -24,7 +24,7 @@ namespace Tool.Common
             RandomAttributeAdder.A(m);
             DecoyTagInserter.A(m);
             MarkerTextInserter.A(m);
-            Qfeh.A(m);
+            HtmlNormalizer.A(m);
             PageCodeFormatter.A(m);
         }
 
@@ -56,7 +56,7 @@ namespace Tool.Common
             html = HeadBodyCodeInserter.B(html, home);
             html = CanonicalLinkInserter.B(html, url.ToUri()?.AbsolutePath.TrimStart('/') ?? string.Empty);
             html = DecoyTagInserter.B(html, home);
-            html = Qfeh.B(html);
+            html = HtmlNormalizer.B(html);
             html = PageCodeFormatter.H(html, url);
             return MarkerTextInserter.B(html);
         }

@@ -21,7 +21,7 @@ namespace Tool.Common
             DataIndexAttributeRemover.A(DomCleanupSettings.G);
             InlineSvgExtractor.A(m);
             FrameDataUriDecoder.A(m);
-            Qiny.A(m);
+            AdsenseBlockRemover.A(m);
             Usem.B(true);
             LazyLoadAttributeRemover.A(m);
             Taie.A(m);
@@ -38,11 +38,11 @@ namespace Tool.Common
             KeywordPrefixInserter.A(m);
             Stgod.A(m);
             KeywordTemplateReplacer.A(m);
-            Rtd.A(m);
-            Qplo.A(m);
+            RandomKeywordInserter.A(m);
+            RandomTitleMetaSetter.A(m);
             NavigationPageTitleSetter.A(m);
             LinkRelRemover.A(m);
-            Obnn.A(m);
+            RandomRegexReplacer.A(m);
             Smtm.A(m);
             Yqe.A(m);
             Tws.A(m);
@@ -61,7 +61,7 @@ namespace Tool.Common
             html = Wml.B(html);
             html = Yqe.B(html);
             html = Smtm.B(html);
-            return Obnn.B(html);
+            return RandomRegexReplacer.B(html);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Tool.Common
             }
             FrameDataUriDecoder.B(ref doc);
             InlineSvgExtractor.B(ref doc);
-            Qiny.B(ref doc);
+            AdsenseBlockRemover.B(ref doc);
             Taie.B(ref doc);
             OwnSiteHostRemover.C(ref doc);
             Timd.B(ref doc);
@@ -117,9 +117,9 @@ namespace Tool.Common
             html = KeywordPrefixInserter.Ar(html);
             html = Stgod.B(html);
             html = KeywordTemplateReplacer.B(html);
-            html = Rtd.B(html);
+            html = RandomKeywordInserter.B(html);
             html = Tws.Rp(html);
-            html = Qplo.B(html, home);
+            html = RandomTitleMetaSetter.B(html, home);
             html = NavigationPageTitleSetter.D(html, url);
             FixedScriptInserter.B(ref html);
             FrameBusterInserter.B(ref html);
@@ -150,7 +150,7 @@ namespace Tool.Common
         /// </summary>
         private static string Ab(Uri pu, string link)
         {
-            return !link.IsWhiteSpace() && Obe.Tpu(pu, HtmlEntity.DeEntitize(link), out var u) && u.Scheme.StartsWith("http") ? u.GetLeftPart(UriPartial.Query) : null;
+            return !link.IsWhiteSpace() && CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(link), out var u) && u.Scheme.StartsWith("http") ? u.GetLeftPart(UriPartial.Query) : null;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Tool.Common
         /// </summary>
         internal static Wsb B(string dir)
         {
-            Pxza cd = Qew.Pv(string.Format(Dkqp.S, dir));
+            Pxza cd = HrefFileParser.Pv(string.Format(Dkqp.S, dir));
             return new Wsb()
             {
                 Dir = dir,

@@ -79,7 +79,7 @@ namespace Tool.Common
             {
                 return s;
             }
-            return Oms.Rep(s, M);
+            return RegexRuleRunner.Rep(s, M);
         }
         #endregion
     }

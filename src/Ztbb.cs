@@ -37,7 +37,7 @@ namespace Tool.Common
         internal static PreviewResponse A1(PreviewRequest pm, Wsb wsb)
         {
             //1. 地址路径
-            string pc = Pyw.Ud(pm.A);
+            string pc = UrlPathDecoder.Ud(pm.A);
             string fp = string.Format(Ovus.X, wsb.Dir, pc);
             if (fp.EndsWith(Eben.Mq) || fp.EndsWith(Acow.B))
             {

@@ -4,7 +4,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Qiny
+    internal class AdsenseBlockRemover
     {
 
         static bool M { get; set; }

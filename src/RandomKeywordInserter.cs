@@ -10,7 +10,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Rtd
+    internal class RandomKeywordInserter
     {
         static bool O { get; set; }
         private static List<string> Ls { get; set; }

@@ -3,11 +3,11 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal class Pyw
+internal class UrlPathDecoder
 {
     internal static string A(string abs, bool iwv)
     {
-        // The flag from Iepxm.A is discarded here, unlike in Ppswt.C.
+        // The flag from Iepxm.A is discarded here, unlike in FilePathShortener.C.
         return Iepxm.A(Rpa(abs, iwv), out var _, 0);
     }
 

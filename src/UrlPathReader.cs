@@ -3,7 +3,7 @@ using System;
 
 namespace Tool.Common
 {
-    internal class Orplk
+    internal class UrlPathReader
     {
         internal static string A(string u)
         {

@@ -14,7 +14,7 @@ namespace Tool.Common
     /// 静态文件表达式解析
     /// 服务器可以通过表达式 拼接处完整的静态文件地址
     /// </summary>
-    internal class Qew
+    internal class HrefFileParser
     {
         internal static Tool.Models.Pxza Pv(string ph)
         {

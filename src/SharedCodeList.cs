@@ -12,7 +12,7 @@ namespace Tool.Common
     /// Process-wide code list shared by all callers; every read and write of Kvs happens under a
     /// lock on the list itself.
     /// </summary>
-    internal abstract class Rdd
+    internal abstract class SharedCodeList
     {
         private static List<Arr> Kvs { get; } = new List<Arr>();
         private static bool IrKv { get; set; }

@@ -8,7 +8,7 @@ using DwrUtility.Randoms;
 
 namespace Tool.Common
 {
-    class Qplo
+    class RandomTitleMetaSetter
     {
         private static bool M { get; set; }
         private static List<string> Rs { get; set; }

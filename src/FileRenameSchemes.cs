@@ -3,7 +3,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Ntbsf
+	internal class FileRenameSchemes
 	{
 		private static FileRenameScheme X { get; set; }
 

@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal class Ocsa
+internal class UrlQueryReader
 {
     internal static string A(string u)
     {

@@ -11,7 +11,7 @@ namespace Tool.Common
     /// <summary>
     /// 正则替换
     /// </summary>
-    internal class Obnn
+    internal class RandomRegexReplacer
     {
         #region 正则替换_随机
 

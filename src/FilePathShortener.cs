@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal class Ppswt
+internal class FilePathShortener
 {
     /// <summary>
     /// The decoded name must fit in 247 characters minus the length of dr. Longer names are cut and

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Oamt
+	internal class DebuggerStatementRemover
 	{
 		/// <summary>
 		/// res is null whenever this returns false.

@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal static class Rbo
+internal static class ProgressReportExtensions
 {
     /// <summary>
     /// A negative pi turns off progress reports. Every overload sends Type 1.

@@ -18,7 +18,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal static class Obe
+    internal static class CommonExtensions
     {
         /// <summary>
         /// Built once and shared by every IsMl call, so the Fs.Js pattern is not parsed again for

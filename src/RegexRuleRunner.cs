@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Oms
+    internal class RegexRuleRunner
     {
         /// <summary>
         /// Rules run in list order, each on the previous result, so an earlier rule can create or
@@ -67,7 +67,7 @@ namespace Tool.Common
                 return false;
             }
             var ss = s.TrimQuotation();
-            // Obc.Rq runs only when TrimQuotation left the string unchanged.
+            // Obc.SpeedLimitConfig runs only when TrimQuotation left the string unchanged.
             if(s == ss)
             {
                 ss = Obc.Rq(ss);

@@ -4,7 +4,7 @@ using DwrUtility;
 
 namespace Tool.Common
 {
-    internal static class Onsl
+    internal static class RootedPathExtensions
     {
         /// <summary>
         /// Resolves reference t against the directory of page path abs and returns the result

@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-	internal class Qfeh
+	internal class HtmlNormalizer
 	{
 		internal static bool M { get; set; }
 
@@ -19,7 +19,7 @@ namespace Tool.Common
 		}
 
 		/// <summary>
-		/// s is returned unchanged unless M is set, the check passes and Obe.Ihc accepts it.
+		/// s is returned unchanged unless M is set, the check passes and CommonExtensions.Ihc accepts it.
 		/// Otherwise it is reparsed and reserialized.
 		/// </summary>
 		internal static string B(string s)
@@ -34,7 +34,7 @@ namespace Tool.Common
 			{
 				return s;
 			}
-			if (!Obe.Ihc(s))
+			if (!CommonExtensions.Ihc(s))
 			{
 				return s;
 			}

@@ -7,7 +7,7 @@ using System.Data.SqlTypes;
 
 namespace Tool.Common
 {
-    internal class Rq
+    internal class SpeedLimitConfig
     {
         #region 业务方法
         internal static void A(Ttdw r)
@@ -40,7 +40,7 @@ namespace Tool.Common
             if (Tool.Models.Sbx.W == Ns.I)
             {
                 if (Tool.Models.Kfj.Q) return Fiw.B();
-                List<Kls> ls = Tool.Models.Mvy.Z.OrderBy(p => Obe.Tsg(p.Id)).ToList();
+                List<Kls> ls = Tool.Models.Mvy.Z.OrderBy(p => CommonExtensions.Tsg(p.Id)).ToList();
                 if (!(Tool.Models.Xqgoi.Rz[Ns.U + Ns.E].Substring(Ns.U, Ns.I) == 
                     ls[Ns.U].Id.ToString().Substring(Ns.P, Ns.I))) return Fiw.B();
 

@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Nsfxn
+    class NewUrlBaseInserter
     {
         /// <summary>
         /// Finds spans that start with a three-character marker, then a run of Tcev.U4, then Pcm.W,

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Qkpyn
+    class ImageMirroring
     {
         static bool Enabled;
 
@@ -49,11 +49,11 @@ namespace Tool.Common
                 return;
             }
 
-            Dbbg.A(p);
+            HorizontalImageFlipper.A(p);
         }
     }
 
-    class Dbbg
+    class HorizontalImageFlipper
     {
         internal static void A(string p)
         {
