@@ -316,7 +316,7 @@ namespace Tool.Common
         {
             if (rs == null) return null;
             LineGroupSplitter o = new LineGroupSplitter(G,R);
-            // Field order must match the order Tm reads, so the output parses back the same.
+            // Field order must match the order TranslationTextMapper reads, so the output parses back the same.
             return o.Ts(rs.Select(p => new string[] { p.Dm, p.T, p.K, p.D, p.U, p.Hd, p.Bd }).ToList());
         }
         #endregion
@@ -332,7 +332,7 @@ namespace Tool.Common
         /// <summary>
         /// 配置信息
         /// </summary>
-        private static Tgs G { get; set; }
+        private static GoogleTranslateClient G { get; set; }
         #endregion
 
         #region 业务方法
@@ -351,13 +351,13 @@ namespace Tool.Common
             if (!Sram.T(15)) return;
             if (!md.H6) return;
             if (md.H7.IsWhiteSpace()) return;
-            G = new Tgs(md.H7, md.H8);
+            G = new GoogleTranslateClient(md.H7, md.H8);
             M = true;
         }
         /// <summary>
         /// Returns null until A succeeds, and also while C holds at call time.
         /// </summary>
-        internal static Tgs B()
+        internal static GoogleTranslateClient B()
         {
             if (!M) return null;
             if (C()) return null;
@@ -384,7 +384,7 @@ namespace Tool.Common
         /// <summary>
         /// 配置信息
         /// </summary>
-        private static Ts Bd { get; set; }
+        private static BaiduTranslateClient Bd { get; set; }
         #endregion
 
         #region 业务方法
@@ -412,10 +412,10 @@ namespace Tool.Common
                 Fm = from,
                 Tm = to,
             };
-            Bd = new Ts(md.H1, md.H2, m, md.H3);
+            Bd = new BaiduTranslateClient(md.H1, md.H2, m, md.H3);
             M = true;
         }
-        internal static Ts B()
+        internal static BaiduTranslateClient B()
         {
             if (!M) return null;
             if (C()) return null;

@@ -110,7 +110,7 @@ namespace Tool.Common
                 }
             }
             //解析响应头
-            if (Vapq.Ghs(txt, out Dictionary<string, Obbeg> kfds))
+            if (ResponseHeaderParser.Ghs(txt, out Dictionary<string, Obbeg> kfds))
             {
                 mv.E = kfds;
             }

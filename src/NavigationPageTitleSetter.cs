@@ -51,7 +51,7 @@ namespace Tool.Common
                 Uri = u,
                 Doc = d,
             };
-            var m2 = Ulhb.A(m1);
+            var m2 = NavLinkFinder.A(m1);
 
             return m2.Select(g => g.Node).ToList();
         }

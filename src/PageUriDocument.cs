@@ -5,7 +5,7 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// Pairs a page URI with its parsed document as input for Ulhb.A.
+    /// Pairs a page URI with its parsed document as input for NavLinkFinder.A.
     /// </summary>
     class PageUriDocument
     {

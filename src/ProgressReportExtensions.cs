@@ -26,9 +26,9 @@ internal static class ProgressReportExtensions
     {
         if (pi >= 0)
         {
-            // Sph.S is called before the report and still runs when report is null. It is skipped
+            // DownloadSpeedLimiter.S is called before the report and still runs when report is null. It is skipped
             // only when pi is negative.
-            Sph.S(v, ct);
+            DownloadSpeedLimiter.S(v, ct);
             if (report != null)
             {
                 report(new D22

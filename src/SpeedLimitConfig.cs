@@ -12,11 +12,11 @@ namespace Tool.Common
         #region 业务方法
         internal static void A(Ttdw r)
         {
-            // Passes the count chosen by B to Sph.I.
-            Sph.I(B(r));
+            // Passes the count chosen by B to DownloadSpeedLimiter.I.
+            DownloadSpeedLimiter.I(B(r));
         }
         /// <summary>
-        /// Always returns true. Sph.I is called only when the entry at Ns.T is missing or not Ns.T
+        /// Always returns true. DownloadSpeedLimiter.I is called only when the entry at Ns.T is missing or not Ns.T
         /// long.
         /// </summary>
         internal static bool Rt()
@@ -26,7 +26,7 @@ namespace Tool.Common
             {
                 return true;
             }
-            Sph.I(Ovnm.W());
+            DownloadSpeedLimiter.I(Ovnm.W());
             return true;
         }
         #endregion

@@ -99,7 +99,7 @@ namespace Tool.Common
 
         internal string A(string s)
         {
-            var rss = Tm.Ts(ref s, out var ms);
+            var rss = TranslationTextMapper.Ts(ref s, out var ms);
             foreach (var rs in rss)
             {
                 var i = Len(out var index);
@@ -128,7 +128,7 @@ namespace Tool.Common
                 }
             }
 
-            Tm.Rb(ref s, rss, ms, m => Ro.Ou + m.TranText + Ro.Rp);
+            TranslationTextMapper.Rb(ref s, rss, ms, m => Ro.Ou + m.TranText + Ro.Rp);
             return s;
         }
 

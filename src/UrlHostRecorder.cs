@@ -14,7 +14,7 @@ namespace Tool.Common
         
         internal static void A()
         {
-            Hs = new HashSet<string>(Scof.DictSc);
+            Hs = new HashSet<string>(ResourceStringComparers.DictSc);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Tool.Common
             CopyRunState.C = m;
             CopyTaskInput.A(m, urls);
             AcceptedStatusCodes.A(m);
-            Scq.A(m);
+            LinkRewriteRules.A(m);
             WaybackCleaner.A(m, true);
             Wzjh.A(m);
             ResourceHostExcluder.A(m);
@@ -549,7 +549,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Reads a response in parts, each keeping to the speed limit (Sph).
+        /// Reads a response in parts, each keeping to the speed limit (DownloadSpeedLimiter).
         /// </summary>
         private static Stream Rd(Stream s, CancellationTokenSource ct)
         {
@@ -559,7 +559,7 @@ namespace Tool.Common
             while ((n = s.Read(b, 0, b.Length)) > 0)
             {
                 ms.Write(b, 0, n);
-                Sph.S(n, ct);
+                DownloadSpeedLimiter.S(n, ct);
             }
             ms.Position = 0;
             return ms;

@@ -22,10 +22,10 @@ namespace Tool.Common
             InlineSvgExtractor.A(m);
             FrameDataUriDecoder.A(m);
             AdsenseBlockRemover.A(m);
-            Usem.B(true);
+            RedundantScriptCleaner.B(true);
             LazyLoadAttributeRemover.A(m);
-            Taie.A(m);
-            Timd.A(m);
+            DynamicPageLinkRemover.A(m);
+            CopyrightTextRemover.A(m);
             Wvq.A(m);
             Wml.A(m);
             OwnSiteHostRemover.A(() => new List<string>());
@@ -36,17 +36,17 @@ namespace Tool.Common
             BodySnippetInserter.A(m);
             Wqps.A(m);
             KeywordPrefixInserter.A(m);
-            Stgod.A(m);
+            RandomWordReplacer.A(m);
             KeywordTemplateReplacer.A(m);
             RandomKeywordInserter.A(m);
             RandomTitleMetaSetter.A(m);
             NavigationPageTitleSetter.A(m);
             LinkRelRemover.A(m);
             RandomRegexReplacer.A(m);
-            Smtm.A(m);
+            RegexTagRemover.A(m);
             Yqe.A(m);
-            Tws.A(m);
-            Tyxh.A(m);
+            ParagraphClassAdder.A(m);
+            UnicodeEscapeDecoder.A(m);
         }
 
         /// <summary>
@@ -54,13 +54,13 @@ namespace Tool.Common
         /// </summary>
         internal static string B(string html, string url, bool home)
         {
-            html = Tyxh.B(html);
-            html = Usem.A(html);
+            html = UnicodeEscapeDecoder.B(html);
+            html = RedundantScriptCleaner.A(html);
             html = BlankLinkRemover.A(html);
             html = Wvq.Dc(html);
             html = Wml.B(html);
             html = Yqe.B(html);
-            html = Smtm.B(html);
+            html = RegexTagRemover.B(html);
             return RandomRegexReplacer.B(html);
         }
 
@@ -80,11 +80,11 @@ namespace Tool.Common
             FrameDataUriDecoder.B(ref doc);
             InlineSvgExtractor.B(ref doc);
             AdsenseBlockRemover.B(ref doc);
-            Taie.B(ref doc);
+            DynamicPageLinkRemover.B(ref doc);
             OwnSiteHostRemover.C(ref doc);
-            Timd.B(ref doc);
+            CopyrightTextRemover.B(ref doc);
             DataIndexAttributeRemover.B(ref doc);
-            Scq.Dfa(ref doc);
+            LinkRewriteRules.Dfa(ref doc);
             foreach (var n in doc.DocumentNode.Descendants().Where(n => n.HasAttributes).ToList())
             {
                 LazyLoadAttributeRemover.B(n.Attributes[0]);
@@ -92,7 +92,7 @@ namespace Tool.Common
                 {
                     n.Remove();
                 }
-                else if ((n.Name == "iframe" || n.Name == "frame") && n.Attributes["src"] != null && Scq.E1(n.Attributes["src"].Value, out var nu))
+                else if ((n.Name == "iframe" || n.Name == "frame") && n.Attributes["src"] != null && LinkRewriteRules.E1(n.Attributes["src"].Value, out var nu))
                 {
                     n.SetAttributeValue("src", nu);
                 }
@@ -115,10 +115,10 @@ namespace Tool.Common
                 html = OwnSiteHostRemover.B(html, null);
             }
             html = KeywordPrefixInserter.Ar(html);
-            html = Stgod.B(html);
+            html = RandomWordReplacer.B(html);
             html = KeywordTemplateReplacer.B(html);
             html = RandomKeywordInserter.B(html);
-            html = Tws.Rp(html);
+            html = ParagraphClassAdder.Rp(html);
             html = RandomTitleMetaSetter.B(html, home);
             html = NavigationPageTitleSetter.D(html, url);
             FixedScriptInserter.B(ref html);
@@ -138,11 +138,11 @@ namespace Tool.Common
             {
                 return link;
             }
-            if (Scq.B1(out var lk))
+            if (LinkRewriteRules.B1(out var lk))
             {
                 return lk;
             }
-            return Scq.Hl(url, link, out var nu, null) ? nu : link;
+            return LinkRewriteRules.Hl(url, link, out var nu, null) ? nu : link;
         }
 
         /// <summary>

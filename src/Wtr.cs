@@ -40,8 +40,8 @@ namespace Tool.Common
             {
                 return;
             }
-            // Ts.Ms is the wait between two requests; a text that fails stays as it was.
-            var ms = t is Ts b ? b.Ms : 0;
+            // BaiduTranslateClient.Ms is the wait between two requests; a text that fails stays as it was.
+            var ms = t is BaiduTranslateClient b ? b.Ms : 0;
             var n = 0;
             Func<string, string> g = x =>
             {
@@ -52,17 +52,17 @@ namespace Tool.Common
                 return t.G(x, out var r, out _) ? r : x;
             };
             var s = doc.DocumentNode.OuterHtml;
-            var kd = Tm.Kd(ref s, out var at);
-            var texts = Tm.Ts(ref s, out var map);
-            var tr = Tm.Dl(texts).ToDict(p => p.DealText, p => g(p.DealText), false, TextMatchOptions.Sc);
+            var kd = TranslationTextMapper.Kd(ref s, out var at);
+            var texts = TranslationTextMapper.Ts(ref s, out var map);
+            var tr = TranslationTextMapper.Dl(texts).ToDict(p => p.DealText, p => g(p.DealText), false, TextMatchOptions.Sc);
             var todo = texts.Where(p => !p.IsTran).ToList();
             foreach (var x in todo)
             {
                 x.TranText = tr[x.DealText];
             }
-            Tm.Rb(ref s, todo, map, p => Ro.Ou + (p.PreSpace ? " " : "") + p.TranText + (p.EndSpace ? " " : "") + Ro.Rp);
+            TranslationTextMapper.Rb(ref s, todo, map, p => Ro.Ou + (p.PreSpace ? " " : "") + p.TranText + (p.EndSpace ? " " : "") + Ro.Rp);
             var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(TextMatchOptions.Sc).Select(p => new Trs { A = p, B = g(p) }).ToList();
-            doc = Tm.Tgv(s, kd, rows);
+            doc = TranslationTextMapper.Tgv(s, kd, rows);
         }
 
         /// <summary>

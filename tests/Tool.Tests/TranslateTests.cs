@@ -14,7 +14,7 @@ namespace Tool.Tests
         private static readonly Ttdw Tsm = new Ttdw { H4 = true, H1 = "id", H2 = "key", H3 = 3, H9 = "auto", H10 = "en" };
 
         /// <summary>
-        /// Opens the gates and points both services at the stand-in; the first-answer flags of Ts and Tgs start unset.
+        /// Opens the gates and points both services at the stand-in; the first-answer flags of BaiduTranslateClient and GoogleTranslateClient start unset.
         /// </summary>
         private static void Run(Server t, Action a)
         {
@@ -22,8 +22,8 @@ namespace Tool.Tests
             E.D5 = Site.Temp();
             Ro.Dt = t.Url + "ts";
             Ss.Yl = t.Url + "tgs?key={0}";
-            typeof(Ts).GetProperty("Ck", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            typeof(Tgs).GetProperty("Ck", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(BaiduTranslateClient).GetProperty("Ck", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(GoogleTranslateClient).GetProperty("Ck", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Gate.Open();
             try
             {

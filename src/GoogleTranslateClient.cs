@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-  internal class Tgs : ITs
+  internal class GoogleTranslateClient : ITs
   {
     private string Key { get; }
     private string Target { get; }
@@ -17,16 +17,16 @@ namespace Tool.Common
     /// <summary>
     /// Leaves Key and Target null.
     /// </summary>
-    internal Tgs()
+    internal GoogleTranslateClient()
     {
     }
 
-    internal Tgs(string b, string name)
+    internal GoogleTranslateClient(string b, string name)
     {
       Key = b;
       // An unknown name or a language without a GoogleCode throws, so no instance exists without a
       // target.
-      if (!Tcm.Gtc(name, Tle.Gg, out var code, out var msg))
+      if (!TranslationLanguageCodes.Gtc(name, Tle.Gg, out var code, out var msg))
       {
         throw new Exception(Ss.Jk.Format(msg));
       }
@@ -45,7 +45,7 @@ namespace Tool.Common
     }
 
     /// <summary>
-    /// Separate from the Ts flags and shared by every Tgs; the first call's failure blocks all
+    /// Separate from the BaiduTranslateClient flags and shared by every GoogleTranslateClient; the first call's failure blocks all
     /// later calls the same way.
     /// </summary>
     private static bool? Ck { get; set; }

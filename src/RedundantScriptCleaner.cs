@@ -10,7 +10,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 清理 script脚本
 	/// </summary>
-	internal class Usem
+	internal class RedundantScriptCleaner
 	{
 		#region 配置
 		private static readonly Regex Reg = new Regex(Du.Sa, TextMatchOptions.Sic);

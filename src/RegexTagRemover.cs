@@ -7,7 +7,7 @@ namespace Tool.Common
     /// <summary>
     /// 删除标签
     /// </summary>
-    internal class Smtm
+    internal class RegexTagRemover
     {
         #region 删除标签
 

@@ -5,7 +5,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Taie
+    class DynamicPageLinkRemover
     {
         static bool Enabled;
 

@@ -12,7 +12,7 @@ namespace Tool.Common
     /// <summary>
     /// 替换工具
     /// </summary>
-    internal class Tm
+    internal class TranslationTextMapper
     {
         /// <summary>
         /// 过滤已翻译文本

@@ -12,7 +12,7 @@ namespace Tool.Common
     /// <summary>
     /// Throttle state is static, so all transfers share one rate.
     /// </summary>
-    internal class Sph
+    internal class DownloadSpeedLimiter
     {
         private static DateTime Last { get; set; }
 

@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Ulhb
+    class NavLinkFinder
     {
         /// <summary>
         /// Only the first result is checked, and it is dropped when its text contains Mux.Na or

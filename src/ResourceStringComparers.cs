@@ -6,7 +6,7 @@ namespace Tool.Common
     /// <summary>
     ///     StringComparer
     /// </summary>
-    internal class Scof
+    internal class ResourceStringComparers
     {
         /// <summary>
         /// When CopyRunState.C.B2 is set, this is null, which makes a Dictionary use its default

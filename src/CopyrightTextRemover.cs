@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    class Timd
+    class CopyrightTextRemover
     {
         static bool Enabled;
 

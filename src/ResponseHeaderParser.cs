@@ -12,7 +12,7 @@ namespace Tool.Common
     /// 状态码
     /// Content-Type
     /// </summary>
-    internal class Vapq
+    internal class ResponseHeaderParser
     {
         /// <summary>
         /// 匹配状态码

@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-  internal class Ts : ITs
+  internal class BaiduTranslateClient : ITs
   {
     private string AppId { get; }
     private string SecretKey { get; }
@@ -21,7 +21,7 @@ namespace Tool.Common
 
     internal int Ms { get; set; }
 
-    internal Ts(string a, string b, Ftm lge, int ver = 1)
+    internal BaiduTranslateClient(string a, string b, Ftm lge, int ver = 1)
     {
       AppId = a;
       SecretKey = b;
@@ -58,7 +58,7 @@ namespace Tool.Common
     }
 
     /// <summary>
-    /// Ck and Msg are static, shared by every Ts. The first call's outcome sticks: after a first
+    /// Ck and Msg are static, shared by every BaiduTranslateClient. The first call's outcome sticks: after a first
     /// failure every later G returns the text unchanged with the stored message and sends nothing.
     /// An exception in G leaves Ck unset.
     /// </summary>

@@ -9,7 +9,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 全字过滤 随机添加过滤
 	/// </summary>
-	internal class Stgod
+	internal class RandomWordReplacer
 	{
 		private static Rrm M { get; set; }
 

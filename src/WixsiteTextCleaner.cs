@@ -10,7 +10,7 @@ using DwrUtility;
 
 namespace Tool.Common
 {
-  internal class Swz
+  internal class WixsiteTextCleaner
   {
     private static Dictionary<string, string> Map { get; set; }
 

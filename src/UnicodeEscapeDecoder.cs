@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class Tyxh
+    internal class UnicodeEscapeDecoder
     {
         private static bool M { get; set; }
 

@@ -3,7 +3,7 @@ using Tool.Models;
 
 namespace Tool.Common;
 
-internal static class Ucxt
+internal static class CancelCheckExtensions
 {
     /// <summary>
     /// A null model or a null P counts as cancelled, so callers stop instead of going on without a

@@ -9,7 +9,7 @@ namespace Tool.Common
     /// <summary>
     /// 處理情報,CSS
     /// </summary>
-    internal class Scq
+    internal class LinkRewriteRules
     {
         #region set bool
         private static int A9 { get; set; }

@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-  internal class Tcm
+  internal class TranslationLanguageCodes
   {
     /// <summary>
     /// Finds the language by display text and returns its code for tle: Gl gives BaiduCode, Gg

@@ -10,7 +10,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 段落随机加 class
 	/// </summary>
-	internal class Tws
+	internal class ParagraphClassAdder
 	{
 		private static Rli L { get; set; }
 
