@@ -123,7 +123,7 @@ namespace Tool.Common
             string str;
             string path = string.Format(Tz.Py, E.D5, CopyRunState.B);
             path.CreateDirByFilePath();
-            if (Wzjh.G() && File.Exists(path))
+            if (FolderReuseSwitch.G() && File.Exists(path))
             {
                 str = File.ReadAllText(path, Encoding.UTF8);
                 if (Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), str)))

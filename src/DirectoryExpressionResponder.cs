@@ -89,9 +89,9 @@ namespace Tool.Common
             if (File.Exists(fp))
             {
                 ExpressionFileBody res2 = new ExpressionFileBody() { C = 200 };
-                Yuy.Ct(ref af, mv, md1);
-                Yuy.Sc(ref af, ref res2, mv, md1);
-                Yuy.Rd(ref af, ref res2, mv, md1);
+                ResponseHeaderSetter.Ct(ref af, mv, md1);
+                ResponseHeaderSetter.Sc(ref af, ref res2, mv, md1);
+                ResponseHeaderSetter.Rd(ref af, ref res2, mv, md1);
                 byte[] bts = File.ReadAllBytes(fp);
                 res2.A = bts;
                 af.B = res2;

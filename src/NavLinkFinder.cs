@@ -13,7 +13,7 @@ namespace Tool.Common
         /// Only the first result is checked, and it is dropped when its text contains Mux.Na or
         /// Nur.Pq.
         /// </summary>
-        internal static List<Znp> A(PageUriDocument pm)
+        internal static List<NavLinkItem> A(PageUriDocument pm)
         {
             var rs = Jowd.A(pm);
 

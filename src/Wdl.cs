@@ -50,7 +50,7 @@ namespace Tool.Common
             AcceptedStatusCodes.A(m);
             LinkRewriteRules.A(m);
             WaybackCleaner.A(m, true);
-            Wzjh.A(m);
+            FolderReuseSwitch.A(m);
             ResourceHostExcluder.A(m);
             UnreplacedHostFilter.A(m);
             UrlRegexFilter.A(m);
@@ -65,13 +65,13 @@ namespace Tool.Common
             ImageMirroring.A(m);
             var dn = OutputFolderNamer.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
             CopyRunState.B = dn;
-            // OutputFolderNamer.Gsd's rule without its record: O1 (Wzjh.G) keeps the earlier folder, else the first free numbered one.
-            for (int i = 2; !Wzjh.G() && Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B)); i++)
+            // OutputFolderNamer.Gsd's rule without its record: O1 (FolderReuseSwitch.G) keeps the earlier folder, else the first free numbered one.
+            for (int i = 2; !FolderReuseSwitch.G() && Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B)); i++)
             {
                 CopyRunState.B = string.Format(Tijr.R, dn, i);
             }
             CopyRunState.Sd = string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B);
-            Ygyq.A(m);
+            MarkerRetryHandler.A(m);
             Directory.CreateDirectory(CopyRunState.Sd);
             ExtraFileCopier.A(m);
             SitemapRobotsWriter.A(m, urls[0]);
@@ -516,7 +516,7 @@ namespace Tool.Common
             try
             {
                 Func<System.Threading.Tasks.Task<RestResponse>> f = () => (page ? Cl : Cr).ExecuteAsync(new RestRequest(r.ObjectUrl) { ResponseWriter = s => Rd(s, ct) }, ct.Token);
-                var res = (page ? Ygyq.B1(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct) : Ygyq.B2(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct)).GetAwaiter().GetResult();
+                var res = (page ? MarkerRetryHandler.B1(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct) : MarkerRetryHandler.B2(r.ObjectUrl, f, () => new RestResponse(new RestRequest(r.ObjectUrl)), ct)).GetAwaiter().GetResult();
                 r.HttpStatusCode = (int)res.StatusCode;
                 r.ContentType = res.ContentType;
                 if (!AcceptedStatusCodes.C(r.HttpStatusCode) || res.RawBytes == null)

@@ -26,15 +26,15 @@ namespace Tool.Common
             LazyLoadAttributeRemover.A(m);
             DynamicPageLinkRemover.A(m);
             CopyrightTextRemover.A(m);
-            Wvq.A(m);
+            ParagraphFilter.A(m);
             Wml.A(m);
             OwnSiteHostRemover.A(() => new List<string>());
             IndexHtmlLinkTrimmer.A(m);
-            Zyhih.A(m);
+            LinkAttributeAdder.A(m);
             FixedScriptInserter.A(m);
             FrameBusterInserter.A(m);
             BodySnippetInserter.A(m);
-            Wqps.A(m);
+            PageFingerprintChanger.A(m);
             KeywordPrefixInserter.A(m);
             RandomWordReplacer.A(m);
             KeywordTemplateReplacer.A(m);
@@ -44,7 +44,7 @@ namespace Tool.Common
             LinkRelRemover.A(m);
             RandomRegexReplacer.A(m);
             RegexTagRemover.A(m);
-            Yqe.A(m);
+            MultiRegexReplacer.A(m);
             ParagraphClassAdder.A(m);
             UnicodeEscapeDecoder.A(m);
         }
@@ -57,9 +57,9 @@ namespace Tool.Common
             html = UnicodeEscapeDecoder.B(html);
             html = RedundantScriptCleaner.A(html);
             html = BlankLinkRemover.A(html);
-            html = Wvq.Dc(html);
+            html = ParagraphFilter.Dc(html);
             html = Wml.B(html);
-            html = Yqe.B(html);
+            html = MultiRegexReplacer.B(html);
             html = RegexTagRemover.B(html);
             return RandomRegexReplacer.B(html);
         }
@@ -101,7 +101,7 @@ namespace Tool.Common
                     n.SetAttributeValue("href", n.Attributes["href"].Value.Rin());
                 }
             }
-            Zyhih.B(ref doc);
+            LinkAttributeAdder.B(ref doc);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Tool.Common
             FixedScriptInserter.B(ref html);
             FrameBusterInserter.B(ref html);
             html = BodySnippetInserter.B(html, home);
-            return Wqps.B1(html);
+            return PageFingerprintChanger.B1(html);
         }
 
         /// <summary>

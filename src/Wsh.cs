@@ -56,7 +56,7 @@ namespace Tool.Common
 
         private static async Task C(HttpListenerContext c, Wsb wsb)
         {
-            PreviewResponse res = Ztbb.A(D(c.Request), wsb);
+            PreviewResponse res = PreviewRequestHandler.A(D(c.Request), wsb);
             await E(c.Response, res).ConfigureAwait(false);
         }
 

@@ -8,9 +8,9 @@ namespace Tool.Common
 {
     internal static class Jowd
     {
-        internal static List<Znp> A(PageUriDocument pm)
+        internal static List<NavLinkItem> A(PageUriDocument pm)
         {
-            var rs = new List<Znp>();
+            var rs = new List<NavLinkItem>();
             var nodes = pm?.Doc?.DocumentNode.SelectNodes("//nav//a[@href]");
             if (nodes == null)
             {
@@ -34,7 +34,7 @@ namespace Tool.Common
                 {
                     li = li.ParentNode;
                 }
-                rs.Add(new Znp
+                rs.Add(new NavLinkItem
                 {
                     Href = href,
                     Url = url,

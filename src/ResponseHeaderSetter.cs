@@ -4,7 +4,7 @@ using DwrUtility;
 
 namespace Tool.Common
 {
-    internal class Yuy
+    internal class ResponseHeaderSetter
     {
         /// <summary>
         /// 构建 Content-Type

@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// 多文本替换
     /// </summary>
-    internal class Yqe
+    internal class MultiRegexReplacer
     {
         #region 多文本替换
 

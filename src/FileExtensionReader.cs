@@ -5,7 +5,7 @@ namespace Tool.Common
     /// <summary>
     /// 扩展名
     /// </summary>
-    internal class Wdsq
+    internal class FileExtensionReader
     {
         internal static string Ge(string abs, out bool h)
         {

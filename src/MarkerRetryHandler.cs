@@ -11,7 +11,7 @@ namespace Tool.Common
     /// <summary>
     /// 重试
     /// </summary>
-    internal class Ygyq
+    internal class MarkerRetryHandler
     {
         #region 重试
 

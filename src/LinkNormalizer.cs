@@ -5,7 +5,7 @@ namespace Tool.Common
     /// <summary>
     /// 链接工具
     /// </summary>
-    internal class Znof
+    internal class LinkNormalizer
     {
         /// <summary>
         /// 链接转换

@@ -6,7 +6,7 @@ namespace Tool.Common
     /// <summary>
     /// 浏览器技术标识
     /// </summary>
-    internal class Wqps
+    internal class PageFingerprintChanger
     {
         #region 浏览器技术标识
 

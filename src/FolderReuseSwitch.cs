@@ -6,7 +6,7 @@ namespace Tool.Common
     /// <summary>
     /// 文章简繁
     /// </summary>
-    internal class Wzjh
+    internal class FolderReuseSwitch
     {
         private static bool R { get; set; }
 

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Tool.Common
 {
-    class Vzip
+    class RandomTagBuilder
     {
         /// <summary>
         /// Picks a random line and a random template, then puts the line into {0}.

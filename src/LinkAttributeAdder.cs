@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// add flg
     /// </summary>
-    internal class Zyhih
+    internal class LinkAttributeAdder
     {
         #region Prop
         private static List<KeyValue> M { get; set; }

@@ -15,7 +15,7 @@ namespace Tool.Common
     /// <summary>
     /// 静态文件
     /// </summary>
-    internal class Ztbb
+    internal class PreviewRequestHandler
     {
         /// <summary>
         /// 返回 通过表达式和目录 组合成完整的静态文件地址
@@ -57,7 +57,7 @@ namespace Tool.Common
 
             //3. 匹配页面表达式
             string rp;
-            if (Wilv.A(wsb.Ps, pt, out rp))
+            if (PreviewRouteMatcher.A(wsb.Ps, pt, out rp))
             {
                 fp = string.Format(Yti.B, wsb.Dir, rp);
             }
@@ -95,7 +95,7 @@ namespace Tool.Common
             if (!File.Exists(fp) && !Directory.Exists(fp))
             {
                 //匹配地址映射
-                if (Wilv.B(wsb.Ls, pt, out rp))
+                if (PreviewRouteMatcher.B(wsb.Ls, pt, out rp))
                 {
                     fp = string.Format(Yti.B, wsb.Dir, rp);
                 }

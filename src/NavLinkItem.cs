@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// One link found in a page. NavigationPageTitleSetter.B returns only the Node of each.
     /// </summary>
-    class Znp
+    class NavLinkItem
     {
         public string Href { get; set; } // aタグのリンク要素
         public string Url { get; set; }

@@ -9,7 +9,7 @@ namespace Tool.Common
 	/// <summary>
 	/// 段落过滤
 	/// </summary>
-	internal class Wvq
+	internal class ParagraphFilter
 	{
 		private static List<Regex> R { get; set; }
 		private static void B()

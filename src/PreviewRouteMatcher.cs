@@ -8,7 +8,7 @@ namespace Tool.Common
     /// <summary>
     /// 路由为表达时匹配
     /// </summary>
-    internal class Wilv
+    internal class PreviewRouteMatcher
     {
         /// <summary>
         /// 匹配路径
