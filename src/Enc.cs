@@ -1,13 +1,9 @@
-using DwrUtility;
 using JWT;
 using JWT.Algorithms;
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using Tool.Models;
 
 namespace Tool.Common
 {
@@ -74,86 +70,5 @@ namespace Tool.Common
                 return default(T);
             }
         }
-    }
-
-
-   
-
-    internal class ResourceHostExcluder
-    {
-        private static HashSet<string> Es { get; set; }
-
-        internal static void A(Ttdw m)
-        {
-            Es = null;
-            if (!Gv.A19)
-            {
-                return;
-            }
-            string rel = m.J2;
-            if (rel.IsWhiteSpace())
-            {
-                return;
-            }
-       
-            var rs = rel.Split(new char[] { Swk.A }, TextMatchOptions.Ree).Distinct(TextMatchOptions.Sc).Where(p => !p.IsWhiteSpace()).Select(p => p.ToLower().Trim()).ToHashSetNew();
-            if (rs.Count > 0)
-            {
-                Es = rs;
-            }
-
-        }
-
-        internal static List<D60> B(List<D60> rs)
-        {
-            if (Es == null)
-            {
-                return rs;
-            }
-            List<D60> ls = new List<D60>();
-            foreach (D60 d60 in rs)
-            {
-                string host = CommonExtensions.Gue(d60.ObjectUrl)?.ToLower().Trim();
-
-                if (!Es.Contains(host))
-                {
-                    ls.Add(d60);
-                }
-            }
-
-            return ls;
-        }
-
-
-    }
-
-
-    internal class TextLineReader
-    {
-        internal static string Racs(string path, Encoding defaultEncoding)
-        {
-            return File.ReadAllText(path, defaultEncoding);
-
-        }
-
-
-        internal static string Rahs(string path, Encoding defaultEncoding)
-        {
-            return File.ReadAllText(path, defaultEncoding);
-
-        }
-
-        internal static List<string> Rtl(string path)
-        {
-            return FileHelper.ReadText(path).Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
-        }
-
-        internal static List<string> Tls(string s)
-        {
-            return s.Split(new char[] { Nlc.H, Ver.K }, TextMatchOptions.Ree).Where(p => !p.IsWhiteSpace()).Select(p => p.Trim()).ToList();
-        }
-
-
-
     }
 }

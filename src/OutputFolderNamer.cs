@@ -3,60 +3,9 @@ using System;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class LineUrlParser
-    {
-        internal static bool Gn(string l, out string u)
-        {
-            u = null;
-            Regex tidashesRegex = new Regex(Ro.Hm, TextMatchOptions.Sic);
-            var matTidash = tidashesRegex.Match(l);
-            if (matTidash.Success)
-            {
-                var tidash = matTidash.Value;
-                string[] arrs = l.Split(new string[] { tidash }, TextMatchOptions.Ree);
-                if (arrs.Length > 1)
-                {
-                    string part = arrs[1];
-                    if (!part.IsWhiteSpace())
-                    {
-                        part = Gch(part);
-
-                        if (!CommonExtensions.Ihu(part))
-                        {
-                            part = string.Format(Fs.Kc, part);
-                        }
-                        u = part;
-                    }
-
-                }
-
-            }
-            return !u.IsWhiteSpace();
-        }
-
-
-        internal static string Gch(string u)
-        {
-            if (u == null)
-            {
-                return "";
-            }
-
-            Regex r1 = new Regex(Fs.Uq, TextMatchOptions.Ic);
-            if (r1.Match(u).Success)
-            {
-                return u.Insert(6, Eben.Mq);
-            }
-            return u;
-        }
-
-
-    }
-
     internal class OutputFolderNamer
     {
         private static readonly Regex Ccr = new Regex(Ro.Se, TextMatchOptions.Sic);
@@ -117,7 +66,6 @@ namespace Tool.Common
             return string.Format(Tijr.R, fo, CommonExtensions.Teic(domain));
         }
 
-
         internal static string Gsd(string dir)
         {
             string str;
@@ -147,7 +95,6 @@ namespace Tool.Common
             File.WriteAllText(path, str, Encoding.UTF8);
             return str;
         }
-
 
         internal static string Gtd(string dir)
         {
@@ -187,72 +134,6 @@ namespace Tool.Common
 
             }
 
-        }
-    }
-
-
-    internal class UrlRepairer
-    {
-        internal static string Gav(string url)
-        {
-            if (url.IsWhiteSpace())
-            {
-                return "";
-            }
-            int in1 = url.IndexOf(Qca.U, StringComparison.OrdinalIgnoreCase);
-            if (in1 == -1)
-            {
-                return "";
-            }
-            return url.Substring(in1, url.Length - in1);
-        }
-
-        internal static bool RepairUrl(string url, out string newUrl)
-        {
-            newUrl = null;
-
-
-            if (url.IsStartsWith(Lctu.O))
-            {
-                newUrl = string.Format(Tixx.Ri, url); ;
-                return true;
-            }
-            if (url.IsStartsWith(Mzq.M))
-            {
-                Regex re = new Regex(Jwm.Z, TextMatchOptions.Ic);
-                newUrl = re.Replace(url, Wa.Yk);
-                return true;
-            }
-            if (url.IsStartsWith(Zsc.K))
-            {
-                Regex re2 = new Regex(Fao.Kt, TextMatchOptions.Ic);
-                newUrl = re2.Replace(url, Wa.Rj);
-                return true;
-            }
-            if (url.IsStartsWith(Amoz.H))
-            {
-                Regex re = new Regex(Bao.N, TextMatchOptions.Ic);
-                if (re.IsMatch(url))
-                {
-                    newUrl = re.Replace(url, Wa.Yk);
-                    return true;
-                }
-            }
-            if (url.IsStartsWith(Ffx.K))
-            {
-                Regex re2 = new Regex(Zet.Hi, TextMatchOptions.Ic);
-                if (re2.IsMatch(url))
-                {
-                    newUrl = re2.Replace(url, Wa.Rj);
-                    return true;
-                }
-            }
-            if (url.IsStartsWith(Lluc.A))
-            {
-                newUrl = url.Replace(Lluc.A, Wex.T);
-                return true;
-            }
-            return false;
         }
     }
 }
