@@ -35,7 +35,7 @@ namespace Tool.Common
                     Uxi.A22 = i + 1;
                 }
                 Cpe.Pp();
-                res.Add(Wdl.A(m, bs[i].Bu, rpt));
+                res.Add(SiteDownloader.A(m, bs[i].Bu, rpt));
                 Cpe.Dp();
             }
             return res;

@@ -16,7 +16,7 @@ namespace Tool.Common
             PreviewServerHost p;
             try
             {
-                p = Wsh.A(new PreviewServerOptions() { Dir = folder, Dm = port });
+                p = PreviewServer.A(new PreviewServerOptions() { Dir = folder, Dm = port });
             }
             catch (Exception e)
             {

@@ -23,7 +23,7 @@ namespace Tool.Tests
 
         private static Res Run(Site s, Ttdw m, params string[] pages)
         {
-            return Wdl.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
+            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
         }
 
         [Fact]

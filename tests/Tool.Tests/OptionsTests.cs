@@ -22,7 +22,7 @@ namespace Tool.Tests
         {
             E.D4 = Site.Temp();
             E.D5 = Site.Temp();
-            return Wdl.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
+            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
         }
 
         private static string H(string body)
@@ -151,7 +151,7 @@ namespace Tool.Tests
                     E.D4 = Site.Temp();
                     E.D5 = Site.Temp();
                     var m = new Ttdw { M1 = 1, M2 = "127.0.0.1", M3 = ((IPEndPoint)l.LocalEndpoint).Port, M6 = true };
-                    var r = Wdl.A(m, new List<string> { "http://site.test/p.html" }, new Rpt());
+                    var r = SiteDownloader.A(m, new List<string> { "http://site.test/p.html" }, new Rpt());
                     Assert.Equal(1, n);
                     Assert.Contains("via proxy", Read(r, "p.html"));
                 }

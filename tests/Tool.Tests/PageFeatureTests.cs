@@ -12,17 +12,17 @@ namespace Tool.Tests
         private const string Html = "<html><head><title>Old</title><meta name=\"keywords\" content=\"ok\"></head><body><p>apple tree</p></body></html>";
 
         /// <summary>
-        /// Runs a page through the part-1 hooks the way Wdl does, with the licence state set.
+        /// Runs a page through the part-1 hooks the way SiteDownloader does, with the licence state set.
         /// </summary>
         private static string Pg(Ttdw m, string html = Html, bool home = true)
         {
             Gate.Open();
             try
             {
-                Wpa.A(m, Url);
-                var doc = Wpa.B(html, Url, home).AsHtmlDocument();
-                Wpa.C(ref doc, Url, home);
-                return Wpa.D(doc.DocumentNode.OuterHtml, Url, home);
+                PageTextFeatures.A(m, Url);
+                var doc = PageTextFeatures.B(html, Url, home).AsHtmlDocument();
+                PageTextFeatures.C(ref doc, Url, home);
+                return PageTextFeatures.D(doc.DocumentNode.OuterHtml, Url, home);
             }
             finally
             {
@@ -38,7 +38,7 @@ namespace Tool.Tests
         }
 
         /// <summary>
-        /// Copies a one-page Site through Wdl with the licence state set and returns the stored page.
+        /// Copies a one-page Site through SiteDownloader with the licence state set and returns the stored page.
         /// </summary>
         private static string Copy(Ttdw m, string html = Html)
         {
@@ -50,7 +50,7 @@ namespace Tool.Tests
                 using (var s = new Site())
                 {
                     s.Pages["/index.html"] = () => html;
-                    var r = Wdl.A(m, new List<string> { s.Url + "index.html" }, new Rpt());
+                    var r = SiteDownloader.A(m, new List<string> { s.Url + "index.html" }, new Rpt());
                     return File.ReadAllText(Path.Combine(r.Dir, "index.html"));
                 }
             }
@@ -147,14 +147,14 @@ namespace Tool.Tests
                 var urls = new List<string> { s.Url + "index.html" };
                 E.D4 = Site.Temp();
                 E.D5 = Site.Temp();
-                var r = Wdl.A(m, urls, new Rpt());
+                var r = SiteDownloader.A(m, urls, new Rpt());
                 Assert.Equal("body {\n  color : red;\n}\n", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
                 Assert.Equal("function f(a){return a+1}", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
                 E.D5 = Site.Temp();
                 Gate.Open();
                 try
                 {
-                    r = Wdl.A(m, urls, new Rpt());
+                    r = SiteDownloader.A(m, urls, new Rpt());
                     Assert.Equal("body{color:#f00}", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
                     Assert.Contains("return a + 1", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
                 }

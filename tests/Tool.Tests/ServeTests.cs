@@ -27,7 +27,7 @@ namespace Tool.Tests
             l.Start();
             _port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            _server = Wsh.A(new PreviewServerOptions() { Dir = _dir, Dm = _port });
+            _server = PreviewServer.A(new PreviewServerOptions() { Dir = _dir, Dm = _port });
         }
 
         public void Dispose()

@@ -37,9 +37,9 @@ namespace Tool.Tests
 
         private static string Page(Ttdw m, string html)
         {
-            Wtr.A(m, "http://127.0.0.1/p.html");
+            PageTranslator.A(m, "http://127.0.0.1/p.html");
             var doc = ("<html><body>" + html + "</body></html>").AsHtmlDocument();
-            Wtr.C(ref doc, "http://127.0.0.1/p.html", true);
+            PageTranslator.C(ref doc, "http://127.0.0.1/p.html", true);
             return doc.DocumentNode.SelectSingleNode("//body").InnerHtml;
         }
 
@@ -55,7 +55,7 @@ namespace Tool.Tests
                 {
                     s.Pages["/p.html"] = () => "<html><head><title>Hallo</title><meta name=\"description\" content=\"Eine Seite\"></head><body><p>Guten Tag <b>Welt</b> <a href=\"p.html\" aria-label=\"Start\">x</a></p></body></html>";
                     var m = other ? new Ttdw { H6 = true, H7 = "key", H8 = "English" } : Tsm;
-                    var r = Wdl.A(m, new[] { s.Url + "p.html" }.ToList(), new Rpt());
+                    var r = SiteDownloader.A(m, new[] { s.Url + "p.html" }.ToList(), new Rpt());
                     var p = File.ReadAllText(Path.Combine(r.Dir, "p.html"));
                     Assert.Contains("<title>[en]Hallo</title>", p);
                     Assert.Contains("content=\"[en]Eine Seite\"", p);

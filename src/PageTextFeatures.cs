@@ -5,9 +5,9 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// Page features, part 1 (template, title/keywords/description, replacements, random text, formatting): each configures from the settings in A and changes the page in B, C and D.
+    /// Page features on the text (template, title/keywords/description, replacements, random text, formatting): each configures from the settings in A and changes the page in B, C and D.
     /// </summary>
-    internal class Wpa
+    internal class PageTextFeatures
     {
         /// <summary>
         /// Configures from the settings, once per start site.

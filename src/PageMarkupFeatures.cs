@@ -8,9 +8,9 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// Page features, part 2 (clean-ups, links, scripts, keywords, regex, text encoding): each configures from the settings in A and changes the page in B, C, D and L.
+    /// Page features on the markup (clean-ups, links, scripts, keywords, regex, text encoding): each configures from the settings in A and changes the page in B, C, D and L.
     /// </summary>
-    internal class Wpb
+    internal class PageMarkupFeatures
     {
         /// <summary>
         /// Configures from the settings, once per start site.

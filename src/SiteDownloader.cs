@@ -17,7 +17,7 @@ namespace Tool.Common
     /// <summary>
     /// 下载: stores the listed pages and the resources they use under CopyRunState.Sd, with local links.
     /// </summary>
-    internal class Wdl
+    internal class SiteDownloader
     {
         private static readonly Regex Cu = new Regex(@"url\(\s*['""]?([^'"")]+?)['""]?\s*\)", RegexOptions.IgnoreCase);
 
@@ -75,9 +75,9 @@ namespace Tool.Common
             Directory.CreateDirectory(CopyRunState.Sd);
             ExtraFileCopier.A(m);
             SitemapRobotsWriter.A(m, urls[0]);
-            Wpa.A(m, urls[0]);
-            Wpb.A(m, urls[0]);
-            Wtr.A(m, urls[0]);
+            PageTextFeatures.A(m, urls[0]);
+            PageMarkupFeatures.A(m, urls[0]);
+            PageTranslator.A(m, urls[0]);
             DownloadedSizeTotal.In();
             Cl = Cn(Fte.Qiq);
             Cr = Cn(Fte.Oig);
@@ -124,7 +124,7 @@ namespace Tool.Common
                 return false;
             }
             var html = Encoding.UTF8.GetString(c);
-            html = Wtr.B(Wpb.B(Wpa.B(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
+            html = PageTranslator.B(PageMarkupFeatures.B(PageTextFeatures.B(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
             var doc = html.AsHtmlDocument();
             if (doc == null)
             {
@@ -146,7 +146,7 @@ namespace Tool.Common
                 var v = n.GetAttributeValue(a, null);
                 if (t == Tem.Href && v != null)
                 {
-                    v = Wpb.L(v, p.ObjectUrl);
+                    v = PageMarkupFeatures.L(v, p.ObjectUrl);
                     n.SetAttributeValue(a, v);
                 }
                 if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v), out var u) || !u.Scheme.StartsWith("http"))
@@ -173,11 +173,11 @@ namespace Tool.Common
                 n.SetAttributeValue("style", Css(n.GetAttributeValue("style", string.Empty), pu, p));
             }
             Sel(doc, pu, p);
-            Wpa.C(ref doc, p.ObjectUrl, home);
-            Wpb.C(ref doc, p.ObjectUrl, home);
-            Wtr.C(ref doc, p.ObjectUrl, home);
+            PageTextFeatures.C(ref doc, p.ObjectUrl, home);
+            PageMarkupFeatures.C(ref doc, p.ObjectUrl, home);
+            PageTranslator.C(ref doc, p.ObjectUrl, home);
             html = Lk(Txt(doc.DocumentNode.OuterHtml, pu, p), pu, p);
-            html = Wtr.D(Wpb.D(Wpa.D(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
+            html = PageTranslator.D(PageMarkupFeatures.D(PageTextFeatures.D(html, p.ObjectUrl, home), p.ObjectUrl, home), p.ObjectUrl, home);
             return Put(p, Encoding.UTF8.GetBytes(html));
         }
 

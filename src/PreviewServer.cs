@@ -11,7 +11,7 @@ namespace Tool.Common
     /// <summary>
     /// 预览服务器
     /// </summary>
-    internal class Wsh
+    internal class PreviewServer
     {
         /// <summary>
         /// 在 127.0.0.1 的端口 Dm 上启动 Dir 目录的服务器

@@ -10,7 +10,7 @@ namespace Tool.Common
     /// <summary>
     /// Translation of the page text: configured in A, applied in C.
     /// </summary>
-    internal class Wtr
+    internal class PageTranslator
     {
         /// <summary>
         /// Configures from the settings, once per start site.
