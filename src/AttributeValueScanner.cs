@@ -49,8 +49,7 @@ namespace Tool.Common
 					continue;
 				}
 
-				var flag2 = C(m,i);
-				if(flag2 == false)
+				if(C(m,i) == false)
 				{
 					continue;
 				}

@@ -75,8 +75,7 @@ namespace Tool.Common
                 return html;
 
             var sbs = new List<int>();
-            var r1 = new Regex(Pzv.Um, TextMatchOptions.Sic);
-            var m1 = r1.Match(html);
+            var m1 = new Regex(Pzv.Um, TextMatchOptions.Sic).Match(html);
 
             if (m1.Success)
             {

@@ -426,8 +426,7 @@ namespace Tool.Common
                     array = mD5CryptoServiceProvider.ComputeHash(stream);
                 }
                 StringBuilder stringBuilder = new StringBuilder();
-                byte[] array2 = array;
-                foreach (byte item in array2)
+                foreach (byte item in array)
                 {
                     stringBuilder.Append(item.ToString(Zml.Bz));
                 }
@@ -703,12 +702,11 @@ namespace Tool.Common
         internal static bool Tpu(this string url, out Uri uri)
         {
             uri = null;
-            Uri uri2 = url.ToUr();
-            if (uri2 == null)
+            uri = url.ToUr();
+            if (uri == null)
             {
                 return false;
             }
-            uri = uri2;
             return true;
         }
 
@@ -1095,7 +1093,7 @@ namespace Tool.Common
 
         internal static string Ttn(this Tem te)
         {
-            string result = te switch
+            return te switch
             {
                 Tem.Lf => Qk.He,
                 Tem.Rp => Qk.Yo,
@@ -1107,7 +1105,6 @@ namespace Tool.Common
                 Tem.Xt => Qk.Ar,
                 _ => "",
             };
-            return result;
         }
 
         /// <summary>

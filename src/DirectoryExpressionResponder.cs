@@ -92,8 +92,7 @@ namespace Tool.Common
                 ResponseHeaderSetter.Ct(ref af, mv, md1);
                 ResponseHeaderSetter.Sc(ref af, ref res2, mv, md1);
                 ResponseHeaderSetter.Rd(ref af, ref res2, mv, md1);
-                byte[] bts = File.ReadAllBytes(fp);
-                res2.A = bts;
+                res2.A = File.ReadAllBytes(fp);
                 af.B = res2;
             }
             else

@@ -55,9 +55,9 @@ namespace Tool.Common
                 m = 0;
             }
 
-            if (m > 1000)
+            if (m > Oytaj.Ki)
             {
-                m = 1000;
+                m = Oytaj.Ki;
             }
 
             // The lock makes concurrent callers wait in turn, including during the sleep.
@@ -72,9 +72,9 @@ namespace Tool.Common
                 int c = Convert.ToInt32(cost);
                 // After more than a second idle, no wait; the next window starts with 1000 - m ms
                 // of credit.
-                if (c > 1000)
+                if (c > Oytaj.Ki)
                 {
-                    Last = DateTime.Now.AddMilliseconds(m - 1000);
+                    Last = DateTime.Now.AddMilliseconds(m - Oytaj.Ki);
                     return;
                 }
 

@@ -27,7 +27,7 @@ namespace Tool.Common
                 Sz = 0;
             }
 
-            return MathHelper.ToRoundUp((decimal)(size * 1d / 1024d), 1);
+            return MathHelper.ToRoundUp((decimal)size / Dar.K, 1);
         }
     }
 }

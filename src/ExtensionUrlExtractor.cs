@@ -236,7 +236,7 @@ namespace Tool.Common
 
             // Drops 11 characters from each end; a 30-character value keeps its middle 8.
             if (dt.Le == Lte.K2 && value.IsStartsWith(Vex.Ny) && value.IsEndsWith(Vex.Ny))
-                value = value.Substring(11, value.Length - 22);
+                value = value.Substring(Vex.Ny.Length, value.Length - Vex.Ny.Length * 2);
 
             // The caller adds rls to pos to find where the next hit may start.
             rls = key.Length + tailText.Length;

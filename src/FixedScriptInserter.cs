@@ -51,8 +51,7 @@ namespace Tool.Common
             {
                 return;
             }
-            string t = S;
-            s = s.InsertString(Ss.Pn, t, null, true);
+            s = s.InsertString(Ss.Pn, S, null, true);
             return;
         }
 

@@ -58,8 +58,7 @@ namespace Tool.Common
 					try
 					{
 						byte[] bytes = Convert.FromBase64String(attributeValue.Split(Abs.L)[1]);
-						string innerHtml = Encoding.UTF8.GetString(bytes);
-						node.InnerHtml = innerHtml;
+						node.InnerHtml = Encoding.UTF8.GetString(bytes);
 						// The attribute is removed only after the content has been set, so a
 						// failed decode keeps it.
 						node.Attributes.Remove(Lmgz.Jt);

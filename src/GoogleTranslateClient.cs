@@ -114,9 +114,7 @@ namespace Tool.Common
         // The service's own code and message are preferred over the generic Ss.Dj.
         if (response.Data?.error != null)
         {
-          int code = response.Data.error.code;
-          string message = response.Data.error.message;
-          msg = Wfsf.A.Format(code, message);
+          msg = Wfsf.A.Format(response.Data.error.code, response.Data.error.message);
           return false;
         }
 

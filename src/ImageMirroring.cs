@@ -102,10 +102,9 @@ namespace Tool.Common
                                 }
 
                                 dst.Save(mirroredStream, format);
-                                byte[] mirroredBytes = mirroredStream.ToArray();
 
                                 // 4. 将镜像图像写入原路径
-                                File.WriteAllBytes(p, mirroredBytes);
+                                File.WriteAllBytes(p, mirroredStream.ToArray());
                             }
                         }
                     }

@@ -42,7 +42,7 @@ namespace Tool.Common
             {
                 O = m.N3;
                 T = m.N4;
-                Ms = m.N5 * 1000;
+                Ms = m.N5 * Oytaj.Ki;
                 Ts = m.N6;
             }
             if (m.N7)

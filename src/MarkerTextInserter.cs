@@ -62,10 +62,8 @@ namespace Tool.Common
 
             // Inserting from the last position to the first keeps earlier positions valid after
             // each insertion.
-            var ljget = llt.OrderByDescending(p => p.Position).ToList();
-
             var builder = new StringBuilder(s);
-            foreach (var item in ljget)
+            foreach (var item in llt.OrderByDescending(p => p.Position).ToList())
             {
                 // Text goes 7 characters past each match start, and all matches get the same text.
                 builder.Insert(item.Position + 7, item.Obj);

@@ -111,10 +111,9 @@ namespace Tool.Common
             foreach (var tg in texts)
             {
                 var sb = new StringBuilder();
-                var tm = tg;
-                for (int q = 0; q < tm.Length; q++)
+                for (int q = 0; q < tg.Length; q++)
                 {
-                    var ts = tm[q];
+                    var ts = tg[q];
                     if (li <= j)
                     {
                         // After num keys the counter keeps moving, but nothing more is inserted.

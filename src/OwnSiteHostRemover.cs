@@ -66,8 +66,7 @@ namespace Tool.Common
                 // Extra hosts from the callback are added only when E.G9 is 16.
                 if (E.G9 == 16) 
                 {
-                    List<string> obs2 = hs();
-                    rs.AddRange(obs2);
+                    rs.AddRange(hs());
                 }
             }
             #endregion
@@ -116,8 +115,7 @@ namespace Tool.Common
             if (s.IsWhiteSpace()) return false;
             // The pattern is compiled on first use and reused after that.
             if (Rg == null) Rg = new Regex(Tool.Models.Jpqc.Yz);
-            bool tf = Rg.IsMatch(s);
-            return tf;
+            return Rg.IsMatch(s);
         }
         /// <summary>
         /// Drops entries that WildcardRuleMatcher.A matches against the ThirdPartyHostPatterns.B list. The result has no

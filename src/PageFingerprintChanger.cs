@@ -50,8 +50,7 @@ namespace Tool.Common
             }
             // The Wvzs.D format is applied only when enabled. Otherwise the input comes back
             // unchanged.
-            string t = string.Format(Wvzs.D, s);
-            return t;
+            return string.Format(Wvzs.D, s);
         }
 
         /// <summary>

@@ -105,13 +105,10 @@ namespace Tool.Common
                 //静态文件是文件夹 转跳
                 if (Mayk.A(fp, pc, out string urlf))
                 {
-                    string rht = string.Format(Krid.T7, urlf, pm.E);
-
-                    PreviewResponse res = new PreviewResponse()
+                    return new PreviewResponse()
                     {
-                        B = new RedirectBody() { C = 302, D = rht }
+                        B = new RedirectBody() { C = 302, D = string.Format(Krid.T7, urlf, pm.E) }
                     };
-                    return res;
                 }
             }
 
@@ -134,14 +131,13 @@ namespace Tool.Common
             {
                 if (!File.Exists(fullPath))
                 {
-                    PreviewResponse res2 = new PreviewResponse()
+                    return new PreviewResponse()
                     {
                         A = {
                             new KeyValue(Vex.Wp,fullPath)
                         },
                         B = new MissingFileBody() { C = 404 }
                     };
-                    return res2;
                 }
                 string txt = File.ReadAllText(fullPath);
                 if (!txt.IsContains(Cttji.U))

@@ -25,9 +25,8 @@ namespace Tool.Common
         {
             O = false;
             Ls = null;
-            int b = 0;
-            T = b;
-            P = b;
+            T = 0;
+            P = 0;
             Regs = null;
             if (Gv.A19 == false) return;
             if (m.D30.IsWhiteSpace()) return;

@@ -28,10 +28,9 @@ namespace Tool.Common
         {
             O = false;
             Ls = null;
-            int b = 0;
-            N = b;
-            E = b;
-            S = b;
+            N = 0;
+            E = 0;
+            S = 0;
             Regs = null;
             if (Gv.A19 == false) return;
             if (m.D20.IsWhiteSpace()) return;

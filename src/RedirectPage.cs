@@ -33,8 +33,7 @@ namespace Tool.Common
                 {
                     b.AppendLine(Dmku.Oy);
                 }
-                string m = string.Format(Vex.Ut, pt);
-                b.Append(m);
+                b.Append(string.Format(Vex.Ut, pt));
                 string html = b.ToString();
 
                 // UTF8Encoding(true) writes a byte order mark at the start of the file.
@@ -78,8 +77,7 @@ namespace Tool.Common
 
         internal static bool TryGetFolderTarget(Imeih pm, out string pt, string abs)
         {
-            string k = Qk.So;
-            var finalPath = abs.Combine(k);
+            var finalPath = abs.Combine(Qk.So);
             if (File.Exists(string.Format(Ovus.X, pm.B, finalPath)))
             {
                 if (pm.A == 16 && pm.C)
@@ -154,8 +152,7 @@ namespace Tool.Common
                 pt = finalPath.Replace(Acow.B, Eben.Mq);
                 return true;
             }
-            string k = Qk.So;
-            finalPath = path3.Combine(k); //直接跳转到index-gen.html
+            finalPath = path3.Combine(Qk.So); //直接跳转到index-gen.html
             if (File.Exists(string.Format(Ovus.X, pm.B, finalPath)))
             {
                 pt = finalPath.Replace(Acow.B, Eben.Mq);

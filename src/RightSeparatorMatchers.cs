@@ -92,8 +92,7 @@ namespace Tool.Common
 
             // This must stay identical to the left-side separator list, or the two sides stop at
             // different characters.
-            var list = new List<string>() { Tw.Iv, Tw.Hv, Tw.Am };
-            hx.AddRange(list);
+            hx.AddRange(new List<string>() { Tw.Iv, Tw.Hv, Tw.Am });
 
             var chars = Kpu.Sw.ToCharArray();
             hx.AddRange(chars.Select(p => p.ToString()).ToList());

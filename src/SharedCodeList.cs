@@ -36,8 +36,7 @@ namespace Tool.Common
         {
             lock (Kvs)
             {
-                var rd = Kvs.Find(p => p.Code == code || code == $"{Ema.Uc}".Format(p.Code));
-                return rd;
+                return Kvs.Find(p => p.Code == code || code == $"{Ema.Uc}".Format(p.Code));
             }
         }
 

@@ -63,9 +63,7 @@ namespace Tool.Common
 			{
 				return sg;
 			}
-			Dictionary<string, string> sec = A();
-			Dictionary<string, string> sac = B();
-			D(htmlDocument.DocumentNode, sec, sac);
+			D(htmlDocument.DocumentNode, A(), B());
 			return htmlDocument.DocumentNode.OuterHtml;
 		}
 

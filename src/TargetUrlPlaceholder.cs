@@ -53,8 +53,7 @@ namespace Tool.Common
                 return ph;
             }
 
-            var uri = RelativeHelper.FullPathToRelativePath(string.Format(Pjqu.Fk, Pan, Dr), string.Format(Pjqu.Fk, Pan, ph));
-            return string.Format(Cfob.X, uri).Replace(Oysif.B, "");
+            return string.Format(Cfob.X, RelativeHelper.FullPathToRelativePath(string.Format(Pjqu.Fk, Pan, Dr), string.Format(Pjqu.Fk, Pan, ph))).Replace(Oysif.B, "");
         }
     }
 }

@@ -15,8 +15,7 @@ namespace Tool.Common
     internal static bool Gtc(string text, Tle tle, out string code, out string msg)
     {
       code = null;
-      var list = Gtl(true);
-      var m = list.Find(p => p.Text.IsEquals(text));
+      var m = Gtl(true).Find(p => p.Text.IsEquals(text));
       if (m == null)
       {
         msg = Ss.Tr.Format(text);

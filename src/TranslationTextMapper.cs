@@ -228,26 +228,17 @@ namespace Tool.Common
             }
 
             //******************img aria-label******************************
-            var q11 = So.Ve;
-            var a11 = So.Fw;
-            var rs11 = Gtv(d, q11, a11);
-            rs.AddRange(rs11.Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Ve, So.Fw).Select(p => new Tat
             {
                 A = p
             }));
             //******************a aria-label******************************
-            var q12 = So.Db;
-            var a12 = So.Wv;
-            var rs12 = Gtv(d, q12, a12);
-            rs.AddRange(rs12.Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Db, So.Wv).Select(p => new Tat
             {
                 A = p
             }));
             //******************input aria-label******************************
-            var q13 = So.Hi;
-            var a13 = So.Mk;
-            var rs13 = Gtv(d, q13, a13);
-            rs.AddRange(rs13.Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Hi, So.Mk).Select(p => new Tat
             {
                 A = p
             }));
@@ -282,17 +273,11 @@ namespace Tool.Common
             var h = CommonExtensions.AsHtmlDocument(text);
             Func<string, string> func = txt => dict.TryGetValue(txt, out var r) ? r : txt;
             //******************img aria-label******************************
-            var q11 = So.Ve;
-            var a11 = So.Fw;
-            Stv(ref h, q11, a11, func);
+            Stv(ref h, So.Ve, So.Fw, func);
             //******************a aria-label******************************
-            var q12 = So.Db;
-            var a12 = So.Wv;
-            Stv(ref h, q12, a12, func);
+            Stv(ref h, So.Db, So.Wv, func);
             //******************input aria-label******************************
-            var q13 = So.Hi;
-            var a13 = So.Mk;
-            Stv(ref h, q13, a13, func);
+            Stv(ref h, So.Hi, So.Mk, func);
             return h;
         }
 

@@ -19,8 +19,7 @@ namespace Tool.Common
             }
 
             var key = uri.Host.ToLower();//小写
-            var t2 = Gl(u, out var t);
-            if (t2)
+            if (Gl(u, out var t))
             {
                 key = string.Format(Xjq.E, key, t);//拼接
             }

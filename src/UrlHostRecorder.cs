@@ -26,8 +26,7 @@ namespace Tool.Common
             if (u.Ihu() == false)
                 return;
 
-            var b = D(u, CopyRunState.Hts, out string hs);
-            if (b)
+            if (D(u, CopyRunState.Hts, out string hs))
                 Hs.Add(hs);
         }
 

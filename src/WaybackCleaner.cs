@@ -105,8 +105,7 @@ namespace Tool.Common
         {
             var start = FindStart(s.AsSpan());
             if (start < 0) return s;
-            var st = Ss.Jg;
-            return CutFrom(s, start, st);
+            return CutFrom(s, start, Ss.Jg);
         }
 
         /// <summary>
@@ -125,9 +124,7 @@ namespace Tool.Common
 
         private static string CutMarked(string s)
         {
-            var st = So.Gv;
-            var ed = So.Rc;
-            return CutBetween(s, st, ed);
+            return CutBetween(s, So.Gv, So.Rc);
         }
 
         /// <summary>

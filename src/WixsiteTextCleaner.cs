@@ -37,13 +37,10 @@ namespace Tool.Common
         return true;
       }
 
-      string ws = Fs.Ea;
-      string rs = Fs.Rw;
-
       // Fs.Ea becomes two single quotes; each Swk.A-separated entry of Fs.Rw is removed. A
       // repeated entry, or one equal to Fs.Ea, makes Add throw.
-      Map = new Dictionary<string, string> {{ws, "''"}};
-      foreach (string r in rs.Split(Swk.A).ToList())
+      Map = new Dictionary<string, string> {{Fs.Ea, "''"}};
+      foreach (string r in Fs.Rw.Split(Swk.A).ToList())
       {
         Map.Add(r, string.Empty);
       }
