@@ -12,7 +12,7 @@ namespace Tool.Common
         /// Same two-pass extraction as ImgScriptSrcExtractor.A, but accepts only Lte.X and uses its own pattern
         /// sources.
         /// </summary>
-        internal static List<Hlm> A(string a, Lte le)
+        internal static List<TagAttributeValue> A(string a, Lte le)
         {
             if(a == null)
             {
@@ -62,9 +62,9 @@ namespace Tool.Common
 
         private static List<System.Text.RegularExpressions.Regex> Rls { get; set; }
 
-        internal static List<Hlm> A1(string a)
+        internal static List<TagAttributeValue> A1(string a)
         {
-            var ret = new List<Hlm>();
+            var ret = new List<TagAttributeValue>();
             if(Rls == null)
             {
                 // Compiled with Singleline, so a pattern can match across line breaks in the text

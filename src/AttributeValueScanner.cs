@@ -16,7 +16,7 @@ namespace Tool.Common
 		/// character (only Lcc characters between) and followed by Rcc characters and then an Rc
 		/// character. Blank s or k gives an empty list.
 		/// </summary>
-		internal static List<string> A(string s,string k,Ejp pm)
+		internal static List<string> A(string s,string k,AttributeScanOptions pm)
 		{
 			var list = new List<string>();
 			if(s.IsWhiteSpace() || k.IsWhiteSpace())
@@ -24,7 +24,7 @@ namespace Tool.Common
 				return list;
 			}
 
-			var m = new Ejm()
+			var m = new AttributeScanState()
 			{
 				Chars = s.ToCharArray(),
 				Keys = k.ToCharArray(),
@@ -95,13 +95,13 @@ namespace Tool.Common
 		/// <param name="val"></param>
 		/// <param name="ps"></param>
 		/// <returns></returns>
-		private static bool D2(Ejm r, int i, out string val, out int ps)
+		private static bool D2(AttributeScanState r, int i, out string val, out int ps)
 		{
 			// Leading A1 characters are skipped and an A2 character aborts. A double quote or
 			// Zte.T opens a quoted value; anything else starts an unquoted value that ends at a B1
 			// character.
 			var sb = new StringBuilder();
-			var one = new Ejr()
+			var one = new AttributeQuoteState()
 			{
 				Start = false,
 				Type = 0
@@ -188,7 +188,7 @@ namespace Tool.Common
 		/// <param name="g"></param>
 		/// <param name="add"></param>
 		/// <returns></returns>
-		private static bool D2A(Ejm r,int j,Ejr g,out bool add)
+		private static bool D2A(AttributeScanState r,int j,AttributeQuoteState g,out bool add)
 		{
 			add = false;
 			//空白
@@ -227,7 +227,7 @@ namespace Tool.Common
 		/// </summary>
 		/// <param name="r"></param>
 		/// <param name="i"></param>
-		private static bool D1(Ejm r, int i, out int ps)
+		private static bool D1(AttributeScanState r, int i, out int ps)
 		{
 			// Starting right after the key, only Rcc characters may appear before the Rc
 			// character; ps is the index just past it.
@@ -259,7 +259,7 @@ namespace Tool.Common
 		/// <param name="r"></param>
 		/// <param name="i"></param>
 		/// <returns></returns>
-		private static bool C(Ejm r,int i)
+		private static bool C(AttributeScanState r,int i)
 		{
 			// Walks back from i - 1 over Lcc characters; returns true only if an Lc character is
 			// reached first.
@@ -288,7 +288,7 @@ namespace Tool.Common
 		/// </summary>
 		/// <param name="r"></param>
 		/// <returns></returns>
-		private static bool B(Ejm r, int i)
+		private static bool B(AttributeScanState r, int i)
 		{
 			// True when every character of Keys matches Chars from i; false if Chars ends first.
 			if(r.Chars[i] != r.Keys[0])

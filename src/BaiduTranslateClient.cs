@@ -8,7 +8,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-  internal class BaiduTranslateClient : ITs
+  internal class BaiduTranslateClient : ITranslateClient
   {
     private string AppId { get; }
     private string SecretKey { get; }
@@ -21,7 +21,7 @@ namespace Tool.Common
 
     internal int Ms { get; set; }
 
-    internal BaiduTranslateClient(string a, string b, Ftm lge, int ver = 1)
+    internal BaiduTranslateClient(string a, string b, TranslationLanguagePair lge, int ver = 1)
     {
       AppId = a;
       SecretKey = b;
@@ -120,7 +120,7 @@ namespace Tool.Common
       }
       try
       {
-        var data = response.Content.Tod<Re>();
+        var data = response.Content.Tod<BaiduTranslateResponse>();
         if (data == null)
         {
           result = text;

@@ -38,7 +38,7 @@ namespace Tool.Common
             // from TranslationLanguageList.Gl(false).
             if (!TranslationLanguageList.Gl(true).Exists(p => p.Value.IsEquals(from))) return;
             if (!TranslationLanguageList.Gl(false).Exists(p => p.Value.IsEquals(to))) return;
-            Ftm m = new Ftm()
+            TranslationLanguagePair m = new TranslationLanguagePair()
             {
                 Fm = from,
                 Tm = to,

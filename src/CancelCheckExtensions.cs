@@ -9,7 +9,7 @@ internal static class CancelCheckExtensions
     /// A null model or a null P counts as cancelled, so callers stop instead of going on without a
     /// token.
     /// </summary>
-    internal static bool Cc(this Pts m)
+    internal static bool Cc(this CancelTokenSourceHolder m)
     {
         if (m?.P != null)
         {
@@ -18,7 +18,7 @@ internal static class CancelCheckExtensions
         return true;
     }
 
-    internal static bool Cc(this Cts m)
+    internal static bool Cc(this HostStripCancellation m)
     {
         if (m?.M != null)
         {

@@ -6,14 +6,14 @@ namespace Tool.Common
     {
         #region Prop
         private static bool X { get; set; }
-        private static Lcx Y { get; set; }
+        private static CanonicalLinkMode Y { get; set; }
         private static string Z { get; set; }
         #endregion
 
         #region 讀取設定
         internal static void A(Ttdw m, string url)
         {
-            // The literal 0 converts implicitly to Lcx, so Y starts at the enum's zero value.
+            // The literal 0 converts implicitly to CanonicalLinkMode, so Y starts at the enum's zero value.
             X=false;
             Y=0;
             Z=null;
@@ -26,13 +26,13 @@ namespace Tool.Common
             // A URL from SiteCopyHelper.Gtm takes precedence over m.E42.
             if(ok && e != null && e.U.HasValue()){
                 X=true;
-                Y=(Lcx)m.E41;
+                Y=(CanonicalLinkMode)m.E41;
                 Z=e.U;
                 return;
             }
             if(m.E40){
                 X=true;
-                Y=(Lcx)m.E41;
+                Y=(CanonicalLinkMode)m.E41;
                 Z=m.E42;
             }
         }

@@ -27,7 +27,7 @@ namespace Tool.Common
         private static readonly Regex Reg = new Regex(Fs.Js, TextMatchOptions.Sic);
 
         /// <summary>
-        /// Yields 20 whenever St equals Yalc.Dt and ignores d in that case; any other St returns d
+        /// Yields 20 whenever St equals Yalc.TranslateApiData and ignores d in that case; any other St returns d
         /// unchanged.
         /// </summary>
         internal static int Glf(this ICy param, int d)
@@ -174,7 +174,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Es(this string s)
         {
-            List<Mum> mum = new List<Mum>();
+            List<UrlPlaceholder> mum = new List<UrlPlaceholder>();
             if (s.IsStartsWith(Nz.Vs))
             {
                 // The literal lengths 4, 9 and 10 must equal the lengths of Nz.Vs, Nz.Ot and
@@ -203,7 +203,7 @@ namespace Tool.Common
             // Runs while URLs are still placeholders; moving it after the restore would rewrite
             // them too.
             s = s.Replace(Gkh.O8, Eben.Mq).Replace(Znci.U, Eben.Mq).Replace(Wex.T, Eben.Mq);
-            return mum.Aggregate(s, (string current, Mum item) => current.Replace(item.B, item.A));
+            return mum.Aggregate(s, (string current, UrlPlaceholder item) => current.Replace(item.B, item.A));
         }
 
         /// <summary>
@@ -264,41 +264,41 @@ namespace Tool.Common
             return c.Trim();
         }
 
-        internal static void Msg(this Action<D22> report, string msg)
+        internal static void Msg(this Action<ProgressMessage> report, string msg)
         {
             if (report != null)
             {
-                report(new D22
+                report(new ProgressMessage
                 {
                     Message = msg
                 });
             }
         }
 
-        internal static void Msg(this Action<D22, int> report, string msg, int step)
+        internal static void Msg(this Action<ProgressMessage, int> report, string msg, int step)
         {
             if (report != null)
             {
-                report(new D22
+                report(new ProgressMessage
                 {
                     Message = msg
                 }, step);
             }
         }
 
-        internal static void Msg(this Dym dym, string msg)
+        internal static void Msg(this DownloadResumeRecords dym, string msg)
         {
             dym.Rep.Msg(msg);
         }
 
-        internal static void Msg(this Dym dym, string msg, int ps)
+        internal static void Msg(this DownloadResumeRecords dym, string msg, int ps)
         {
             dym.Rep.Msg(msg, ps);
         }
 
-        internal static void Msg(this Rpt rpt, string msg)
+        internal static void Msg(this ProgressReporter rpt, string msg)
         {
-            rpt?.Rt?.Invoke(new D22
+            rpt?.Rt?.Invoke(new ProgressMessage
             {
                 Message = msg
             });
@@ -308,7 +308,7 @@ namespace Tool.Common
         /// Zero or negative ps sends the plain message. Larger values wrap at 100, so ps 105
         /// appends Qcuj.H five times.
         /// </summary>
-        internal static void Msg(this Action<D22> report, string msg, int ps)
+        internal static void Msg(this Action<ProgressMessage> report, string msg, int ps)
         {
             if (ps <= 0)
             {
@@ -318,7 +318,7 @@ namespace Tool.Common
             ps %= 100;
             if (report != null)
             {
-                report(new D22
+                report(new ProgressMessage
                 {
                     Message = string.Format(Ovus.X, msg, Qcuj.H.RepeatString(ps))
                 });
@@ -330,7 +330,7 @@ namespace Tool.Common
         /// </summary>
         internal static void Msg(this BackgroundWorker bgw, string msg)
         {
-            bgw.ReportProgress(0, new D22
+            bgw.ReportProgress(0, new ProgressMessage
             {
                 Type = 0,
                 Message = msg
@@ -458,13 +458,13 @@ namespace Tool.Common
         /// Input that IsMl accepts is returned untouched. Anything else gets a fresh GUID
         /// placeholder, and the original is stored in mum so Es can restore it.
         /// </summary>
-        internal static string Amp(this string newUrl, List<Mum> mum)
+        internal static string Amp(this string newUrl, List<UrlPlaceholder> mum)
         {
             if (newUrl.IsMl())
             {
                 return newUrl;
             }
-            Mum mum2 = new Mum
+            UrlPlaceholder mum2 = new UrlPlaceholder
             {
                 A = newUrl,
                 B = string.Format(Fs.Jt, Guid.NewGuid().ToString(Joo.K4).ToLower())
@@ -503,7 +503,7 @@ namespace Tool.Common
             return s.ToMd5();
         }
 
-        internal static bool Ihl(this D60 model)
+        internal static bool Ihl(this ObjectUrlInfo model)
         {
             if (model.ContentType.IsWhiteSpace())
             {
@@ -610,13 +610,13 @@ namespace Tool.Common
         /// Builds a path from sf to rp. Returns rp unchanged when CopyRunState.C.B1 is 2, when B1 is 3 and
         /// tem is not Lf, or when E.G9 is 16 and E.G22 is set.
         /// </summary>
-        internal static string Trp(this string sf, string rp, Tem tem)
+        internal static string Trp(this string sf, string rp, ResourceFileKind tem)
         {
             if (CopyRunState.C.B1 == 2)
             {
                 return rp;
             }
-            if (CopyRunState.C.B1 == 3 && tem != Tem.Lf)
+            if (CopyRunState.C.B1 == 3 && tem != ResourceFileKind.Lf)
             {
                 return rp;
             }
@@ -846,7 +846,7 @@ namespace Tool.Common
         /// Null for blank HTML, no matching node, or any exception such as an invalid selector in
         /// m.Qu.
         /// </summary>
-        internal static List<string> Qr(string html, Upe m)
+        internal static List<string> Qr(string html, SelectorAttributeQuery m)
         {
             try
             {
@@ -944,7 +944,7 @@ namespace Tool.Common
             }
         }
 
-        internal static List<T> Tl<T>(this List<T> list) where T : IOb, new()
+        internal static List<T> Tl<T>(this List<T> list) where T : ICopiedResource, new()
         {
             // When Nv.A4 equals Ns.I and the random draw equals Ns.O, only the first 80 percent is
             // kept: 10 items give 8.
@@ -958,33 +958,33 @@ namespace Tool.Common
         /// <summary>
         /// An enum value outside the listed cases gets only the Mtk.W prefix.
         /// </summary>
-        internal static string Ttp(this Tem typeEnum)
+        internal static string Ttp(this ResourceFileKind typeEnum)
         {
             string text = string.Format(Mtk.W, CopyRunState.B);
             switch (typeEnum)
             {
-                case Tem.Lf:
+                case ResourceFileKind.Lf:
                     text += Wa.Dh;
                     break;
-                case Tem.Rp:
+                case ResourceFileKind.Rp:
                     text += Wa.Os;
                     break;
-                case Tem.Kl:
+                case ResourceFileKind.Kl:
                     text += Wa.Qb;
                     break;
-                case Tem.Yk:
+                case ResourceFileKind.Yk:
                     text += Wa.Me;
                     break;
-                case Tem.Rj:
+                case ResourceFileKind.Rj:
                     text += Wa.Xv;
                     break;
-                case Tem.Ji:
+                case ResourceFileKind.Ji:
                     text += Wa.Yp;
                     break;
-                case Tem.Pb:
+                case ResourceFileKind.Pb:
                     text += Wa.Uv;
                     break;
-                case Tem.Xt:
+                case ResourceFileKind.Xt:
                     text += Wa.Ck;
                     break;
             }
@@ -1091,18 +1091,18 @@ namespace Tool.Common
             }
         }
 
-        internal static string Ttn(this Tem te)
+        internal static string Ttn(this ResourceFileKind te)
         {
             return te switch
             {
-                Tem.Lf => Qk.He,
-                Tem.Rp => Qk.Yo,
-                Tem.Kl => Qk.Fl,
-                Tem.Yk => Qk.Pa,
-                Tem.Rj => Qk.Rx,
-                Tem.Ji => Qk.Yh,
-                Tem.Pb => Qk.Ed,
-                Tem.Xt => Qk.Ar,
+                ResourceFileKind.Lf => Qk.He,
+                ResourceFileKind.Rp => Qk.Yo,
+                ResourceFileKind.Kl => Qk.Fl,
+                ResourceFileKind.Yk => Qk.Pa,
+                ResourceFileKind.Rj => Qk.Rx,
+                ResourceFileKind.Ji => Qk.Yh,
+                ResourceFileKind.Pb => Qk.Ed,
+                ResourceFileKind.Xt => Qk.Ar,
                 _ => "",
             };
         }
@@ -1112,7 +1112,7 @@ namespace Tool.Common
         /// an empty string.
         /// </summary>
         internal static string Rhs<T>(this T model)
-         where T : IOb
+         where T : ICopiedResource
         {
             string text = string.Format(Nnyi.A, E.D5, model.TempFilePath, model.TempFileName);
             if (!File.Exists(text))
@@ -1130,7 +1130,7 @@ namespace Tool.Common
         }
 
         internal static string Rst<T>(this T model)
-         where T : IOb
+         where T : ICopiedResource
         {
             string text = string.Format(Nnyi.A, E.D5, model.TempFilePath, model.TempFileName);
             if (!File.Exists(text))

@@ -13,9 +13,9 @@ namespace Tool.Common
     {
         #region 链接提取_正则
 
-        private static List<D4R> Pg { get; set; }
+        private static List<LinkExtractRegexRule> Pg { get; set; }
 
-        private static List<D4R> Ig { get; set; }
+        private static List<LinkExtractRegexRule> Ig { get; set; }
 
         /// <summary>
         /// 链接提取
@@ -33,7 +33,7 @@ namespace Tool.Common
             {
                 return;
             }
-            List<Rlm> list = p.Tod<List<Rlm>>();
+            List<RegexLinkRuleEntry> list = p.Tod<List<RegexLinkRuleEntry>>();
             if (!list.HasRow())
             {
                 return;
@@ -43,11 +43,11 @@ namespace Tool.Common
             Ig = G(list, 4);
         }
 
-        private static List<D4R> G(List<Rlm> list, int n)
+        private static List<LinkExtractRegexRule> G(List<RegexLinkRuleEntry> list, int n)
         {
             // Patterns compile here without a catch, so every A value in C13 must be a valid
             // pattern or A throws.
-            var t = list.Where(p => p.B == n).Select(p => new D4R
+            var t = list.Where(p => p.B == n).Select(p => new LinkExtractRegexRule
             {
                 Reg = new Regex(p.A),
                 Res = p.C
@@ -61,12 +61,12 @@ namespace Tool.Common
             return null;
         }
 
-        internal static List<D4R> P1
+        internal static List<LinkExtractRegexRule> P1
         {
             get { return Pg; }
         }
 
-        internal static List<D4R> P4
+        internal static List<LinkExtractRegexRule> P4
         {
             get { return Ig; }
         }
@@ -81,7 +81,7 @@ namespace Tool.Common
     {
         #region 链接提取_css
 
-        private static List<D4I> M { get; set; }
+        private static List<CssSelectorLinkRule> M { get; set; }
 
         /// <summary>
         /// 链接提取
@@ -98,7 +98,7 @@ namespace Tool.Common
             {
                 return;
             }
-            List<Qlm> list = p.Tod<List<Qlm>>();
+            List<SelectorLinkRuleRow> list = p.Tod<List<SelectorLinkRuleRow>>();
             if (!list.HasRow())
             {
                 return;
@@ -106,7 +106,7 @@ namespace Tool.Common
             // The list is non-empty here, so B is either null or holds at least one entry.
             M = list.Select(q =>
             {
-                D4I d = new D4I
+                CssSelectorLinkRule d = new CssSelectorLinkRule
                 {
                     Selector = string.Format(Fhkv.C, q.A, q.B),
                     Attribute = q.B,
@@ -127,7 +127,7 @@ namespace Tool.Common
             }).ToList();
         }
 
-        internal static List<D4I> B
+        internal static List<CssSelectorLinkRule> B
         {
             get { return M; }
         }

@@ -10,9 +10,9 @@ namespace Tool.Common
 {
     class CustomRegexLinkRewriter
     {
-        static List<Qnfo> PrimaryRules;
+        static List<LinkRewriteRegexRule> PrimaryRules;
 
-        static List<Qnfo> SecondaryRules;
+        static List<LinkRewriteRegexRule> SecondaryRules;
 
         internal static void A(Ttdw m)
         {
@@ -43,7 +43,7 @@ namespace Tool.Common
                 return;
             }
 
-            var list = DwrUtility.ObjectExt.Tod<List<Rlm>>(jv);
+            var list = DwrUtility.ObjectExt.Tod<List<RegexLinkRuleEntry>>(jv);
             if (!list.HasRow())
             {
                 return;
@@ -67,7 +67,7 @@ namespace Tool.Common
         /// Patterns that fail to compile are dropped silently. Null, not an empty list, comes back
         /// when nothing is left, and TryMatch treats that as no rules.
         /// </summary>
-        static List<Qnfo> BuildRules(List<Rlm> ls, int ty)
+        static List<LinkRewriteRegexRule> BuildRules(List<RegexLinkRuleEntry> ls, int ty)
         {
             var bb = ls.Where(p => p.B == ty)
                        .ToList();
@@ -80,7 +80,7 @@ namespace Tool.Common
                           {
                               try
                               {
-                                  return new Qnfo
+                                  return new LinkRewriteRegexRule
                                   {
                                       R = new Regex(p.A),
                                       T = p.C
@@ -100,7 +100,7 @@ namespace Tool.Common
         /// Each found text is resolved against hu into a key. Only keys present in dict are
         /// replaced with the formatted file path and name. ns is null when nothing was replaced.
         /// </summary>
-        internal static bool B(string s, string hu, Dictionary<string, D6> dict, out string ns)
+        internal static bool B(string s, string hu, Dictionary<string, StoredPageFile> dict, out string ns)
         {
             if (!TryMatch(s, PrimaryRules, out var lst))
             {
@@ -130,7 +130,7 @@ namespace Tool.Common
             return has;
         }
 
-        internal static bool C(string s, string hu, Dictionary<string, D17> dict, out string ns)
+        internal static bool C(string s, string hu, Dictionary<string, DownloadedFileRecord> dict, out string ns)
         {
             if (!TryMatch(s, SecondaryRules, out var lst))
             {
@@ -157,7 +157,7 @@ namespace Tool.Common
             return has;
         }
 
-        static bool TryMatch(string s, List<Qnfo> list, out List<Qcyi> ps)
+        static bool TryMatch(string s, List<LinkRewriteRegexRule> list, out List<RegexLinkMatch> ps)
         {
             if (list == null)
             {
@@ -178,9 +178,9 @@ namespace Tool.Common
             return true;
         }
 
-        internal static List<Qcyi> G(string s, List<Qnfo> list)
+        internal static List<RegexLinkMatch> G(string s, List<LinkRewriteRegexRule> list)
         {
-            var lst = new List<Qcyi>();
+            var lst = new List<RegexLinkMatch>();
             foreach (var item in list)
             {
                 var mc = item.R.Matches(s);
@@ -201,7 +201,7 @@ namespace Tool.Common
                     {
                         continue;
                     }
-                    var qi = new Qcyi
+                    var qi = new RegexLinkMatch
                     {
                         A = ji,
                         B = vv

@@ -9,7 +9,7 @@ namespace Tool.Common
 	internal class DataIndexAttributeRemover
 	{
 		private static string Nn { get; set; }
-		internal static void A(Ndsm nf)
+		internal static void A(DomCleanupOptions nf)
 		{
 			// Reset first. A2 and A3 together choose a selector different from either one alone;
 			// with neither set, Nn stays null and B does nothing.

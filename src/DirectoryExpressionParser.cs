@@ -16,7 +16,7 @@ namespace Tool.Common
         /// </summary>
         /// <param name="txt"></param>
         /// <returns></returns>
-        internal static bool A(string txt, out Dictionary<Tool.Models.Mth, Tool.Models.Ipxfq> dict)
+        internal static bool A(string txt, out Dictionary<Tool.Models.PreviewDeviceType, Tool.Models.DirectoryExpressionRule> dict)
         {
             //提取文件目录表达式
             List<string> lis = Gpt(txt);
@@ -26,16 +26,16 @@ namespace Tool.Common
                 dict = null;
                 return false;
             }
-            List<KeyValue<Mth, Ipxfq>> Qq = new List<KeyValue<Mth, Ipxfq>>();
+            List<KeyValue<PreviewDeviceType, DirectoryExpressionRule>> Qq = new List<KeyValue<PreviewDeviceType, DirectoryExpressionRule>>();
 
             //循环表达式
             foreach (string sv in lis)
             {
-                if (!Gmt(sv, out Mth tk))
+                if (!Gmt(sv, out PreviewDeviceType tk))
                 {
                     continue;
                 }
-                if (B(sv, out Ipxfq mv, tk))
+                if (B(sv, out DirectoryExpressionRule mv, tk))
                 {
                     //解析正则
                     if (DirectoryRegexParser.A(sv, tk, out Regex rg, out Regex rp))
@@ -43,7 +43,7 @@ namespace Tool.Common
                         mv.H = rg;
                         mv.I = rp;
                     }
-                    Qq.Add(new KeyValue<Mth, Ipxfq>(tk, mv));
+                    Qq.Add(new KeyValue<PreviewDeviceType, DirectoryExpressionRule>(tk, mv));
                 }
             }
 
@@ -54,14 +54,14 @@ namespace Tool.Common
                 return false;
             }
 
-            dict = Qq.ToDict<KeyValue<Mth, Ipxfq>, Mth, Ipxfq>(p => p.Key, p => p.Value);
+            dict = Qq.ToDict<KeyValue<PreviewDeviceType, DirectoryExpressionRule>, PreviewDeviceType, DirectoryExpressionRule>(p => p.Key, p => p.Value);
             return true;
         }
 
         /// <param name="txt"></param>
         /// <param name="mv"></param>
         /// <returns></returns>
-        internal static bool B(string txt, out Ipxfq mv, Mth mth)
+        internal static bool B(string txt, out DirectoryExpressionRule mv, PreviewDeviceType mth)
         {
             if (txt.IsWhiteSpace())
             {
@@ -81,12 +81,12 @@ namespace Tool.Common
             }
 
             string rsk = string.Format(Zcvh.Y, rs);
-            if (mth == Mth.IOS)
+            if (mth == PreviewDeviceType.IOS)
             {
                 rsk = string.Format(Fypd.Gh, rs);
             }
 
-            mv = new Ipxfq()
+            mv = new DirectoryExpressionRule()
             {
                 A = rsk,
                 B = ipg
@@ -110,7 +110,7 @@ namespace Tool.Common
                 }
             }
             //解析响应头
-            if (ResponseHeaderParser.Ghs(txt, out Dictionary<string, Obbeg> kfds))
+            if (ResponseHeaderParser.Ghs(txt, out Dictionary<string, LocationHeaderRule> kfds))
             {
                 mv.E = kfds;
             }
@@ -133,7 +133,7 @@ namespace Tool.Common
         /// <param name="scs"></param>
         /// <param name="rds"></param>
         /// <returns></returns>
-        private static Dictionary<string, int> Ec(Dictionary<string, int> scs, Dictionary<string, Obbeg> rds)
+        private static Dictionary<string, int> Ec(Dictionary<string, int> scs, Dictionary<string, LocationHeaderRule> rds)
         {
             if (rds == null)
             {
@@ -142,7 +142,7 @@ namespace Tool.Common
             Dictionary<string, int> nsc = new Dictionary<string, int>();
             foreach (KeyValuePair<string, int> bwk in scs)
             {
-                if (!rds.TryGetValue(bwk.Key, out Obbeg bvk))
+                if (!rds.TryGetValue(bwk.Key, out LocationHeaderRule bvk))
                 {
                     nsc.Add(bwk.Key, bwk.Value);
                     continue;

@@ -19,7 +19,7 @@ namespace Tool.Common
     internal class DirectoryExpressionResponder
     {
         /// <summary>
-        /// 把目录表达式转换为 IFoih
+        /// 把目录表达式转换为 IPreviewResponseBody
         /// </summary>
         internal static PreviewResponse A(PreviewRequest pm, string fullPath, string dir, string txt)
         {
@@ -33,16 +33,16 @@ namespace Tool.Common
              */
 
             //1. 根据 User-Agent 判断设备类型
-            Mth lx = Mth.NOR;
+            PreviewDeviceType lx = PreviewDeviceType.NOR;
             if (pm.C.IsEquals(Gfm.N))
             {
-                lx = Mth.IOS;
+                lx = PreviewDeviceType.IOS;
             }
             else if (pm.C.IsEquals(Soboo.Gj))
             {
-                lx = Mth.ANDRIOD;
+                lx = PreviewDeviceType.ANDRIOD;
             }
-            if (lx == Mth.IOS)
+            if (lx == PreviewDeviceType.IOS)
             {
                 string deviceId = pm.D.Invoke();
                 if (deviceId != null)
@@ -53,8 +53,8 @@ namespace Tool.Common
 
             //2. 匹配配置表达式，进入 Handler 匹配
             PreviewResponse af = new PreviewResponse();
-            if (!DirectoryExpressionParser.A(txt, out Dictionary<Mth, Ipxfq> md) ||
-                !md.TryGetValue(lx, out Ipxfq mv))
+            if (!DirectoryExpressionParser.A(txt, out Dictionary<PreviewDeviceType, DirectoryExpressionRule> md) ||
+                !md.TryGetValue(lx, out DirectoryExpressionRule mv))
             {
                 af.A.Add(new KeyValue(Mnr.P, Hpl.G));
                 af.B = new NoExpressionMatchBody() { C = 404 };
@@ -165,7 +165,7 @@ namespace Tool.Common
         /// <summary>
         /// 响应内容
         /// </summary>
-        public IFoih B { get; set; }
+        public IPreviewResponseBody B { get; set; }
 
         /// <summary>
         /// 响应头
@@ -175,36 +175,36 @@ namespace Tool.Common
 
 
 
-    internal class StaticFileBody : IFoih
+    internal class StaticFileBody : IPreviewResponseBody
     {
         public byte[] A { get; set; }
 
         public int C { get; set; }
     }
 
-    internal class StaticFileErrorBody : IFoih
+    internal class StaticFileErrorBody : IPreviewResponseBody
     {
         public int C { get; set; }
     }
 
-    internal class NoExpressionMatchBody : IFoih
+    internal class NoExpressionMatchBody : IPreviewResponseBody
     {
         public int C { get; set; }
     }
 
-    internal class ExpressionFileBody : IFoih
+    internal class ExpressionFileBody : IPreviewResponseBody
     {
         public byte[] A { get; set; }
 
         public int C { get; set; }
     }
 
-    internal class MissingFileBody : IFoih
+    internal class MissingFileBody : IPreviewResponseBody
     {
         public int C { get; set; }
     }
 
-    internal class RedirectBody : IFoih
+    internal class RedirectBody : IPreviewResponseBody
     {
         public int C { get; set; }
 
@@ -218,7 +218,7 @@ namespace Tool.Common
         /// </summary>
         public EmbedIO.WebServer Ws { get; set; }
 
-        public Dictionary<string, Wsb> Rs { get; set; }
+        public Dictionary<string, PreviewSiteRoutes> Rs { get; set; }
     }
 
     internal class PreviewServerOptions

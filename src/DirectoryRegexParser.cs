@@ -10,9 +10,9 @@ namespace Tool.Common
     /// </summary>
     internal class DirectoryRegexParser
     {
-        internal static bool A(string txt, Mth mth, out Regex rg, out Regex rp)
+        internal static bool A(string txt, PreviewDeviceType mth, out Regex rg, out Regex rp)
         {
-            if (mth == Mth.ANDRIOD)
+            if (mth == PreviewDeviceType.ANDRIOD)
             {
                 rp = null;
                 if (!G(txt, out string rs))
@@ -23,7 +23,7 @@ namespace Tool.Common
                 rg = new Regex(rs);
                 return true;
             }
-            if (mth == Mth.IOS)
+            if (mth == PreviewDeviceType.IOS)
             {
                 rg = null;
                 rp = null;

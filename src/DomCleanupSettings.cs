@@ -6,17 +6,17 @@ namespace Tool.Common
 {
 	internal class DomCleanupSettings
 	{
-		private static Ndsm D {
+		private static DomCleanupOptions D {
 			get;
 			set;
 		}
 
-		internal static Cdp B {
+		internal static DomCleanupResourceFlags B {
 			get;
 			set;
 		}
 
-		internal static Cdp C{
+		internal static DomCleanupResourceFlags C{
 			get;
 			set;
 		}
@@ -25,9 +25,9 @@ namespace Tool.Common
 		{
 			// Fresh defaults are assigned before any check, so every early return leaves them in
 			// place.
-			D = new Ndsm();
-			B = new Cdp();
-			C = new Cdp();
+			D = new DomCleanupOptions();
+			B = new DomCleanupResourceFlags();
+			C = new DomCleanupResourceFlags();
 
 			if(m == null)
 			{
@@ -89,7 +89,7 @@ namespace Tool.Common
 		/// <summary>
 		/// 获取配置
 		/// </summary>
-		internal static Ndsm G { 
+		internal static DomCleanupOptions G { 
 			get => D;
 		}
 	}

@@ -56,15 +56,15 @@ namespace Tool.Common
                 // Every registered source is reported to Call before the whole table is emptied.
                 foreach (var item in Ms)
                 {
-                    Call?.Invoke(new Dpm(item.Key, item.Value));
+                    Call?.Invoke(new DownloadSlotState(item.Key, item.Value));
                 }
                 Ms.Clear();
             }
         }
 
-        internal static Action<Dpm> Call { get; set; }
+        internal static Action<DownloadSlotState> Call { get; set; }
 
-        internal static void SetCall(Dpm pm)
+        internal static void SetCall(DownloadSlotState pm)
         {
             // Only A == 0 frees slot I; Call is invoked for every pm regardless.
             if (pm.A == 0)

@@ -14,8 +14,8 @@ namespace Tool.Common
         /// <param name="dym"></param>
         /// <param name="renders"></param>
         /// <returns></returns>
-        internal static List<T> ExcludeDownloaded<T>(this List<T> lists, Dym dym, out List<T> renders)
-            where T : class, IOb
+        internal static List<T> ExcludeDownloaded<T>(this List<T> lists, DownloadResumeRecords dym, out List<T> renders)
+            where T : class, ICopiedResource
         {
             dym.Msg(Dozt.D);
             renders = new List<T>();

@@ -13,7 +13,7 @@ namespace Tool.Common
         /// <param name="lists"></param>
         /// <param name="paths"></param>
         /// <returns></returns>
-        internal static Dictionary<string, Dictionary<string, List<T>>> Gd<T>(List<T> lists,out HashSet<string> paths) where T : class, IOb, new()
+        internal static Dictionary<string, Dictionary<string, List<T>>> Gd<T>(List<T> lists,out HashSet<string> paths) where T : class, ICopiedResource, new()
         {
             // Outer key is the lowercased path, name and extension; inner key is Md5Value,
             // compared case-sensitively.

@@ -31,7 +31,7 @@ namespace Tool.Common
                 return string.Empty;
             }
             var dt = GetMap();
-            List<Ijv> list = FindAll(s, dt);
+            List<EscapeSpanEdit> list = FindAll(s, dt);
             if (list.Count == 0)
             {
                 return s;
@@ -68,9 +68,9 @@ namespace Tool.Common
         /// <param name="s"></param>
         /// <param name="dt"></param>
         /// <returns></returns>
-        internal static List<Ijv> FindAll(string s, Dictionary<string, string> dt)
+        internal static List<EscapeSpanEdit> FindAll(string s, Dictionary<string, string> dt)
         {
-            List<Ijv> list = new List<Ijv>();
+            List<EscapeSpanEdit> list = new List<EscapeSpanEdit>();
             int i = 0;
             // The regex is created on first use and then reused.
             if (Reg == null)
@@ -95,7 +95,7 @@ namespace Tool.Common
                         var mtc = match.Value;
                         if (dt.TryGetValue(mtc, out var nt))
                         {
-                            list.Add(new Ijv
+                            list.Add(new EscapeSpanEdit
                             {
                                 A = j,
                                 B = mtc.Length,

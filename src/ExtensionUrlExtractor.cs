@@ -13,7 +13,7 @@ namespace Tool.Common
         /// Returns null, not an empty list, when the input or Biz is missing or when any of the
         /// checks below fails, so callers must handle null.
         /// </summary>
-        internal static List<string> A(string? a, Alm m, Ele e)
+        internal static List<string> A(string? a, ExtensionWordFilter m, ExtensionScanKind e)
         {
             if (a == null || m?.Biz == null) return null;
             if (Uei.B != Ns.I) return null;
@@ -32,13 +32,13 @@ namespace Tool.Common
             return !found.HasRow() ? found : found.Where(p => p.Ck()).ToList();
         }
 
-        internal static List<string> A1(string? a, Alm m, Ele e)
+        internal static List<string> A1(string? a, ExtensionWordFilter m, ExtensionScanKind e)
         {
             var dt = Td(e);
             return ExtractLines(Rlshy.A(a, true), m, dt);
         }
 
-        private static List<string> ExtractLines(string? text, Alm m, Dtm dt)
+        private static List<string> ExtractLines(string? text, ExtensionWordFilter m, ExtensionScanSettings dt)
         {
             var lines = text
                 .Split(new[] { Nlc.H, Ver.K }, TextMatchOptions.Ree)
@@ -60,7 +60,7 @@ namespace Tool.Common
         /// Hits are sorted by position so next only moves forward; a hit that starts before next
         /// lies inside a value already taken and is skipped.
         /// </summary>
-        private static List<string>? ExtractLine(string? line, TrieTreeBiz<bool> biz, bool ai, Dtm dt)
+        private static List<string>? ExtractLine(string? line, TrieTreeBiz<bool> biz, bool ai, ExtensionScanSettings dt)
         {
             if (line.IsWhiteSpace()) return null;
             var hits = biz
@@ -131,7 +131,7 @@ namespace Tool.Common
         /// stop is found before end; a stop on the last index still counts. When the keyword
         /// reaches end the right scan is skipped and rit stays '\0'.
         /// </summary>
-        private static string? ExtractAround(string text, int pos, string? key, out char lft, out char rit, Dtm dt, PositionRightMatchStopBiz mr, PositionLeftMatchStopBiz ml, out int rls)
+        private static string? ExtractAround(string text, int pos, string? key, out char lft, out char rit, ExtensionScanSettings dt, PositionRightMatchStopBiz mr, PositionLeftMatchStopBiz ml, out int rls)
         {
             rls = 0;
             lft = rit = '\0';
@@ -227,7 +227,7 @@ namespace Tool.Common
                 value = value.Substring(0, value.Length - 1);
             }
 
-            if (dt.E == Ele.S4)
+            if (dt.E == ExtensionScanKind.S4)
             {
                 // For S4, different stops are kept only when the formatted outer and inner pairs
                 // on both sides are equal.
@@ -270,19 +270,19 @@ namespace Tool.Common
         /// S1 to S4 and U2 use Dcy.A2, S5 to S9 use Dcy.A1; any other value falls back to W1 with
         /// S1.
         /// </summary>
-        internal static Dtm Td(Ele e) => e switch
+        internal static ExtensionScanSettings Td(ExtensionScanKind e) => e switch
         {
-            Ele.S1 => new Dtm { E = e, Dy = Dcy.A2, Le = Lte.K1 },
-            Ele.S2 => new Dtm { E = e, Dy = Dcy.A2, Le = Lte.K2 },
-            Ele.S3 => new Dtm { E = e, Dy = Dcy.A2, Le = Lte.K3 },
-            Ele.S4 => new Dtm { E = e, Dy = Dcy.A2, Le = Lte.K4 },
-            Ele.S5 => new Dtm { E = e, Dy = Dcy.A1, Le = Lte.K1 },
-            Ele.S6 => new Dtm { E = e, Dy = Dcy.A1, Le = Lte.K2 },
-            Ele.S7 => new Dtm { E = e, Dy = Dcy.A1, Le = Lte.K3 },
-            Ele.S8 => new Dtm { E = e, Dy = Dcy.A1, Le = Lte.K4 },
-            Ele.S9 => new Dtm { E = e, Dy = Dcy.A1, Le = Lte.K5 },
-            Ele.U2 => new Dtm { E = e, Dy = Dcy.A2, Le = Lte.K5 },
-            _ => new Dtm { E = e, Dy = Dcy.W1, Le = Lte.S1 }
+            ExtensionScanKind.S1 => new ExtensionScanSettings { E = e, Dy = Dcy.A2, Le = Lte.K1 },
+            ExtensionScanKind.S2 => new ExtensionScanSettings { E = e, Dy = Dcy.A2, Le = Lte.K2 },
+            ExtensionScanKind.S3 => new ExtensionScanSettings { E = e, Dy = Dcy.A2, Le = Lte.K3 },
+            ExtensionScanKind.S4 => new ExtensionScanSettings { E = e, Dy = Dcy.A2, Le = Lte.K4 },
+            ExtensionScanKind.S5 => new ExtensionScanSettings { E = e, Dy = Dcy.A1, Le = Lte.K1 },
+            ExtensionScanKind.S6 => new ExtensionScanSettings { E = e, Dy = Dcy.A1, Le = Lte.K2 },
+            ExtensionScanKind.S7 => new ExtensionScanSettings { E = e, Dy = Dcy.A1, Le = Lte.K3 },
+            ExtensionScanKind.S8 => new ExtensionScanSettings { E = e, Dy = Dcy.A1, Le = Lte.K4 },
+            ExtensionScanKind.S9 => new ExtensionScanSettings { E = e, Dy = Dcy.A1, Le = Lte.K5 },
+            ExtensionScanKind.U2 => new ExtensionScanSettings { E = e, Dy = Dcy.A2, Le = Lte.K5 },
+            _ => new ExtensionScanSettings { E = e, Dy = Dcy.W1, Le = Lte.S1 }
         };
     }
 }

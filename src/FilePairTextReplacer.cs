@@ -15,7 +15,7 @@ namespace Tool.Common
     {
         #region 文本替换
 
-        private static List<Brs> M { get; set; }
+        private static List<ReplacementWordLists> M { get; set; }
 
         /// <summary>
         /// Fixes the shape of the configuration text: pairs of file paths, each followed by one
@@ -46,7 +46,7 @@ namespace Tool.Common
             {
                 return;
             }
-            List<Brs> ts = md.Q5.Select(p =>
+            List<ReplacementWordLists> ts = md.Q5.Select(p =>
             {
                 // A pair is dropped if either file is missing or holds no non-empty line. Blank
                 // lines never enter the lists.
@@ -60,7 +60,7 @@ namespace Tool.Common
                 {
                     return null;
                 }
-                return new Brs
+                return new ReplacementWordLists
                 {
                     A = t1,
                     B = t2,
@@ -103,7 +103,7 @@ namespace Tool.Common
             }
             // Pairs run in Q5 order, each on the previous result, so reordering can change the
             // output.
-            foreach (Brs kv in M)
+            foreach (ReplacementWordLists kv in M)
             {
                 s = SiteCopyHelper.H(s, kv.A, kv.B, N);
             }

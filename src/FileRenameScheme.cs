@@ -8,7 +8,7 @@ namespace Tool.Common
 {
 	internal class FileRenameScheme
 	{
-		private Func<List<IOb>, HashSet<string>, string, List<string>> G { get; set; }
+		private Func<List<ICopiedResource>, HashSet<string>, string, List<string>> G { get; set; }
 
 		private Func<bool> R { get; set; }
 
@@ -46,7 +46,7 @@ namespace Tool.Common
 			{
 				return;
 			}
-			G = (List<IOb> rs, HashSet<string> hs, string et) => NewFileNameGenerator.A(rs, hs, et, r.A22, r.A21, r.A25);
+			G = (List<ICopiedResource> rs, HashSet<string> hs, string et) => NewFileNameGenerator.A(rs, hs, et, r.A22, r.A21, r.A25);
 			if (r.A23 == 100)
 			{
 				R = () => true;
@@ -80,7 +80,7 @@ namespace Tool.Common
 			return G != null;
 		}
 
-		internal List<string> B(List<IOb> rs, HashSet<string> cfs, string et)
+		internal List<string> B(List<ICopiedResource> rs, HashSet<string> cfs, string et)
 		{
 			return G?.Invoke(rs, cfs, et) ?? new List<string>();
 		}

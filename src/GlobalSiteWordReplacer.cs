@@ -5,7 +5,7 @@ using DwrUtility;
 using DwrUtility.Agorithm;
 using HtmlAgilityPack;
 using Tool.Models;
-using Fef = Tool.Models.Fef;
+using SiteWordReplacement = Tool.Models.SiteWordReplacement;
 
 namespace Tool.Common
 {
@@ -20,7 +20,7 @@ namespace Tool.Common
 		/// 保证为key小写
 		/// 方法调用精通小写转换
 		/// </summary>
-		internal static TrieTreeBiz<Fef> Kl { 
+		internal static TrieTreeBiz<SiteWordReplacement> Kl { 
 			get;set;
 		}
 
@@ -84,9 +84,9 @@ namespace Tool.Common
 			   return;
 			}
 
-			var alls = nakv.ToDict<KeyValue,string,Fef>(
+			var alls = nakv.ToDict<KeyValue,string,SiteWordReplacement>(
 					p => p.Key,
-					p => new Fef()
+					p => new SiteWordReplacement()
 					{
 						A = p.Value,
 						B = 0
@@ -101,7 +101,7 @@ namespace Tool.Common
 				item.Value.B = i++;
 			}
 
-			Kl = new TrieTreeBiz<Fef>(alls, true);
+			Kl = new TrieTreeBiz<SiteWordReplacement>(alls, true);
 		}
 
 		/// <summary>

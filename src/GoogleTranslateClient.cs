@@ -7,7 +7,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-  internal class GoogleTranslateClient : ITs
+  internal class GoogleTranslateClient : ITranslateClient
   {
     private string Key { get; }
     private string Target { get; }
@@ -26,7 +26,7 @@ namespace Tool.Common
       Key = b;
       // An unknown name or a language without a GoogleCode throws, so no instance exists without a
       // target.
-      if (!TranslationLanguageCodes.Gtc(name, Tle.Gg, out var code, out var msg))
+      if (!TranslationLanguageCodes.Gtc(name, TranslationService.Gg, out var code, out var msg))
       {
         throw new Exception(Ss.Jk.Format(msg));
       }
@@ -63,9 +63,9 @@ namespace Tool.Common
 
       try
       {
-        var tq = new List<Ttm>()
+        var tq = new List<TranslationTextItem>()
         {
-          new Ttm() { Text = text }
+          new TranslationTextItem() { Text = text }
         };
         var good = Translate(ref tq, Target, Key, out msg);
         if (Ck == null)
@@ -88,10 +88,10 @@ namespace Tool.Common
 
     }
 
-    private static bool Translate(ref List<Ttm> tranTexts, string target, string key, out string msg, int times = 0)
+    private static bool Translate(ref List<TranslationTextItem> tranTexts, string target, string key, out string msg, int times = 0)
     {
       string url = Ss.Yl.Format(key);
-      var body = new Gtp()
+      var body = new TranslateApiRequest()
       {
         q = tranTexts.Select(p => p.Text).ToArray(),
         target = target
@@ -100,7 +100,7 @@ namespace Tool.Common
       var client = new RestClient(new RestClientOptions(url) { UserAgent = string.Empty });
       var request = new RestRequest { Method = Method.Post };
       request.AddJsonBody(body);
-      var response = client.Execute<Gjn>(request);
+      var response = client.Execute<TranslateApiResponse>(request);
       // times counts retries: one retry after 2 seconds, so at most two requests per call.
       if (!response.IsSuccessful || response.Data == null || response.Data.data == null || !response.Data.data.translations.HasRow())
       {

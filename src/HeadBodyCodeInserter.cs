@@ -9,7 +9,7 @@ namespace Tool.Common
 {
     internal class HeadBodyCodeInserter
     {
-        private static Ccm V { get; set; }
+        private static HeadBodyInsertTexts V { get; set; }
         private static int M { get; set; }
         internal static void A(Ttdw m, string url)
         {
@@ -40,7 +40,7 @@ namespace Tool.Common
                 // become null and extra parts are ignored.
                 List<string> hd = qe.Hd.HasValue() ? qe.Hd.Split(new char[] { Swk.A }).Select(p => p.Trim()).ToList() : new List<string>();
                 List<string> bd = qe.Bd.HasValue() ? qe.Bd.Split(new char[] { Swk.A }).Select(p => p.Trim()).ToList() : new List<string>();
-                V = A1(new Ccm
+                V = A1(new HeadBodyInsertTexts
                 {
                     A = G(hd, 0),
                     B = G(hd, 1),
@@ -53,7 +53,7 @@ namespace Tool.Common
             }
             else if (m.E30)
             {
-                V = A1(new Ccm
+                V = A1(new HeadBodyInsertTexts
                 {
                     A = m.E31,
                     B = m.E32,
@@ -71,7 +71,7 @@ namespace Tool.Common
         /// <summary>
         /// Returns null when all seven values are whitespace, so B then leaves the text unchanged.
         /// </summary>
-        private static Ccm A1(Ccm m)
+        private static HeadBodyInsertTexts A1(HeadBodyInsertTexts m)
         {
             if (!m.A.IsWhiteSpace() || !m.B.IsWhiteSpace())
             {

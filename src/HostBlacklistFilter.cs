@@ -13,7 +13,7 @@ namespace Tool.Common
     {
         static HashSet<string> Lst;
 
-        internal static void A(Func<List<Fwe>> func)
+        internal static void A(Func<List<BlacklistHostItem>> func)
         {
             // 黑名单
             Lst = null;

@@ -16,7 +16,7 @@ namespace Tool.Common
     /// </summary>
     internal class HrefFileParser
     {
-        internal static Tool.Models.Pxza Pv(string ph)
+        internal static Tool.Models.HrefFileContent Pv(string ph)
         {
             if (!File.Exists(ph))
             {
@@ -25,7 +25,7 @@ namespace Tool.Common
             try
             {
                 string txt = File.ReadAllText(ph, Encoding.UTF8);
-                Pxza cd = G(Gt(txt));
+                HrefFileContent cd = G(Gt(txt));
                 if (cd.A.HasRow() || cd.B.HasRow())
                 {
                     return cd;
@@ -62,9 +62,9 @@ namespace Tool.Common
         /// </summary>
         /// <param name="txt"></param>
         /// <returns></returns>
-        internal static Pxza G(string txt)
+        internal static HrefFileContent G(string txt)
         {
-            Pxza cd = new Pxza();
+            HrefFileContent cd = new HrefFileContent();
             Regex reg = Gr();
             Regex rly = Gc();
 
@@ -96,7 +96,7 @@ namespace Tool.Common
         {
             MatchCollection mtc = reg.Matches(txt);
             Dictionary<string, string> data = new Dictionary<string, string>();
-            Ywec swq = new Ywec();
+            RelativePathNormalizer swq = new RelativePathNormalizer();
             foreach (Match mc in mtc)
             {
                 //匹配的Key

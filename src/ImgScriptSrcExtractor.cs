@@ -12,7 +12,7 @@ namespace Tool.Common
     /// </summary>
     internal class ImgScriptSrcExtractor
     {
-        internal static List<Hlm> A(string a, Lte le)
+        internal static List<TagAttributeValue> A(string a, Lte le)
         {
             // Returns null rather than an empty list for null text, for any mode other than Lte.U,
             // and when the check below fails.
@@ -64,9 +64,9 @@ namespace Tool.Common
 
         private static List<System.Text.RegularExpressions.Regex> Rls { get; set; }
 
-        internal static List<Hlm> A1(string a)
+        internal static List<TagAttributeValue> A1(string a)
         {
-            var ret = new List<Hlm>();
+            var ret = new List<TagAttributeValue>();
             if(Rls == null)
             {
                 // Unlike the patterns in AnchorLinkExtractor, these are compiled without Singleline, so "." stops

@@ -17,7 +17,7 @@ namespace Tool.Common
     {
         #region
 
-        private static Rim M { get; set; }
+        private static KeywordPrefixSettings M { get; set; }
 
         private static readonly Regex Rg = new Regex(string.Format(Nnyi.A, Du.Xd, Du.Ou, Du.Se), RegexOptions.Singleline);
 
@@ -61,7 +61,7 @@ namespace Tool.Common
             #endregion
             // Each D1 line gets its own GUID placeholder, created once here. The same placeholders
             // are used on every call until A runs again.
-            M = new Rim
+            M = new KeywordPrefixSettings
             {
                 A = true,
                 B = t1.Select(p => new DwrUtility.KeyValue

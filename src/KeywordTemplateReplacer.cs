@@ -11,7 +11,7 @@ namespace Tool.Common
 	/// </summary>
 	internal class KeywordTemplateReplacer
 	{
-		private static List<Mka> Z { get; set; }
+		private static List<KeywordReplacement> Z { get; set; }
 		private static List<Regex> Regs { get; set; }
 
 		internal static void A(Ttdw m)
@@ -54,7 +54,7 @@ namespace Tool.Common
 				   {
 					   // Ce.My is formatted twice, first with R9 and then with the key, so braces
 					   // in R9 become format items.
-					   return new Mka()
+					   return new KeywordReplacement()
 					   {
 						   A = p,
 						   B = string.Format(string.Format(Ce.My, m.R9), p)
@@ -80,7 +80,7 @@ namespace Tool.Common
 				return s;
 			}
 
-			var keys = new List<Mka>();
+			var keys = new List<KeywordReplacement>();
 			foreach (var m in Z)
 			{
 				// Presence is checked case-insensitively, but the later Replace matches exact case

@@ -251,7 +251,7 @@ namespace Tool.Common
 
         #region style.cssから削除する
         /// <summary>
-        /// Skipped when P is false, A20 is 1 or E.G9 is 16. Otherwise every match has its Ss.Er
+        /// Skipped when P is false, A20 is 1 or E.G9 is 16. Otherwise every match has its Ss.TranslateApiError
         /// attribute set to Ss.Yv, and only where that attribute already exists.
         /// </summary>
         internal static void Dfa(ref HtmlDocument doc)

@@ -12,7 +12,7 @@ namespace Tool.Common
     {
         #region 多文本替换
 
-        private static List<Rsa> M { get; set; }
+        private static List<CompiledRegexReplacement> M { get; set; }
 
         /// <summary>
         /// 多文本替换
@@ -33,26 +33,26 @@ namespace Tool.Common
             {
                 return;
             }
-            List<Rgv> p = m.E2.Tod<List<Rgv>>();
+            List<RegexReplaceRule> p = m.E2.Tod<List<RegexReplaceRule>>();
             if (!p.HasRow())
             {
                 return;
             }
             // E3, E4 and E5 set the options shared by all rules.
-            var ro = SiteCopyHelper.Gro(new Rro
+            var ro = SiteCopyHelper.Gro(new RegexOptionFlags
             {
                 A = m.E3,
                 B = m.E4,
                 C = m.E5,
             });
-            List<Rsa> rs = new List<Rsa>();
-            foreach (Rgv rgv in p)
+            List<CompiledRegexReplacement> rs = new List<CompiledRegexReplacement>();
+            foreach (RegexReplaceRule rgv in p)
             {
                 // Each rule is pattern A with replacement B. A pattern that fails to compile is
                 // skipped and the rest still load.
                 try
                 {
-                    rs.Add(new Rsa
+                    rs.Add(new CompiledRegexReplacement
                     {
                         R = new System.Text.RegularExpressions.Regex(rgv.A, ro),
                         A = rgv.B

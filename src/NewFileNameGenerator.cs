@@ -15,7 +15,7 @@ namespace Tool.Common
 		/// names from an alphabet, 5 numbered, 6 prefix plus counter, and 7 is based on the
 		/// original name. Any other type gets a GUID per item.
 		/// </summary>
-		internal static List<string> A(List<IOb> rs, HashSet<string> hs, string et, int len, int type, string pre)
+		internal static List<string> A(List<ICopiedResource> rs, HashSet<string> hs, string et, int len, int type, string pre)
 		{
 			if (1 <= type && type <= 4)
 			{
@@ -41,7 +41,7 @@ namespace Tool.Common
 			return list;
 		}
 
-		internal static List<string> B1(List<IOb> rs, HashSet<string> hs, string et, int len, int type)
+		internal static List<string> B1(List<ICopiedResource> rs, HashSet<string> hs, string et, int len, int type)
 		{
 			string alphabet = string.Empty;
 			if (type == 1)
@@ -88,7 +88,7 @@ namespace Tool.Common
 			return hashSet.ToList();
 		}
 
-		internal static List<string> B2(List<IOb> rs, HashSet<string> hs, string et, int len)
+		internal static List<string> B2(List<ICopiedResource> rs, HashSet<string> hs, string et, int len)
 		{
 			HashSet<string> hashSet = new HashSet<string>();
 			// Example: len 2 tries 01 through 100. Then len 3 restarts at 001.
@@ -111,7 +111,7 @@ namespace Tool.Common
 			return hashSet.ToList();
 		}
 
-		internal static List<string> B3(List<IOb> rs, HashSet<string> hs, string et, string pre)
+		internal static List<string> B3(List<ICopiedResource> rs, HashSet<string> hs, string et, string pre)
 		{
 			int count = rs.Count;
 			List<string> list = new List<string>(count);
@@ -129,7 +129,7 @@ namespace Tool.Common
 			return list;
 		}
 
-		internal static List<string> B4(List<IOb> rs, HashSet<string> hs, string et, string pre, int len)
+		internal static List<string> B4(List<ICopiedResource> rs, HashSet<string> hs, string et, string pre, int len)
 		{
 			string alphabet = Itvt.P;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -139,7 +139,7 @@ namespace Tool.Common
 			// Base name for each item is its file name without extension. For names starting with
 			// Hrnyl.D it comes from the URL path instead, or stays Hrnyl.D when that path ends
 			// with Bjdm.Oi.
-			List<KeyValue> names = rs.Select((IOb p) => new KeyValue(p.FileName, (!p.FileName.IsStartsWith(Hrnyl.D)) ? Path.GetFileNameWithoutExtension(p.FileName) : Path.GetFileNameWithoutExtension(((!p.ObjectUrl.ToUri().AbsolutePath.IsEndsWith(Bjdm.Oi)) ? p.ObjectUrl.ToUri().AbsolutePath : Hrnyl.D)))).ToList();
+			List<KeyValue> names = rs.Select((ICopiedResource p) => new KeyValue(p.FileName, (!p.FileName.IsStartsWith(Hrnyl.D)) ? Path.GetFileNameWithoutExtension(p.FileName) : Path.GetFileNameWithoutExtension(((!p.ObjectUrl.ToUri().AbsolutePath.IsEndsWith(Bjdm.Oi)) ? p.ObjectUrl.ToUri().AbsolutePath : Hrnyl.D)))).ToList();
 			while (dictionary.Count < count)
 			{
 				for (int i = count - dictionary.Count; i > 0; i--)
@@ -165,7 +165,7 @@ namespace Tool.Common
 			// Inverts the map to original file name → new name. Items whose file name is not found
 			// keep it unchanged.
 			Dictionary<string, string> ds = dictionary.ToDict((KeyValuePair<string, string> p) => p.Value, (KeyValuePair<string, string> p) => p.Key);
-			return rs.Select((IOb r) => (!ds.TryGetValue(r.FileName, out var value)) ? r.FileName : value).ToList();
+			return rs.Select((ICopiedResource r) => (!ds.TryGetValue(r.FileName, out var value)) ? r.FileName : value).ToList();
 		}
 	}
 }

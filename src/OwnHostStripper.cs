@@ -47,7 +47,7 @@ namespace Tool.Common
         /// false, ranges whose keys SpanOverlapFilter.A reports are kept in the text. When b2 is true, the spans
         /// found by NewUrlBaseInserter.A are rewritten afterwards.
         /// </summary>
-        internal static string A(string s, TrieTreeBiz<bool> ttb, Rpt rpt, Cts cts, bool b1, bool b2)
+        internal static string A(string s, TrieTreeBiz<bool> ttb, ProgressReporter rpt, HostStripCancellation cts, bool b1, bool b2)
         {
             if (ttb == null)
                 return s;

@@ -95,7 +95,7 @@ namespace Tool.Common
                 rs.AddRange(rs2);
             }
             #endregion
-            // Entries must match the Jpqc.Yz pattern and not be dropped by Tl. Hosts returned by
+            // Entries must match the Jpqc.Yz pattern and not be dropped by TranslationTagPlaceholder. Hosts returned by
             // UrlHostRecorder.C are then left out.
             HashSet<string> hs1 = Tl(rs.Where(Ck).ToList());
             if (hs1.Count == 0) return;
@@ -140,7 +140,7 @@ namespace Tool.Common
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        internal static string B(string s, Cts cts, Rpt rpt = null)
+        internal static string B(string s, HostStripCancellation cts, ProgressReporter rpt = null)
         {
             return OwnHostStripper.A(s, Biz, rpt, cts, M1, M2);
         }

@@ -76,11 +76,11 @@ namespace Tool.Common
                 M = true;
                 // W2 picks the HTML mode: U reformats through AngleSharp, X and W minify with
                 // NUglify, and X also keeps the tags listed in So.Ec.
-                var tm = (Dcf)m.W2;
+                var tm = (HtmlFormatMode)m.W2;
                 var tp = m.W9;
                 // Any other mode value leaves M true with A1 null, and H then returns its input
                 // unchanged.
-                if (tm == Dcf.U)
+                if (tm == HtmlFormatMode.U)
                 {
                     A1 = (s, u) =>
                     {
@@ -89,7 +89,7 @@ namespace Tool.Common
                         return document.Hl();
                     };
                 }
-                else if (tm == Dcf.X)
+                else if (tm == HtmlFormatMode.X)
                 {
                     var hs = new HtmlSettings() { RemoveAttributeQuotes = false };
                     foreach (var item in So.Ec.Split(new[] { Swk.A }, TextMatchOptions.Ree).Select(p => p.Trim()).ToList())
@@ -101,7 +101,7 @@ namespace Tool.Common
                         return GvsHtml(tp, s, u, hs);
                     };
                 }
-                else if (tm == Dcf.W)
+                else if (tm == HtmlFormatMode.W)
                 {
                     A1 = (s, u) =>
                     {
@@ -112,9 +112,9 @@ namespace Tool.Common
             if(m.W3)
             {
                 M = true;
-                var tm = (Ccf)m.W4;
+                var tm = (CodeFormatMode)m.W4;
                 var tp = m.W10;
-                if(tm == Ccf.U)
+                if(tm == CodeFormatMode.U)
                 {
                     // Settings are created once here and shared by every call of A2.
                     var csettings = CssSettings.Pretty();
@@ -127,7 +127,7 @@ namespace Tool.Common
                     // and A2Rs null.
                     A2Rs = Ga(m.W5);
                 }
-                else if(tm == Ccf.X)
+                else if(tm == CodeFormatMode.X)
                 {
                     A2 = (s, u) =>
                     {
@@ -139,9 +139,9 @@ namespace Tool.Common
             if(m.W6)
             {
                 M = true;
-                var tm = (Ccf)m.W7;
+                var tm = (CodeFormatMode)m.W7;
                 var tp = m.W11;
-                if(tm == Ccf.U)
+                if(tm == CodeFormatMode.U)
                 {
                     var jssettings = CodeSettings.Pretty();
                     A3 = (s, u) =>
@@ -152,7 +152,7 @@ namespace Tool.Common
                     // and A3Rs null.
                     A3Rs = Ga(m.W8);
                 }
-                else if(tm == Ccf.X)
+                else if(tm == CodeFormatMode.X)
                 {
                     A3 = (s, u) =>
                     {

@@ -35,7 +35,7 @@ namespace Tool.Common
         /// </summary>
         internal static void C(ref HtmlDocument doc, string url, bool home)
         {
-            ITs t = (ITs)BaiduTranslatorSetup.B() ?? GoogleTranslatorSetup.B();
+            ITranslateClient t = (ITranslateClient)BaiduTranslatorSetup.B() ?? GoogleTranslatorSetup.B();
             if (t == null)
             {
                 return;
@@ -61,7 +61,7 @@ namespace Tool.Common
                 x.TranText = tr[x.DealText];
             }
             TranslationTextMapper.Rb(ref s, todo, map, p => Ro.Ou + (p.PreSpace ? " " : "") + p.TranText + (p.EndSpace ? " " : "") + Ro.Rp);
-            var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(TextMatchOptions.Sc).Select(p => new Trs { A = p, B = g(p) }).ToList();
+            var rows = kd.Select(p => p.Cv).Concat(at.Select(p => p.A)).Distinct(TextMatchOptions.Sc).Select(p => new TranslatedTextRow { A = p, B = g(p) }).ToList();
             doc = TranslationTextMapper.Tgv(s, kd, rows);
         }
 

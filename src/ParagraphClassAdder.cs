@@ -12,7 +12,7 @@ namespace Tool.Common
 	/// </summary>
 	internal class ParagraphClassAdder
 	{
-		private static Rli L { get; set; }
+		private static ParagraphClassSettings L { get; set; }
 
 		internal static void A(Ttdw a)
 		{
@@ -54,7 +54,7 @@ namespace Tool.Common
 				return;
 			}
 
-			L = new Rli()
+			L = new ParagraphClassSettings()
 			{
 				B = cs,
 				C = a.F2,

@@ -21,7 +21,7 @@ namespace Tool.Common
         /// 返回 通过表达式和目录 组合成完整的静态文件地址
         /// 如果存在文件则输出内容
         /// </summary>
-        internal static PreviewResponse A(PreviewRequest pm, Wsb wsb)
+        internal static PreviewResponse A(PreviewRequest pm, PreviewSiteRoutes wsb)
         {
             PreviewResponse res = A1(pm, wsb);
             res.A.Add(new KeyValue(Esw.Xq, Qywj.Or));
@@ -34,7 +34,7 @@ namespace Tool.Common
         /// <param name="pm"></param>
         /// <param name="wsb"></param>
         /// <returns></returns>
-        internal static PreviewResponse A1(PreviewRequest pm, Wsb wsb)
+        internal static PreviewResponse A1(PreviewRequest pm, PreviewSiteRoutes wsb)
         {
             //1. 地址路径
             string pc = UrlPathDecoder.Ud(pm.A);

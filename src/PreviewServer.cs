@@ -22,7 +22,7 @@ namespace Tool.Common
             PreviewServerHost p = new PreviewServerHost()
             {
                 Ws = new EmbedIO.WebServer(a.Dm),
-                Rs = new Dictionary<string, Wsb>()
+                Rs = new Dictionary<string, PreviewSiteRoutes>()
                 {
                     { dir, B(dir) }
                 }
@@ -43,10 +43,10 @@ namespace Tool.Common
         /// <summary>
         /// 站点 目录下的表达式文件
         /// </summary>
-        internal static Wsb B(string dir)
+        internal static PreviewSiteRoutes B(string dir)
         {
-            Pxza cd = HrefFileParser.Pv(string.Format(Dkqp.S, dir));
-            return new Wsb()
+            HrefFileContent cd = HrefFileParser.Pv(string.Format(Dkqp.S, dir));
+            return new PreviewSiteRoutes()
             {
                 Dir = dir,
                 Ps = cd?.A ?? new Dictionary<string, string>(),
@@ -54,7 +54,7 @@ namespace Tool.Common
             };
         }
 
-        private static async Task C(HttpListenerContext c, Wsb wsb)
+        private static async Task C(HttpListenerContext c, PreviewSiteRoutes wsb)
         {
             PreviewResponse res = PreviewRequestHandler.A(D(c.Request), wsb);
             await E(c.Response, res).ConfigureAwait(false);

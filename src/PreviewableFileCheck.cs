@@ -11,7 +11,7 @@ namespace Tool.Common
         /// <summary>
         /// FileCustomType 2 is always previewable; every other record also needs Synr.A() to hold.
         /// </summary>
-        internal static bool Pic(D17 m)
+        internal static bool Pic(DownloadedFileRecord m)
         {
             if (m.FileCustomType == 2) return true;
             if (Synr.A())
@@ -23,7 +23,7 @@ namespace Tool.Common
             return false;
         }
 
-        private static bool IsDocExtension(D17 m)
+        private static bool IsDocExtension(DownloadedFileRecord m)
         {
             // A blank extension returns false without searching Nz.Gh.
             if (m.FileExtensionName.IsWhiteSpace()) return false;

@@ -12,7 +12,7 @@ namespace Tool.Common
         private static int Copy(string settings, List<string> urls)
         {
             var m = JsonConvert.DeserializeObject<Ttdw>(File.ReadAllText(settings)) ?? new Ttdw();
-            var rpt = new Rpt { Rt = d => Console.WriteLine(d.Message) };
+            var rpt = new ProgressReporter { Rt = d => Console.WriteLine(d.Message) };
             var res = Bat(m, urls, rpt);
             Action<string> ps = p => Console.WriteLine("open: " + p);
             Console.WriteLine(SiteCopyHelper.Tm(Path.GetFileName(settings), res, ps));
@@ -24,9 +24,9 @@ namespace Tool.Common
         /// One run and result for each batch of the batch type (SiteCopyHelper.Gbus; all together when unset); E.G9 3 numbers the
         /// batches from 1 for the features that read a row each (Uxi.A22).
         /// </summary>
-        internal static List<Res> Bat(Ttdw m, List<string> urls, Rpt rpt)
+        internal static List<CopyRunResult> Bat(Ttdw m, List<string> urls, ProgressReporter rpt)
         {
-            var res = new List<Res>();
+            var res = new List<CopyRunResult>();
             var bs = SiteCopyHelper.Gbus(urls, m.Bt ?? BatchTypes.Bat0);
             for (int i = 0; i < bs.Count; i++)
             {

@@ -10,19 +10,19 @@ internal static class ProgressReportExtensions
     /// <summary>
     /// A negative pi turns off progress reports. Every overload sends Type 1.
     /// </summary>
-    internal static void Dpm(this Action<D22> report, int pi, string url, CancellationTokenSource ct)
+    internal static void Dpm(this Action<ProgressMessage> report, int pi, string url, CancellationTokenSource ct)
     {
         if (pi >= 0 && report != null)
         {
-            report(new D22
+            report(new ProgressMessage
             {
                 Type = 1,
-                Dpm = new Dpm(pi, url, ct)
+                Dpm = new DownloadSlotState(pi, url, ct)
             });
         }
     }
 
-    internal static void Dpm(this Action<D22> report, int pi, string url, long v, long total, CancellationTokenSource ct)
+    internal static void Dpm(this Action<ProgressMessage> report, int pi, string url, long v, long total, CancellationTokenSource ct)
     {
         if (pi >= 0)
         {
@@ -31,38 +31,38 @@ internal static class ProgressReportExtensions
             DownloadSpeedLimiter.S(v, ct);
             if (report != null)
             {
-                report(new D22
+                report(new ProgressMessage
                 {
                     Type = 1,
-                    Dpm = new Dpm(pi, url, v, total, ct)
+                    Dpm = new DownloadSlotState(pi, url, v, total, ct)
                 });
             }
         }
     }
 
-    internal static void Dpm(this Action<D22> report, int pi, CancellationTokenSource ct)
+    internal static void Dpm(this Action<ProgressMessage> report, int pi, CancellationTokenSource ct)
     {
         if (pi >= 0 && report != null)
         {
-            report(new D22
+            report(new ProgressMessage
             {
                 Type = 1,
-                Dpm = new Dpm(pi, ct)
+                Dpm = new DownloadSlotState(pi, ct)
             });
         }
     }
 
     /// <summary>
-    /// Unlike the Dpm overloads, this reports even when pi is negative.
+    /// Unlike the DownloadSlotState overloads, this reports even when pi is negative.
     /// </summary>
-    internal static void End(this Action<D22> report, int pi, long? l, CancellationTokenSource ct)
+    internal static void End(this Action<ProgressMessage> report, int pi, long? l, CancellationTokenSource ct)
     {
         if (report != null)
         {
-            report(new D22
+            report(new ProgressMessage
             {
                 Type = 1,
-                Dpm = new Dpm(false, pi, l, ct)
+                Dpm = new DownloadSlotState(false, pi, l, ct)
             });
         }
     }

@@ -13,7 +13,7 @@ namespace Tool.Common
 	/// </summary>
 	internal class RandomAttributeAdder
 	{
-		private static Aam M { get; set; }
+		private static RandomAttributeSettings M { get; set; }
 
 		/// <summary>
 		/// 替换关键词为选定的主关键词
@@ -77,7 +77,7 @@ namespace Tool.Common
 				return;
 			}
 
-			M = new Aam()
+			M = new RandomAttributeSettings()
 			{
 				A = list,
 				B = p1,

@@ -21,8 +21,8 @@ namespace Tool.Common
 
 
         /// <summary>
-        /// Enabled only when the file has non-blank lines, 0 &lt; D21 &lt;= D22, and D23 is a
-        /// defined Rnb value.
+        /// Enabled only when the file has non-blank lines, 0 &lt; D21 &lt;= ProgressMessage, and D23 is a
+        /// defined RandomLineCountMode value.
         /// </summary>
         internal static void A(Ttdw m)
         {
@@ -44,7 +44,7 @@ namespace Tool.Common
             if (lines.Count == 0) return;
             if (m.D21 <= 0 || m.D22 <= 0 || m.D21 > m.D22) return;
             if (m.D23 == 0) return;
-            if (DwrUtility.EnumHelper.GetValueDescriptionDict<Rnb>().ContainsKey(m.D23) == false) return;
+            if (DwrUtility.EnumHelper.GetValueDescriptionDict<RandomLineCountMode>().ContainsKey(m.D23) == false) return;
 
             O = true;
             Ls = lines;

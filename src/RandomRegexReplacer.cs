@@ -62,7 +62,7 @@ namespace Tool.Common
             {
                 return;
             }
-            Rro gs = new Rro()
+            RegexOptionFlags gs = new RegexOptionFlags()
             {
                 A = md.E10,
                 B = md.E11,
@@ -93,7 +93,7 @@ namespace Tool.Common
 
         #region 私有方法
 
-        internal static Regex Gr(List<string> rs, Rro pc)
+        internal static Regex Gr(List<string> rs, RegexOptionFlags pc)
         {
             RegexOptions op = SiteCopyHelper.Gro(pc);
             return new Regex(string.Join(Xpnk.H, rs), op);

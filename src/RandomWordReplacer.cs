@@ -11,7 +11,7 @@ namespace Tool.Common
 	/// </summary>
 	internal class RandomWordReplacer
 	{
-		private static Rrm M { get; set; }
+		private static RandomWordReplaceConfig M { get; set; }
 
 		internal static void A(Ttdw md)
 		{
@@ -58,7 +58,7 @@ namespace Tool.Common
 				return;
 			}
 
-			M = new Rrm()
+			M = new RandomWordReplaceConfig()
 			{
 				A = true,
 				B = js1,

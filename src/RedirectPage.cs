@@ -17,7 +17,7 @@ namespace Tool.Common
         /// </summary>
         /// <param name="pm"></param>
         /// <returns></returns>
-        internal static bool Create(Imeih pm)
+        internal static bool Create(RedirectPageRequest pm)
         {
             string path = pm.B.Combine(Qk.So);
             // An existing redirect page is never overwritten. The caller sees false.
@@ -49,7 +49,7 @@ namespace Tool.Common
         /// <param name="pm"></param>
         /// <param name="pt"></param>
         /// <returns></returns>
-        internal static bool TryGetTarget(Imeih pm, out string pt)
+        internal static bool TryGetTarget(RedirectPageRequest pm, out string pt)
         {
             // The RedirectTargetPicker.B target takes precedence. The URL-based lookup runs only when it fails.
             if (RedirectTargetPicker.B(pm, out pt))
@@ -75,7 +75,7 @@ namespace Tool.Common
             }
         }
 
-        internal static bool TryGetFolderTarget(Imeih pm, out string pt, string abs)
+        internal static bool TryGetFolderTarget(RedirectPageRequest pm, out string pt, string abs)
         {
             var finalPath = abs.Combine(Qk.So);
             if (File.Exists(string.Format(Ovus.X, pm.B, finalPath)))
@@ -102,7 +102,7 @@ namespace Tool.Common
             return false;
         }
 
-        internal static bool TryGetFileTarget(Imeih pm, out string pt, string abs)
+        internal static bool TryGetFileTarget(RedirectPageRequest pm, out string pt, string abs)
         {
             //是否是 http://localhost:8020/html/.html 没有文件名
             if (E.G9 == 16)

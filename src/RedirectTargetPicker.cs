@@ -7,7 +7,7 @@ namespace Tool.Common
         /// <summary>
         /// Tries R1 first, then R2; the first one with both A and B set supplies the path.
         /// </summary>
-        internal static bool B(Tool.Models.Imeih m, out string path)
+        internal static bool B(Tool.Models.RedirectPageRequest m, out string path)
         {
             if (Bn(m.R1, m.C, out path))
             {
@@ -26,7 +26,7 @@ namespace Tool.Common
         /// <summary>
         /// Fails only when m, A or B is null; otherwise it always yields a path.
         /// </summary>
-        private static bool Bn(Tool.Models.Rlte m, bool sp, out string path)
+        private static bool Bn(Tool.Models.RedirectUrlPathPair m, bool sp, out string path)
         {
             if (m?.A == null || m.B == null)
             {

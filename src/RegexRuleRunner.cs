@@ -13,7 +13,7 @@ namespace Tool.Common
         /// Rules run in list order, each on the previous result, so an earlier rule can create or
         /// remove text that a later rule matches.
         /// </summary>
-        internal static string Rep(string p, List<Rsa> rs)
+        internal static string Rep(string p, List<CompiledRegexReplacement> rs)
         {
             var s = p;
             foreach(var item in rs)
@@ -23,7 +23,7 @@ namespace Tool.Common
             return s;
         }
 
-        internal static string Rin(string p, List<Rss> rs)
+        internal static string Rin(string p, List<RegexWrapRule> rs)
         {
             var kps = new List<KeyValuePair<string, string>>();
             foreach(var item in rs)
@@ -40,9 +40,9 @@ namespace Tool.Common
             return p.ReplaceNew(true, kps.ToArray());
         }
 
-        internal static Rss Gik(Rgz item, System.Text.RegularExpressions.RegexOptions rop)
+        internal static RegexWrapRule Gik(RegexWrapRuleEntry item, System.Text.RegularExpressions.RegexOptions rop)
         {
-            return new Rss
+            return new RegexWrapRule
             {
                 R = new System.Text.RegularExpressions.Regex(item.A, rop),
                 A = item.B,

@@ -11,7 +11,7 @@ namespace Tool.Common
     {
         #region 删除标签
 
-        private static List<Rss> M { get; set; }
+        private static List<RegexWrapRule> M { get; set; }
 
         /// <summary>
         /// 删除标签
@@ -32,20 +32,20 @@ namespace Tool.Common
             {
                 return;
             }
-            List<Rgz> p = m.E6.Tod<List<Rgz>>();
+            List<RegexWrapRuleEntry> p = m.E6.Tod<List<RegexWrapRuleEntry>>();
             if (!p.HasRow())
             {
                 return;
             }
             // One set of options, from E7, E8 and E9, applies to every rule.
-            System.Text.RegularExpressions.RegexOptions ro = SiteCopyHelper.Gro(new Rro
+            System.Text.RegularExpressions.RegexOptions ro = SiteCopyHelper.Gro(new RegexOptionFlags
             {
                 A = m.E7,
                 B = m.E8,
                 C = m.E9
             });
-            List<Rss> list = new List<Rss>();
-            foreach (Rgz rgz in p)
+            List<RegexWrapRule> list = new List<RegexWrapRule>();
+            foreach (RegexWrapRuleEntry rgz in p)
             {
                 // A rule that RegexRuleRunner.Gik cannot build is skipped and the others still load. If none
                 // load, M stays null.

@@ -55,26 +55,26 @@ namespace Tool.Common
         /// The proxy is returned only for a request type whose CopyRunState.C flag is set. Unknown types get
         /// null.
         /// </summary>
-        internal static IWebProxy Gwp(Fte type)
+        internal static IWebProxy Gwp(ProxyRequestKind type)
         {
             if (Wpx == null) return null;
             if (CopyRunState.C == null) return null;
-            if (type == Fte.Qiq)
+            if (type == ProxyRequestKind.Qiq)
             {
                 if (!CopyRunState.C.M6) return null;
                 return Wpx;
             }
-            else if (type == Fte.Oig)
+            else if (type == ProxyRequestKind.Oig)
             {
                 if (!CopyRunState.C.M7) return null;
                 return Wpx;
             }
-            else if (type == Fte.F8)
+            else if (type == ProxyRequestKind.F8)
             {
                 if (!CopyRunState.C.M8) return null;
                 return Wpx;
             }
-            else if (type == Fte.F9)
+            else if (type == ProxyRequestKind.F9)
             {
                 if (!CopyRunState.C.M9) return null;
                 return Wpx;

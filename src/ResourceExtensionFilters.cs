@@ -11,11 +11,11 @@ namespace Tool.Common
     internal class ResourceExtensionFilters
     { 
         #region 变量
-        private static Alm F { get; set; }
-        private static Alm B { get; set; }
-        private static Alm C { get; set; }
-        private static Alm D { get; set; }
-        private static Alm G { get; set; }
+        private static ExtensionWordFilter F { get; set; }
+        private static ExtensionWordFilter B { get; set; }
+        private static ExtensionWordFilter C { get; set; }
+        private static ExtensionWordFilter D { get; set; }
+        private static ExtensionWordFilter G { get; set; }
         private static Func<string, bool> Ex { get; set; }
         #endregion
 
@@ -80,24 +80,24 @@ namespace Tool.Common
         /// <summary>
         /// These return null until A has passed its checks.
         /// </summary>
-        internal static Alm Ga => F;
-        internal static Alm Gb => B;
-        internal static Alm Gc => C;
-        internal static Alm Gd => D;
-        internal static Alm Ge => G;
+        internal static ExtensionWordFilter Ga => F;
+        internal static ExtensionWordFilter Gb => B;
+        internal static ExtensionWordFilter Gc => C;
+        internal static ExtensionWordFilter Gd => D;
+        internal static ExtensionWordFilter Ge => G;
         /// <summary>
         /// Mode 1 uses the default list and sets Ai; mode 2 uses the caller's text. Zero, negative
         /// or any other value, or a failed Zhez.A, gives Sl 0 and no trie.
         /// </summary>
-        private static Alm Sk(int v, string t, string def)
+        private static ExtensionWordFilter Sk(int v, string t, string def)
         {
-            if (!Zhez.A()) return new Alm
+            if (!Zhez.A()) return new ExtensionWordFilter
             {
                 Sl = 0,
                 Ai = false,
                 Biz = null
             };
-            if (v <= 0) return new Alm
+            if (v <= 0) return new ExtensionWordFilter
             {
                 Sl = 0,
                 Ai = false,
@@ -108,7 +108,7 @@ namespace Tool.Common
                 // Every word maps to false, so the trie is used only to find words, not to carry
                 // values.
                 Dictionary<string, bool> dc = CommonExtensions.Snl(def, Swk.A).ToDict(p => p, p => false, true);
-                return new Alm
+                return new ExtensionWordFilter
                 {
                     Sl = 1,
                     Ai = true,
@@ -118,14 +118,14 @@ namespace Tool.Common
             else if (v == 2)
             {
                 Dictionary<string, bool> dc = CommonExtensions.Snl(t, Swk.A).ToDict(p => p, p => false, true);
-                return new Alm
+                return new ExtensionWordFilter
                 {
                     Sl = 2,
                     Ai = false,
                     Biz = new TrieTreeBiz<bool>(dc, true)
                 };
             }
-            return new Alm
+            return new ExtensionWordFilter
             {
                 Sl = 0,
                 Ai = false,

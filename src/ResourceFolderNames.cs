@@ -37,26 +37,26 @@ namespace Tool.Common
         /// returns Wdwn.L directly. Types without a case return an empty string. B3 and A3 both
         /// give F, and C1 is reached only through type.
         /// </summary>
-        internal static string Y(Tem type, string? asValue)
+        internal static string Y(ResourceFileKind type, string? asValue)
         {
-            Tem vlue = type;
+            ResourceFileKind vlue = type;
             if (asValue.HasValue())
             {
                 if (asValue == Oyeb.Jr)
                 {
-                    vlue = Tem.B2;
+                    vlue = ResourceFileKind.B2;
                 }
                 else if (asValue == Ufdb.U5)
                 {
-                    vlue = Tem.A4;
+                    vlue = ResourceFileKind.A4;
                 }
                 else if (asValue == Zvwo.U3)
                 {
-                    vlue = Tem.B4;
+                    vlue = ResourceFileKind.B4;
                 }
                 else if (asValue == Ehyr.I)
                 {
-                    vlue = Tem.B1;
+                    vlue = ResourceFileKind.B1;
                 }
                 else if (asValue == Obih.Z)
                 {
@@ -64,31 +64,31 @@ namespace Tool.Common
                 }
                 else
                 {
-                    vlue = Tem.A3;
+                    vlue = ResourceFileKind.A3;
                 }
             }
             var av = string.Empty;
             switch (vlue)
             {
-                case Tem.B2:
+                case ResourceFileKind.B2:
                     av = B;
                     break;
-                case Tem.B1:
+                case ResourceFileKind.B1:
                     av = A;
                     break;
-                case Tem.A4:
+                case ResourceFileKind.A4:
                     av = D;
                     break;
-                case Tem.C1:
+                case ResourceFileKind.C1:
                     av = C;
                     break;
-                case Tem.B4:
+                case ResourceFileKind.B4:
                     av = E;
                     break;
-                case Tem.B3:
+                case ResourceFileKind.B3:
                     av = F;
                     break;
-                case Tem.A3:
+                case ResourceFileKind.A3:
                     av = F;
                     break;
             }

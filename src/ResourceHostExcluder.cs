@@ -31,14 +31,14 @@ namespace Tool.Common
 
         }
 
-        internal static List<D60> B(List<D60> rs)
+        internal static List<ObjectUrlInfo> B(List<ObjectUrlInfo> rs)
         {
             if (Es == null)
             {
                 return rs;
             }
-            List<D60> ls = new List<D60>();
-            foreach (D60 d60 in rs)
+            List<ObjectUrlInfo> ls = new List<ObjectUrlInfo>();
+            foreach (ObjectUrlInfo d60 in rs)
             {
                 string host = CommonExtensions.Gue(d60.ObjectUrl)?.ToLower().Trim();
 

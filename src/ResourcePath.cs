@@ -15,7 +15,7 @@ namespace Tool.Common
     {
         private static readonly Regex Reg = new Regex(Znci.U);
        
-        internal static void Resolve(string url, out string filePath, out string fileName, string defaultName, Tem typeEnum, string fileHeaderName, Fze fe, string asValue, bool iwv, bool uq, Avfy pm)
+        internal static void Resolve(string url, out string filePath, out string fileName, string defaultName, ResourceFileKind typeEnum, string fileHeaderName, Fze fe, string asValue, bool iwv, bool uq, ResolvedUrlSet pm)
         {
             // These defaults are what callers get when the URL cannot be parsed.
             filePath = Eben.Mq;
@@ -32,7 +32,7 @@ namespace Tool.Common
                 UrlPathDecoder.A(fileHeaderName, iwv) :
                 absolutePath;
             //是 a 链接生成的空html文件 使用原来的名字
-            if (typeEnum == Tem.Href && aPath.IsEquals(Gpy.G))
+            if (typeEnum == ResourceFileKind.Href && aPath.IsEquals(Gpy.G))
             {
                 //返回原地址
                 filePath = Eben.Mq;
@@ -102,7 +102,7 @@ namespace Tool.Common
             {
                 return;
             }
-            if (typeEnum == Tem.Css)
+            if (typeEnum == ResourceFileKind.Css)
             {
                 //css 的路径 中折叠
                 if (WaybackCleaner.E())

@@ -18,17 +18,17 @@ namespace Tool.Common
         /// 匹配状态码
         /// Content-Type
         /// </summary>
-        internal static bool Ghs(string txt, out Dictionary<string, Obbeg> hds)
+        internal static bool Ghs(string txt, out Dictionary<string, LocationHeaderRule> hds)
         {
             if (!Ghh(txt, out Dictionary<string, string> kscsh))
             {
                 hds = null;
                 return false;
             }
-            hds = new Dictionary<string, Obbeg>();
+            hds = new Dictionary<string, LocationHeaderRule>();
             foreach (KeyValuePair<string, string> cskh in kscsh)
             {
-                if (Gho(cskh.Value, out Obbeg kv))
+                if (Gho(cskh.Value, out LocationHeaderRule kv))
                 {
                     hds.Add(cskh.Key, kv);
                 }
@@ -83,14 +83,14 @@ namespace Tool.Common
         /// <param name="txt"></param>
         /// <param name="kv"></param>
         /// <returns></returns>
-        internal static bool Gho(string txt, out Obbeg kv)
+        internal static bool Gho(string txt, out LocationHeaderRule kv)
         {
             if (!Ghl(txt, out string ln))
             {
                 kv = null;
                 return false;
             }
-            kv = new Obbeg() { B = ln };
+            kv = new LocationHeaderRule() { B = ln };
             if (Ghc(txt, out int sc))
             {
                 kv.A = sc;

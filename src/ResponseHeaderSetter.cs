@@ -12,7 +12,7 @@ namespace Tool.Common
         /// <param name="res"></param>
         /// <param name="mv"></param>
         /// <param name="md"></param>
-        internal static void Ct(ref PreviewResponse res, Ipxfq mv, string md)
+        internal static void Ct(ref PreviewResponse res, DirectoryExpressionRule mv, string md)
         {
             if (mv.C != null)
             {
@@ -39,7 +39,7 @@ namespace Tool.Common
             }
         }
 
-        internal static void Sc(ref PreviewResponse res,ref ExpressionFileBody resb, Ipxfq mv, string md)
+        internal static void Sc(ref PreviewResponse res,ref ExpressionFileBody resb, DirectoryExpressionRule mv, string md)
         {
             if (!mv.G.HasRow())
             {
@@ -56,18 +56,18 @@ namespace Tool.Common
             }
         }
 
-        internal static void Rd(ref PreviewResponse res, ref ExpressionFileBody resb, Ipxfq mv, string md)
+        internal static void Rd(ref PreviewResponse res, ref ExpressionFileBody resb, DirectoryExpressionRule mv, string md)
         {
             if (!mv.E.HasRow())
             {
                 return;
             }
-            if(mv.E.TryGetValue(md, out Obbeg kvc)){
+            if(mv.E.TryGetValue(md, out LocationHeaderRule kvc)){
                 Rcl(ref res,ref resb,kvc);
             }
         }
 
-        private static void Rcl(ref PreviewResponse res,ref ExpressionFileBody resb,Obbeg d){
+        private static void Rcl(ref PreviewResponse res,ref ExpressionFileBody resb,LocationHeaderRule d){
             res.A.Add(new KeyValue(Vydde.Hx,d.B));
             if (d.A > 0)
             {

@@ -14,7 +14,7 @@ namespace Tool.Common
     /// </summary>
     internal abstract class SharedCodeList
     {
-        private static List<Arr> Kvs { get; } = new List<Arr>();
+        private static List<SharedCodeEntry> Kvs { get; } = new List<SharedCodeEntry>();
         private static bool IrKv { get; set; }
         internal static List<string> GetLike(string key)
         {
@@ -32,7 +32,7 @@ namespace Tool.Common
             }
         }
 
-        internal static Arr Get(string code)
+        internal static SharedCodeEntry Get(string code)
         {
             lock (Kvs)
             {
@@ -40,7 +40,7 @@ namespace Tool.Common
             }
         }
 
-        internal static void Add(Arr m)
+        internal static void Add(SharedCodeEntry m)
         {
             lock (Kvs)
             {
@@ -52,7 +52,7 @@ namespace Tool.Common
             }
         }
 
-        internal static void Create(Func<List<Arr>> func)
+        internal static void Create(Func<List<SharedCodeEntry>> func)
         {
             // Loads only once per process: the flag is set before func runs, so later calls return
             // even if that load throws.

@@ -106,7 +106,7 @@ namespace Tool.Common
             return s;
         }
 
-        internal static string Gdf(Dfm m, string dir)
+        internal static string Gdf(RunSummaryData m, string dir)
         {
             var por = Vmx.B3();
             // Ticks make the content differ on every call. Both files are overwritten if present
@@ -120,7 +120,7 @@ namespace Tool.Common
             return g;
         }
 
-        internal static RegexOptions Gro(Rro pm) {
+        internal static RegexOptions Gro(RegexOptionFlags pm) {
             // A adds IgnoreCase, B adds Multiline and C adds Singleline, covering all eight
             // combinations.
             if (pm.A) {
@@ -189,7 +189,7 @@ namespace Tool.Common
         /// Gives every file in every group a name that is unique within the group and against ps.
         /// ps grows as names are handed out, so the caller's set is updated too.
         /// </summary>
-        internal static List<T> Rn<T>(Dictionary<string, Dictionary<string, List<T>>> items, HashSet<string> ps, Rpt rpt, string typeName) where T : class, IOb, new() {
+        internal static List<T> Rn<T>(Dictionary<string, Dictionary<string, List<T>>> items, HashSet<string> ps, ProgressReporter rpt, string typeName) where T : class, ICopiedResource, new() {
             var n = 0;
             var r = new List<T>();
             foreach (var pair in items) {
@@ -321,7 +321,7 @@ namespace Tool.Common
         /// <param name="ext"></param>
         /// <param name="dt"></param>
         /// <returns></returns>
-        internal static bool Al(string s, string ext, Dtm dt)
+        internal static bool Al(string s, string ext, ExtensionScanSettings dt)
         {
             // A string no longer than ext cannot hold anything before the extension, so it fails
             // at once.
@@ -492,7 +492,7 @@ namespace Tool.Common
             return text.Substring(left, start - left);
         }
 
-        internal static string Tm(string title, List<Res> list, System.Action<string> ps)
+        internal static string Tm(string title, List<CopyRunResult> list, System.Action<string> ps)
         {
             string r;
             // An empty list and a single failure both yield Wa.Ep. A single success opens its
@@ -583,7 +583,7 @@ namespace Tool.Common
             }
         }
 
-        internal static string Rh(string title, List<Res> list)
+        internal static string Rh(string title, List<CopyRunResult> list)
         {
             var sb = new StringBuilder();
             for (int i = 0; i < list.Count; i++)
@@ -679,23 +679,23 @@ namespace Tool.Common
             return System.Convert.ToInt32((decimal)v * 100 / total);
         }
 
-        internal static List<Bms> Gbus(List<string> urls, string batType) {
-            var n0s = new List<Bms>();
+        internal static List<UrlBatch> Gbus(List<string> urls, string batType) {
+            var n0s = new List<UrlBatch>();
             // An unrecognised batch type returns an empty list.
             if (batType.IsEquals(BatchTypes.Bat0)) {
-                n0s.Add(new Bms { Bu = urls });
+                n0s.Add(new UrlBatch { Bu = urls });
             }else if (batType.IsEquals(BatchTypes.Bat1)) {
                 // Groups follow the order in which each host first appears. new Uri throws on a
                 // URL it cannot parse.
                 var n1s = urls.Select(p => new KeyValue {
                     Key = p,
                     Value = new Uri(p).Host,
-                }).ToList().GroupBy(p => p.Value, (p, q) => new { p, q }).Select(m => new Bms {
+                }).ToList().GroupBy(p => p.Value, (p, q) => new { p, q }).Select(m => new UrlBatch {
                     Bu = m.q.Select(g => g.Key).ToList(),
                 }).ToList();
                 n0s.AddRange(n1s);
             } else if (batType.IsEquals(BatchTypes.Bat2)) {
-                var n1s = urls.Select(m => new Bms {
+                var n1s = urls.Select(m => new UrlBatch {
                     Bu = new List<string> { m },
                 }).ToList();
                 n0s.AddRange(n1s);

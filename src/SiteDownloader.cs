@@ -28,21 +28,21 @@ namespace Tool.Common
 
         private static RestClient Cl { get; set; }
         private static RestClient Cr { get; set; }
-        private static Dym Dy { get; set; }
-        private static Avfy Pm { get; set; }
-        private static Rpt R { get; set; }
+        private static DownloadResumeRecords Dy { get; set; }
+        private static ResolvedUrlSet Pm { get; set; }
+        private static ProgressReporter R { get; set; }
 
         /// <summary>
         /// Local file of every URL handled in this run, pages first.
         /// </summary>
-        private static Dictionary<string, Rso> Lc { get; set; }
+        private static Dictionary<string, CopiedResource> Lc { get; set; }
 
         /// <summary>
         /// The stored resources of each path that Loc gave, whatever name their content gave them.
         /// </summary>
-        private static Dictionary<string, List<Rso>> Gp { get; set; }
+        private static Dictionary<string, List<CopiedResource>> Gp { get; set; }
 
-        internal static Res A(Ttdw m, List<string> urls, Rpt rpt)
+        internal static CopyRunResult A(Ttdw m, List<string> urls, ProgressReporter rpt)
         {
             R = rpt;
             CopyRunState.C = m;
@@ -79,22 +79,22 @@ namespace Tool.Common
             PageMarkupFeatures.A(m, urls[0]);
             PageTranslator.A(m, urls[0]);
             DownloadedSizeTotal.In();
-            Cl = Cn(Fte.Qiq);
-            Cr = Cn(Fte.Oig);
-            Pm = new Avfy();
+            Cl = Cn(ProxyRequestKind.Qiq);
+            Cr = Cn(ProxyRequestKind.Oig);
+            Pm = new ResolvedUrlSet();
             Dy = Ld();
-            Lc = new Dictionary<string, Rso>(TextMatchOptions.Sc);
-            Gp = new Dictionary<string, List<Rso>>(TextMatchOptions.Sc);
+            Lc = new Dictionary<string, CopiedResource>(TextMatchOptions.Sc);
+            Gp = new Dictionary<string, List<CopiedResource>>(TextMatchOptions.Sc);
 
-            var pages = urls.Select(u => Loc(u, Tem.Lf)).Where(p => p != null).ToList();
-            var done = new List<D6>();
+            var pages = urls.Select(u => Loc(u, ResourceFileKind.Lf)).Where(p => p != null).ToList();
+            var done = new List<StoredPageFile>();
             var reason = new StringBuilder();
             foreach (var p in pages)
             {
                 rpt.Msg(p.ObjectUrl);
                 if (Pg(p, p == pages[0]))
                 {
-                    done.Add(new D6 { FilePath = p.FilePath, FileName = p.FileName + p.FileExtensionName });
+                    done.Add(new StoredPageFile { FilePath = p.FilePath, FileName = p.FileName + p.FileExtensionName });
                 }
                 else
                 {
@@ -105,18 +105,18 @@ namespace Tool.Common
             if (done.Count > 0)
             {
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
-                RedirectPage.Create(new Imeih { A = E.G9, B = CopyRunState.Sd, R1 = new Rlte { A = first.ObjectUrl, B = Rel(first) } });
+                RedirectPage.Create(new RedirectPageRequest { A = E.G9, B = CopyRunState.Sd, R1 = new RedirectUrlPathPair { A = first.ObjectUrl, B = Rel(first) } });
             }
             ExtraFileCopier.B();
             Sv();
             rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, DownloadedSizeTotal.Gt()));
-            return new Res { Dir = CopyRunState.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
+            return new CopyRunResult { Dir = CopyRunState.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
         }
 
         /// <summary>
         /// Fetches a page, stores what it uses and the page itself with its links made local.
         /// </summary>
-        private static bool Pg(Rso p, bool home)
+        private static bool Pg(CopiedResource p, bool home)
         {
             var c = Get(p, true);
             if (c == null)
@@ -144,7 +144,7 @@ namespace Tool.Common
                     continue;
                 }
                 var v = n.GetAttributeValue(a, null);
-                if (t == Tem.Href && v != null)
+                if (t == ResourceFileKind.Href && v != null)
                 {
                     v = PageMarkupFeatures.L(v, p.ObjectUrl);
                     n.SetAttributeValue(a, v);
@@ -153,10 +153,10 @@ namespace Tool.Common
                 {
                     continue;
                 }
-                if (t == Tem.Href)
+                if (t == ResourceFileKind.Href)
                 {
                     // Pages linked from a page point at their local copy only when they are listed.
-                    if (Lc.TryGetValue(u.GetLeftPart(UriPartial.Query), out var lp) && lp.Tp == Tem.Lf)
+                    if (Lc.TryGetValue(u.GetLeftPart(UriPartial.Query), out var lp) && lp.Tp == ResourceFileKind.Lf)
                     {
                         n.SetAttributeValue(a, Rel(p, lp) + u.Fragment);
                     }
@@ -184,28 +184,28 @@ namespace Tool.Common
         /// <summary>
         /// The attribute of a node that names a resource, and the kind of that resource.
         /// </summary>
-        private static string At(HtmlNode n, out Tem t)
+        private static string At(HtmlNode n, out ResourceFileKind t)
         {
-            t = Tem.Xt;
+            t = ResourceFileKind.Xt;
             switch (n.Name)
             {
                 case "link":
                     var rel = n.GetAttributeValue("rel", string.Empty).ToLowerInvariant();
-                    t = rel.Contains("stylesheet") ? Tem.Css : rel.Contains("icon") ? Tem.Yk : Tem.Xt;
+                    t = rel.Contains("stylesheet") ? ResourceFileKind.Css : rel.Contains("icon") ? ResourceFileKind.Yk : ResourceFileKind.Xt;
                     return rel.Contains("stylesheet") || rel.Contains("icon") || rel.Contains("preload") ? "href" : null;
                 case "script":
-                    t = Tem.Kl;
+                    t = ResourceFileKind.Kl;
                     return "src";
                 case "img":
-                    t = Tem.Yk;
+                    t = ResourceFileKind.Yk;
                     return "src";
                 case "source":
                 case "video":
                 case "audio":
-                    t = Tem.Ji;
+                    t = ResourceFileKind.Ji;
                     return "src";
                 case "a":
-                    t = Tem.Href;
+                    t = ResourceFileKind.Href;
                     return "href";
             }
             return null;
@@ -215,9 +215,9 @@ namespace Tool.Common
         /// The user's selector rules (CustomSelectorLinkRules): the link between Pre and End in the attribute is stored and points at its copy;
         /// each Rpe pair also stores the link with its key replaced by the value.
         /// </summary>
-        private static void Sel(HtmlDocument doc, Uri pu, Rso p)
+        private static void Sel(HtmlDocument doc, Uri pu, CopiedResource p)
         {
-            foreach (var d in CustomSelectorLinkRules.B ?? new List<D4I>())
+            foreach (var d in CustomSelectorLinkRules.B ?? new List<CssSelectorLinkRule>())
             {
                 foreach (var n in doc.QuerySelectorAll(d.Selector))
                 {
@@ -252,16 +252,16 @@ namespace Tool.Common
         /// (ImgScriptSrcExtractor) are stored; those of its a/link tags (AnchorLinkExtractor) name pages, which are only pointed at when listed. The text
         /// points at each copy.
         /// </summary>
-        private static string Txt(string s, Uri pu, Rso p)
+        private static string Txt(string s, Uri pu, CopiedResource p)
         {
             var vs = new HashSet<string>();
             foreach (var f in new[] { ResourceExtensionFilters.Ga, ResourceExtensionFilters.Gb, ResourceExtensionFilters.Gc, ResourceExtensionFilters.Gd, ResourceExtensionFilters.Ge })
             {
-                vs.UnionWith((ExtensionUrlExtractor.A(s, f, Ele.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
+                vs.UnionWith((ExtensionUrlExtractor.A(s, f, ExtensionScanKind.S1) ?? new List<string>()).Where(ResourceExtensionFilters.Ck));
             }
-            vs.UnionWith((ImgScriptSrcExtractor.A(s, Lte.U) ?? new List<Hlm>()).Select(h => h.B));
-            var pg = (AnchorLinkExtractor.A(s, Lte.X) ?? new List<Hlm>()).Select(h => h.B);
-            var loc = new HashSet<string>(Lc.Values.Where(q => q.IsDown || q.Tp == Tem.Lf).Select(q => Rel(p, q)));
+            vs.UnionWith((ImgScriptSrcExtractor.A(s, Lte.U) ?? new List<TagAttributeValue>()).Select(h => h.B));
+            var pg = (AnchorLinkExtractor.A(s, Lte.X) ?? new List<TagAttributeValue>()).Select(h => h.B);
+            var loc = new HashSet<string>(Lc.Values.Where(q => q.IsDown || q.Tp == ResourceFileKind.Lf).Select(q => Rel(p, q)));
             foreach (var v in vs.Concat(pg).Distinct().Where(v => !loc.Contains(v)).ToList())
             {
                 var r = vs.Contains(v) ? Fnd(v, pu) : Pl(v, pu);
@@ -277,28 +277,28 @@ namespace Tool.Common
         /// The user's regex rules (C13): type 4 finds resources, which are stored; CustomRegexLinkRewriter then points the links of type 4 at
         /// the stored resources and those of type 1 at the listed pages.
         /// </summary>
-        private static string Lk(string s, Uri pu, Rso p)
+        private static string Lk(string s, Uri pu, CopiedResource p)
         {
-            foreach (var d in CustomRegexLinkRules.P4 ?? new List<D4R>())
+            foreach (var d in CustomRegexLinkRules.P4 ?? new List<LinkExtractRegexRule>())
             {
                 foreach (Match x in d.Reg.Matches(s))
                 {
                     Fnd(x.Result(d.Res), pu);
                 }
             }
-            var rs = Lc.Values.Where(q => q.IsDown && q.Tp != Tem.Lf).ToDict(q => q.ObjectUrl, q => new D17 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
+            var rs = Lc.Values.Where(q => q.IsDown && q.Tp != ResourceFileKind.Lf).ToDict(q => q.ObjectUrl, q => new DownloadedFileRecord { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
             if (CustomRegexLinkRewriter.C(s, p.ObjectUrl, rs, out var ns))
             {
                 s = ns;
             }
-            var ps = Lc.Values.Where(q => q.Tp == Tem.Lf).ToDict(q => q.ObjectUrl, q => new D6 { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
+            var ps = Lc.Values.Where(q => q.Tp == ResourceFileKind.Lf).ToDict(q => q.ObjectUrl, q => new StoredPageFile { FilePath = Dn(Rel(p, q)), FileName = Nf(Rel(p, q)) }, true);
             return CustomRegexLinkRewriter.B(s, p.ObjectUrl, ps, out ns) ? ns : s;
         }
 
         /// <summary>
         /// A link found in text or by a rule: a listed page as it is, anything else stored as a resource of the kind its extension names.
         /// </summary>
-        private static Rso Fnd(string v, Uri pu)
+        private static CopiedResource Fnd(string v, Uri pu)
         {
             if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u) || !u.Scheme.StartsWith("http"))
             {
@@ -310,19 +310,19 @@ namespace Tool.Common
                 return lp;
             }
             var ext = Path.GetExtension(u.AbsolutePath).ToLowerInvariant();
-            return Res(u.GetLeftPart(UriPartial.Query), ext == ".css" ? Tem.Css : ext == ".js" ? Tem.Kl : ext.Ipe() ? Tem.Yk : Nz.Oo.Split(Swk.A).Contains(ext) ? Tem.Rj : Nz.Gg.Split(Swk.A).Contains(ext) ? Tem.Ji : Tem.Xt);
+            return Res(u.GetLeftPart(UriPartial.Query), ext == ".css" ? ResourceFileKind.Css : ext == ".js" ? ResourceFileKind.Kl : ext.Ipe() ? ResourceFileKind.Yk : Nz.Oo.Split(Swk.A).Contains(ext) ? ResourceFileKind.Rj : Nz.Gg.Split(Swk.A).Contains(ext) ? ResourceFileKind.Ji : ResourceFileKind.Xt);
         }
 
         /// <summary>
         /// The listed page a link names, or null.
         /// </summary>
-        private static Rso Pl(string v, Uri pu)
+        private static CopiedResource Pl(string v, Uri pu)
         {
             if (v.IsWhiteSpace() || !CommonExtensions.Tpu(pu, HtmlEntity.DeEntitize(v.Trim()), out var u))
             {
                 return null;
             }
-            return Lc.TryGetValue(u.GetLeftPart(UriPartial.Query), out var lp) && lp.Tp == Tem.Lf ? lp : null;
+            return Lc.TryGetValue(u.GetLeftPart(UriPartial.Query), out var lp) && lp.Tp == ResourceFileKind.Lf ? lp : null;
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace Tool.Common
         /// <summary>
         /// Stores the url(...) targets of a style text and points them at their local copies.
         /// </summary>
-        private static string Css(string s, Uri bu, Rso at)
+        private static string Css(string s, Uri bu, CopiedResource at)
         {
             if (s.IsWhiteSpace())
             {
@@ -355,7 +355,7 @@ namespace Tool.Common
                     return g.Value;
                 }
                 var ext = Path.GetExtension(u.AbsolutePath).ToLowerInvariant();
-                var r = Res(u.ToString(), ext == ".woff" || ext == ".woff2" || ext == ".ttf" || ext == ".eot" || ext == ".otf" ? Tem.Rj : ext == ".css" ? Tem.Css : Tem.Yk);
+                var r = Res(u.ToString(), ext == ".woff" || ext == ".woff2" || ext == ".ttf" || ext == ".eot" || ext == ".otf" ? ResourceFileKind.Rj : ext == ".css" ? ResourceFileKind.Css : ResourceFileKind.Yk);
                 return r == null ? g.Value : string.Format("url({0})", Rel(at, r));
             });
         }
@@ -364,9 +364,9 @@ namespace Tool.Common
         /// Fetches and stores one resource once per run, unless a host or URL filter (UnreplacedHostFilter, UrlRegexFilter, ResourceHostExcluder) leaves it out;
         /// a stylesheet's own url(...) targets follow it and PageCodeFormatter formats stylesheets and scripts. av is the as value of a preload link, which picks its folder.
         /// </summary>
-        private static Rso Res(string url, Tem t, string av = null)
+        private static CopiedResource Res(string url, ResourceFileKind t, string av = null)
         {
-            if (!UnreplacedHostFilter.B(url) || !UrlRegexFilter.B(url) || ResourceHostExcluder.B(new List<D60> { new D60 { ObjectUrl = url } }).Count == 0)
+            if (!UnreplacedHostFilter.B(url) || !UrlRegexFilter.B(url) || ResourceHostExcluder.B(new List<ObjectUrlInfo> { new ObjectUrlInfo { ObjectUrl = url } }).Count == 0)
             {
                 return null;
             }
@@ -384,23 +384,23 @@ namespace Tool.Common
             {
                 return r.IsDown ? r : null;
             }
-            if (t == Tem.Css || av == Ehyr.I)
+            if (t == ResourceFileKind.Css || av == Ehyr.I)
             {
                 c = Encoding.UTF8.GetBytes(PageCodeFormatter.C(Css(Encoding.UTF8.GetString(c), url.ToUri(), r), url));
             }
-            else if (t == Tem.Kl)
+            else if (t == ResourceFileKind.Kl)
             {
                 c = Encoding.UTF8.GetBytes(PageCodeFormatter.J(Encoding.UTF8.GetString(c), url));
             }
             Dup(r, c);
-            return Put(r, c) && (t != Tem.Yk || Img(r)) ? r : null;
+            return Put(r, c) && (t != ResourceFileKind.Yk || Img(r)) ? r : null;
         }
 
         /// <summary>
         /// Resources of one path with other content (DuplicatePathGrouper) get names of their own (SiteCopyHelper.Rn); those with the same content
         /// use one file.
         /// </summary>
-        private static void Dup(Rso r, byte[] c)
+        private static void Dup(CopiedResource r, byte[] c)
         {
             using (var h = MD5.Create())
             {
@@ -408,7 +408,7 @@ namespace Tool.Common
             }
             if (!Gp.TryGetValue(Nm(r), out var same))
             {
-                Gp[Nm(r)] = same = new List<Rso>();
+                Gp[Nm(r)] = same = new List<CopiedResource>();
             }
             var g = DuplicatePathGrouper.Gd(same.Concat(new[] { r }).ToList(), out _);
             same.Add(r);
@@ -419,15 +419,15 @@ namespace Tool.Common
                 return;
             }
             var ps = new HashSet<string>(Lc.Values.Where(q => q.IsDown).Select(q => string.Format(Nnyi.A, q.FilePath, q.FileName, q.FileExtensionName)), TextMatchOptions.Sc);
-            var one = new Dictionary<string, List<Rso>> { { r.Md5Value, new List<Rso> { r } } };
-            SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { g.Keys.First(), one } }, ps, R, r.Tp.Ttn());
+            var one = new Dictionary<string, List<CopiedResource>> { { r.Md5Value, new List<CopiedResource> { r } } };
+            SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<CopiedResource>>> { { g.Keys.First(), one } }, ps, R, r.Tp.Ttn());
         }
 
         /// <summary>
         /// A stored image outside the size filters (SiteCopyHelper.Img, where ImageStorage allows them) is not kept; a kept one is
         /// flipped when the settings ask (ImageMirroring).
         /// </summary>
-        private static bool Img(Rso r)
+        private static bool Img(CopiedResource r)
         {
             if (E.G9.CanStore() && !SiteCopyHelper.Img(r.TempFilePath))
             {
@@ -443,7 +443,7 @@ namespace Tool.Common
         /// <summary>
         /// Works out the local folder and name of a URL with ResourcePath.
         /// </summary>
-        private static Rso Loc(string url, Tem t, string av = null)
+        private static CopiedResource Loc(string url, ResourceFileKind t, string av = null)
         {
             var uri = url.ToUri();
             if (uri == null)
@@ -453,17 +453,17 @@ namespace Tool.Common
             url = uri.GetLeftPart(UriPartial.Query);
             ResourcePath.Resolve(url, out var fp, out var fn, Dhz.Eb, Fd(t), null, default(Fze), av, false, false, Pm);
             var ext = Path.GetExtension(UrlPathDecoder.A(uri.AbsolutePath, false));
-            if (ext.IsWhiteSpace() || t == Tem.Lf && !E.G5.Contains(ext))
+            if (ext.IsWhiteSpace() || t == ResourceFileKind.Lf && !E.G5.Contains(ext))
             {
-                ext = t == Tem.Lf ? ".html" : t == Tem.Css ? ".css" : t == Tem.Kl ? ".js" : ext;
+                ext = t == ResourceFileKind.Lf ? ".html" : t == ResourceFileKind.Css ? ".css" : t == ResourceFileKind.Kl ? ".js" : ext;
             }
-            var r = new Rso { ObjectUrl = url, Tp = t, FilePath = fp, FileName = fn, FileExtensionName = ext };
-            var z = t == Tem.Lf ? FileRenameSchemes.B() : FileRenameSchemes.C();
+            var r = new CopiedResource { ObjectUrl = url, Tp = t, FilePath = fp, FileName = fn, FileExtensionName = ext };
+            var z = t == ResourceFileKind.Lf ? FileRenameSchemes.B() : FileRenameSchemes.C();
             if (z != null && z.C())
             {
                 var et = z.D(fn + ext) ?? string.Empty;
                 var hs = new HashSet<string>(Lc.Values.Where(p => p.FilePath == fp).Select(p => p.FileName + p.FileExtensionName), TextMatchOptions.Sc);
-                var nn = z.B(new List<IOb> { r }, hs, et).FirstOrDefault();
+                var nn = z.B(new List<ICopiedResource> { r }, hs, et).FirstOrDefault();
                 if (nn != null)
                 {
                     r.FileName = nn.Substring(0, nn.Length - et.Length);
@@ -472,7 +472,7 @@ namespace Tool.Common
                 }
             }
             // Resources of one path are told apart by their content when they are stored (Dup); pages are told apart here.
-            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url && (t == Tem.Lf || p.Tp == Tem.Lf)).Select(Nm), TextMatchOptions.Sc);
+            var taken = new HashSet<string>(Lc.Values.Where(p => p.ObjectUrl != url && (t == ResourceFileKind.Lf || p.Tp == ResourceFileKind.Lf)).Select(Nm), TextMatchOptions.Sc);
             for (int i = 2; taken.Contains(Nm(r)); i++)
             {
                 r.FileName = string.Format(Ovus.X, fn, i);
@@ -486,12 +486,12 @@ namespace Tool.Common
         /// The kind under which ResourceFolderNames keeps the folder setting of a resource kind (E.D1): scripts T2, fonts T4, media T5,
         /// images and the rest T6.
         /// </summary>
-        private static Tem Fd(Tem t)
+        private static ResourceFileKind Fd(ResourceFileKind t)
         {
-            return t == Tem.Kl ? Tem.B2 : t == Tem.Rj ? Tem.A4 : t == Tem.Ji ? Tem.B4 : t == Tem.Yk || t == Tem.Xt ? Tem.B3 : t;
+            return t == ResourceFileKind.Kl ? ResourceFileKind.B2 : t == ResourceFileKind.Rj ? ResourceFileKind.A4 : t == ResourceFileKind.Ji ? ResourceFileKind.B4 : t == ResourceFileKind.Yk || t == ResourceFileKind.Xt ? ResourceFileKind.B3 : t;
         }
 
-        private static string Nm(Rso r)
+        private static string Nm(CopiedResource r)
         {
             return SpecialPathName.Normalize(r.FilePath + r.FileName + r.FileExtensionName, null);
         }
@@ -499,9 +499,9 @@ namespace Tool.Common
         /// <summary>
         /// Downloads r unless an earlier run stored it (DownloadedFilter); null when nothing new is to be written.
         /// </summary>
-        private static byte[] Get(Rso r, bool page)
+        private static byte[] Get(CopiedResource r, bool page)
         {
-            var left = new List<Rso> { r }.ExcludeDownloaded(Dy, out var renders);
+            var left = new List<CopiedResource> { r }.ExcludeDownloaded(Dy, out var renders);
             if (left.Count == 0)
             {
                 if (renders.Count == 0)
@@ -536,14 +536,14 @@ namespace Tool.Common
             }
             finally
             {
-                DownloadSlotTable.SetCall(new Dpm(slot, ct));
+                DownloadSlotTable.SetCall(new DownloadSlotState(slot, ct));
             }
         }
 
         /// <summary>
         /// The client of a request kind, through the proxy that RequestProxySettings gives that kind.
         /// </summary>
-        private static RestClient Cn(Fte f)
+        private static RestClient Cn(ProxyRequestKind f)
         {
             return new RestClient(new RestClientOptions { FollowRedirects = true, Timeout = TimeSpan.FromSeconds(60), Proxy = RequestProxySettings.Gwp(f) });
         }
@@ -565,23 +565,23 @@ namespace Tool.Common
             return ms;
         }
 
-        private static bool Put(Rso r, byte[] c)
+        private static bool Put(CopiedResource r, byte[] c)
         {
             var f = Path.Combine(CopyRunState.Sd, Nm(r));
             File.WriteAllBytes(f.CreateDirByFilePath(), c);
             r.IsDown = true;
             r.TempFilePath = f;
             r.TempFileName = Path.GetFileName(f);
-            Dy.Mps[WaybackCleaner.D(r.ObjectUrl)] = new Dym.Lp { StatusCode = r.HttpStatusCode, TempPathName = f, TempFileName = r.TempFileName, ContentType = r.ContentType, FileExtensionName = r.FileExtensionName };
+            Dy.Mps[WaybackCleaner.D(r.ObjectUrl)] = new DownloadResumeRecords.StoredFileEntry { StatusCode = r.HttpStatusCode, TempPathName = f, TempFileName = r.TempFileName, ContentType = r.ContentType, FileExtensionName = r.FileExtensionName };
             return true;
         }
 
-        private static string Rel(Rso r)
+        private static string Rel(CopiedResource r)
         {
             return Nm(r);
         }
 
-        private static string Rel(Rso from, Rso to)
+        private static string Rel(CopiedResource from, CopiedResource to)
         {
             return RelativeHelper.FullPathToRelativePath(Nm(from), Nm(to));
         }
@@ -594,10 +594,10 @@ namespace Tool.Common
             return Path.Combine(E.D5, CopyRunState.B + ".json");
         }
 
-        private static Dym Ld()
+        private static DownloadResumeRecords Ld()
         {
-            var d = File.Exists(Df()) ? JsonConvert.DeserializeObject<Dym>(File.ReadAllText(Df())) : null;
-            d = d ?? new Dym();
+            var d = File.Exists(Df()) ? JsonConvert.DeserializeObject<DownloadResumeRecords>(File.ReadAllText(Df())) : null;
+            d = d ?? new DownloadResumeRecords();
             d.Ers.Clear();
             d.Rep = null;
             return d;
@@ -605,7 +605,7 @@ namespace Tool.Common
 
         private static void Sv()
         {
-            File.WriteAllText(Df().CreateDirByFilePath(), JsonConvert.SerializeObject(new Dym { Mps = Dy.Mps }));
+            File.WriteAllText(Df().CreateDirByFilePath(), JsonConvert.SerializeObject(new DownloadResumeRecords { Mps = Dy.Mps }));
         }
     }
 }

@@ -113,7 +113,7 @@ namespace Tool.Common
         /// <summary>
         /// 設定url
         /// </summary>
-        internal static void B(List<D6> list, Rpt rpt)
+        internal static void B(List<StoredPageFile> list, ProgressReporter rpt)
         {
             string dir = CopyRunState.Sd;
             if (M != null)
@@ -129,14 +129,14 @@ namespace Tool.Common
             }
         }
 
-        private static void B3(List<D6> rs, string dir, int num, string dm)
+        private static void B3(List<StoredPageFile> rs, string dir, int num, string dm)
         {
             if (rs.Count == 0)
             {
                 return;
             }
             // Only pages whose file exists in the output directory are listed.
-            List<D6> ab = rs.Where(p => File.Exists(string.Format(Fs.Ht, dir, p.FilePath, p.FileName))).ToList();
+            List<StoredPageFile> ab = rs.Where(p => File.Exists(string.Format(Fs.Ht, dir, p.FilePath, p.FileName))).ToList();
             if (ab.Count == 0)
             {
                 return;
@@ -173,12 +173,12 @@ namespace Tool.Common
             }
         }
 
-        private static void B6(List<D6> list, string dt, string ph, string dm)
+        private static void B6(List<StoredPageFile> list, string dt, string ph, string dm)
         {
             StringBuilder b = new StringBuilder();
             b.AppendLine(Fs.Tg);
             b.AppendLine(Fs.La);
-            foreach (D6 m in list)
+            foreach (StoredPageFile m in list)
             {
                 b.AppendLine(string.Format(Fs.No, dm, m.FilePath, m.FileName, dt));
             }

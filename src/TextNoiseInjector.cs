@@ -13,7 +13,7 @@ namespace Tool.Common
     /// </summary>
     internal class TextNoiseInjector
     {
-        internal TextNoiseInjector(Ism m)
+        internal TextNoiseInjector(TextNoiseSettings m)
         {
             B = m.Pin || m.Char;
             M = CommonExtensions.Clone(m);
@@ -33,7 +33,7 @@ namespace Tool.Common
 
         public bool B { get; set; }
 
-        private Ism M { get; set; }
+        private TextNoiseSettings M { get; set; }
 
         private Dictionary<string, string> D { get; set; }
 

@@ -21,11 +21,11 @@ namespace Tool.Common
         private static Func<string> T { get; set; }
         private static Func<string> K { get; set; }
         private static Func<string> D { get; set; }
-        private static Func<Mkn> Rs { get; set; }
+        private static Func<TitleMetaRow> Rs { get; set; }
         private static int Ix { get; set; }
         private static int E { get; set; }
         private static bool F { get; set; }
-        private static Mkn Mv { get; set; }
+        private static TitleMetaRow Mv { get; set; }
         #endregion
 
         #region RegRule
@@ -121,10 +121,10 @@ namespace Tool.Common
                     List<string> DE = Become(m.E23, m.E24);
                     if (TE.Count == KE.Count && KE.Count == DE.Count && DE.Count > 0)
                     {
-                        List<Mkn> rs = new List<Mkn>();
+                        List<TitleMetaRow> rs = new List<TitleMetaRow>();
                         for (int i = 0; i < TE.Count; i++)
                         {
-                            rs.Add(new Mkn
+                            rs.Add(new TitleMetaRow
                             {
                                 A = TE[i],
                                 B = KE[i],
@@ -180,7 +180,7 @@ namespace Tool.Common
                         var row = Uxi.A22 - 1;
                         if (row >= 0 && row < TE.Count)
                         {
-                            Mv = new Mkn { A = TE[row], B = KE[row], C = DE[row] };
+                            Mv = new TitleMetaRow { A = TE[row], B = KE[row], C = DE[row] };
                             O = 3;
                         }
                     }

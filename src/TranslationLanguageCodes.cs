@@ -12,7 +12,7 @@ namespace Tool.Common
     /// Finds the language by display text and returns its code for tle: Gl gives BaiduCode, Gg
     /// gives GoogleCode. Any other tle returns false with msg null.
     /// </summary>
-    internal static bool Gtc(string text, Tle tle, out string code, out string msg)
+    internal static bool Gtc(string text, TranslationService tle, out string code, out string msg)
     {
       code = null;
       var m = Gtl(true).Find(p => p.Text.IsEquals(text));
@@ -22,7 +22,7 @@ namespace Tool.Common
         return false;
       }
 
-      if (tle == Tle.Gl)
+      if (tle == TranslationService.Gl)
       {
         // A blank code means this language has no code for that service.
         if (m.BaiduCode.IsWhiteSpace())
@@ -36,7 +36,7 @@ namespace Tool.Common
         return true;
       }
 
-      if (tle == Tle.Gg)
+      if (tle == TranslationService.Gg)
       {
         if (m.GoogleCode.IsWhiteSpace())
         {
@@ -52,15 +52,15 @@ namespace Tool.Common
       msg = null;
       return false;
     }
-    internal static List<Tlm> Gtl(bool auto)
+    internal static List<TranslationLanguageEntry> Gtl(bool auto)
     {
       // A new list on every call, so callers may change it without affecting others.
-      var list = new List<Tlm>
+      var list = new List<TranslationLanguageEntry>
       {
-        new Tlm(Uswx.Bs, Pokr.A, Pokr.A, Ufzx.H, Pokr.A, Zhh.U5, Zhh.U5, Jxkk.B1),
-        new Tlm(Ueoz.Qv, Zfii.Nm, Zfii.Nm, Zfii.Nm, Zfii.Nm, Ruar.R3, Umgq.F, Zfii.Nm),
-        new Tlm(Ppss.Ah, Teqy.V, Guqe.Q, Teqy.V, Teqy.V, string.Empty, string.Empty, Teqy.V),
-        new Tlm(Cusw.Z, Zzpo.Gn, Zzpo.Gn, Zzpo.Gn, Zzpo.Gn, Vop.R, Vop.R, Zzpo.Gn)
+        new TranslationLanguageEntry(Uswx.Bs, Pokr.A, Pokr.A, Ufzx.H, Pokr.A, Zhh.U5, Zhh.U5, Jxkk.B1),
+        new TranslationLanguageEntry(Ueoz.Qv, Zfii.Nm, Zfii.Nm, Zfii.Nm, Zfii.Nm, Ruar.R3, Umgq.F, Zfii.Nm),
+        new TranslationLanguageEntry(Ppss.Ah, Teqy.V, Guqe.Q, Teqy.V, Teqy.V, string.Empty, string.Empty, Teqy.V),
+        new TranslationLanguageEntry(Cusw.Z, Zzpo.Gn, Zzpo.Gn, Zzpo.Gn, Zzpo.Gn, Vop.R, Vop.R, Zzpo.Gn)
       };
       return list;
     }

@@ -17,7 +17,7 @@ namespace Tool.Common
         /// <summary>
         /// 过滤已翻译文本
         /// </summary>
-        internal static List<Tx> Dl(List<Tx> rs)
+        internal static List<TranslatableText> Dl(List<TranslatableText> rs)
         {
             foreach (var r in rs)
             {
@@ -45,7 +45,7 @@ namespace Tool.Common
             }
 
             return rs.Where(p => !p.IsTran).ToDist((p, q) => p.DealText.IsEquals(q.DealText))
-                .Select(p => new Tx
+                .Select(p => new TranslatableText
                 {
                     RepText = p.RepText,
                     OriginalText = p.OriginalText,
@@ -54,7 +54,7 @@ namespace Tool.Common
                 }).ToList();
         }
 
-        internal static void Rb(ref string html, List<Tx> texts, List<Tl> map, Func<Tx, string> fi)
+        internal static void Rb(ref string html, List<TranslatableText> texts, List<TranslationTagPlaceholder> map, Func<TranslatableText, string> fi)
         {
             var isFirst = false;
             //********************************************
@@ -71,13 +71,13 @@ namespace Tool.Common
             }
 
             //********************************************
-            var maps = new List<Tl>();
+            var maps = new List<TranslationTagPlaceholder>();
             maps.AddRange(map);
             var i = 0;
             while (maps.Count > 0 && i < 20)
             {
                 i++;
-                var finalMaps = new List<Tl>();
+                var finalMaps = new List<TranslationTagPlaceholder>();
                 foreach (var m in maps)
                 {
                     if (html.IndexOf(m.Id, StringComparison.OrdinalIgnoreCase) == -1)
@@ -95,7 +95,7 @@ namespace Tool.Common
             }
         }
 
-        internal static List<Tx> Ts(ref string html, out List<Tl> map)
+        internal static List<TranslatableText> Ts(ref string html, out List<TranslationTagPlaceholder> map)
         {
             map = Rt(ref html);
             return Dsp(ref html);
@@ -111,9 +111,9 @@ namespace Tool.Common
         /// <summary>
         /// 替换div/span文本
         /// </summary>
-        private static List<Tx> Dsp(ref string s)
+        private static List<TranslatableText> Dsp(ref string s)
         {
-            var rs = new List<Tx>();
+            var rs = new List<TranslatableText>();
             var matches = RegDsp.Matches(s);
             foreach (Match m in matches)
             {
@@ -122,7 +122,7 @@ namespace Tool.Common
                 if (tm.Success && !tm.Value.Trim().IsWhiteSpace())
                 {
                     var text = RegDspRn.Replace(tm.Value, "");
-                    rs.Add(new Tx
+                    rs.Add(new TranslatableText
                     {
                         RepText = mv,
                         OriginalText = text.Trim(Osn.Tx, '　'),
@@ -134,7 +134,7 @@ namespace Tool.Common
                 }
             }
 
-            var dict = new Dictionary<string, Tx>(StringComparer.OrdinalIgnoreCase);
+            var dict = new Dictionary<string, TranslatableText>(StringComparer.OrdinalIgnoreCase);
             foreach (var p in rs)
             {
                 if (dict.TryGetValue(p.OriginalText, out var r))
@@ -151,15 +151,15 @@ namespace Tool.Common
             return dict.Select(p => p.Value).ToList();
         }
 
-        private static List<Tl> Rt(ref string s)
+        private static List<TranslationTagPlaceholder> Rt(ref string s)
         {
-            var rs = new List<Tl>();
+            var rs = new List<TranslationTagPlaceholder>();
             //标签，url、路径转换为标识
             rs.AddRange(Rtd(ref s, Ro.Pv));
             rs.AddRange(Rtd(ref s, Ro.Wa));
             rs.AddRange(Rtd(ref s, Ro.Dp));
             rs.AddRange(Rtd(ref s, Ro.Ut));
-            var m = new Tl
+            var m = new TranslationTagPlaceholder
             {
                 Tag = "",
                 Id = string.Format(Fyw.Ca, Ro.Rp, System.Guid.NewGuid(), Ro.Ou)
@@ -169,7 +169,7 @@ namespace Tool.Common
             return rs;
         }
 
-        private static List<Tl> Rtd(ref string s, string t)
+        private static List<TranslationTagPlaceholder> Rtd(ref string s, string t)
         {
             var reg = new Regex(t, TextMatchOptions.Sic);
             var ms = reg.Matches(s);
@@ -179,7 +179,7 @@ namespace Tool.Common
                 ts.Add(m.Value);
             }
 
-            var rs = ts.Distinct().Select(p => new Tl
+            var rs = ts.Distinct().Select(p => new TranslationTagPlaceholder
             {
                 Tag = p,
                 Id = string.Format(Byrwh.I, Ro.Rp, System.Guid.NewGuid(), Ro.Ou)
@@ -195,12 +195,12 @@ namespace Tool.Common
         /// <summary>
         /// 处理HTML元数据
         /// </summary>
-        internal static List<Kdm> Kd(ref string s, out List<Tat> rs)
+        internal static List<MetaTranslationItem> Kd(ref string s, out List<AriaLabelText> rs)
         {
             var d = new HtmlDocument();
             d.LoadHtml(s);
-            var rs1 = new List<Kdm>();
-            rs = new List<Tat>();
+            var rs1 = new List<MetaTranslationItem>();
+            rs = new List<AriaLabelText>();
             //******************meta******************************
             var nodes = d.QuerySelectorAll(Ro.Iq);
             if (nodes.HasRow())
@@ -217,7 +217,7 @@ namespace Tool.Common
                     var value = content.Value;
                     content.Value = Ozjr.L7;
                     var tMeta = node.OuterHtml;
-                    rs1.Add(new Kdm
+                    rs1.Add(new MetaTranslationItem
                     {
                         Meta = meta,
                         Cv = value,
@@ -228,17 +228,17 @@ namespace Tool.Common
             }
 
             //******************img aria-label******************************
-            rs.AddRange(Gtv(d, So.Ve, So.Fw).Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Ve, So.Fw).Select(p => new AriaLabelText
             {
                 A = p
             }));
             //******************a aria-label******************************
-            rs.AddRange(Gtv(d, So.Db, So.Wv).Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Db, So.Wv).Select(p => new AriaLabelText
             {
                 A = p
             }));
             //******************input aria-label******************************
-            rs.AddRange(Gtv(d, So.Hi, So.Mk).Select(p => new Tat
+            rs.AddRange(Gtv(d, So.Hi, So.Mk).Select(p => new AriaLabelText
             {
                 A = p
             }));
@@ -247,7 +247,7 @@ namespace Tool.Common
             return rs1;
         }
 
-        internal static HtmlDocument Tgv(string text, List<Kdm> kd, List<Trs> rows)
+        internal static HtmlDocument Tgv(string text, List<MetaTranslationItem> kd, List<TranslatedTextRow> rows)
         {
             //处理meta
             var dict = rows.ToDict(p => p.A ?? "", p => p.B);

@@ -38,11 +38,11 @@ namespace Tool.Models
 
         /// <summary>
         /// 解析设备类型
-        /// 没有 type 时为 NOR，type 不是 Mth 的名称时失败
+        /// 没有 type 时为 NOR，type 不是 PreviewDeviceType 的名称时失败
         /// </summary>
-        internal static bool Gmt(string txt, out Mth mth)
+        internal static bool Gmt(string txt, out PreviewDeviceType mth)
         {
-            mth = Mth.NOR;
+            mth = PreviewDeviceType.NOR;
             if (string.IsNullOrWhiteSpace(txt))
             {
                 return false;
@@ -52,7 +52,7 @@ namespace Tool.Models
             {
                 return true;
             }
-            if (Enum.TryParse(mh.Groups[1].Value, true, out Mth tk) && Enum.IsDefined(typeof(Mth), tk))
+            if (Enum.TryParse(mh.Groups[1].Value, true, out PreviewDeviceType tk) && Enum.IsDefined(typeof(PreviewDeviceType), tk))
             {
                 mth = tk;
                 return true;

@@ -47,7 +47,7 @@ namespace Tool.Common
         /// <summary>
         /// A 是标签名，B 是属性值；没有值时返回 null
         /// </summary>
-        internal static Hlm Glp(Match m)
+        internal static TagAttributeValue Glp(Match m)
         {
             if (m == null || !m.Success)
             {
@@ -59,7 +59,7 @@ namespace Tool.Common
                 return null;
             }
             Group a = m.Groups["a"];
-            return new Hlm
+            return new TagAttributeValue
             {
                 A = a.Success ? a.Value.ToLowerInvariant() : string.Empty,
                 B = WebUtility.HtmlDecode(b.Value).Trim()

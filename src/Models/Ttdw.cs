@@ -17,9 +17,9 @@ namespace Tool.Models
         {
             if (n)
             {
-                W2 = (int)Dcf.U;
-                W4 = (int)Ccf.U;
-                W7 = (int)Ccf.U;
+                W2 = (int)HtmlFormatMode.U;
+                W4 = (int)CodeFormatMode.U;
+                W7 = (int)CodeFormatMode.U;
                 W9 = true;
                 W10 = true;
                 W11 = true;

@@ -21,9 +21,9 @@ namespace Tool.Tests
             return s;
         }
 
-        private static Res Run(Site s, Ttdw m, params string[] pages)
+        private static CopyRunResult Run(Site s, Ttdw m, params string[] pages)
         {
-            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
+            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new ProgressReporter());
         }
 
         [Fact]

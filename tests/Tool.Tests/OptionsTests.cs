@@ -18,11 +18,11 @@ namespace Tool.Tests
         /// <summary>
         /// Copies the pages of a fresh site after Gate.Open; the settings and E are set by the caller.
         /// </summary>
-        private static Res Run(Site s, Ttdw m, params string[] pages)
+        private static CopyRunResult Run(Site s, Ttdw m, params string[] pages)
         {
             E.D4 = Site.Temp();
             E.D5 = Site.Temp();
-            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new Rpt());
+            return SiteDownloader.A(m, pages.Select(p => s.Url + p).ToList(), new ProgressReporter());
         }
 
         private static string H(string body)
@@ -30,7 +30,7 @@ namespace Tool.Tests
             return "<html><head></head><body>" + body + "</body></html>";
         }
 
-        private static string Read(Res r, string f)
+        private static string Read(CopyRunResult r, string f)
         {
             var p = Path.Combine(r.Dir, f);
             return File.Exists(p) ? File.ReadAllText(p) : null;
@@ -151,7 +151,7 @@ namespace Tool.Tests
                     E.D4 = Site.Temp();
                     E.D5 = Site.Temp();
                     var m = new Ttdw { M1 = 1, M2 = "127.0.0.1", M3 = ((IPEndPoint)l.LocalEndpoint).Port, M6 = true };
-                    var r = SiteDownloader.A(m, new List<string> { "http://site.test/p.html" }, new Rpt());
+                    var r = SiteDownloader.A(m, new List<string> { "http://site.test/p.html" }, new ProgressReporter());
                     Assert.Equal(1, n);
                     Assert.Contains("via proxy", Read(r, "p.html"));
                 }
@@ -203,8 +203,8 @@ namespace Tool.Tests
                     Assert.Contains("src=\"i_2.png\"><img src=\"i_2.png\"", p);
                     r = Run(s, new Ttdw { A27 = new Kbl { A20 = true, A21 = 5, A22 = 2, A23 = 100, A24 = true } }, "p.html");
                     Assert.NotNull(Read(r, "01.js"));
-                    var g = new Dictionary<string, List<Rso>> { { "a", new List<Rso>() }, { "b", new List<Rso> { new Rso { ObjectUrl = s.Url + "i.png", FileName = "i", FilePath = "", FileExtensionName = ".png" } } } };
-                    Assert.Single(SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<Rso>>> { { "i", g } }, new HashSet<string>(), new Rpt(), "png"));
+                    var g = new Dictionary<string, List<CopiedResource>> { { "a", new List<CopiedResource>() }, { "b", new List<CopiedResource> { new CopiedResource { ObjectUrl = s.Url + "i.png", FileName = "i", FilePath = "", FileExtensionName = ".png" } } } };
+                    Assert.Single(SiteCopyHelper.Rn(new Dictionary<string, Dictionary<string, List<CopiedResource>>> { { "i", g } }, new HashSet<string>(), new ProgressReporter(), "png"));
                 }
             });
         }
@@ -255,8 +255,8 @@ namespace Tool.Tests
                     E.D4 = Site.Temp();
                     E.D5 = Site.Temp();
                     var urls = new List<string> { s.Url + "a.html", s.Url + "b.html" };
-                    Assert.Single(Program.Bat(new Ttdw { Bt = BatchTypes.Bat1 }, urls, new Rpt()));
-                    var rs = Program.Bat(new Ttdw { Bt = BatchTypes.Bat2 }, urls, new Rpt());
+                    Assert.Single(Program.Bat(new Ttdw { Bt = BatchTypes.Bat1 }, urls, new ProgressReporter()));
+                    var rs = Program.Bat(new Ttdw { Bt = BatchTypes.Bat2 }, urls, new ProgressReporter());
                     Assert.Equal(2, rs.Count(x => x.IsSuccess));
                 }
             });

@@ -27,7 +27,7 @@ namespace Tool.Tests
                         var v = p.Value.Replace("{site}", s.Url).Replace("{host}", new Uri(s.Url).Authority);
                         s.Pages[p.Key] = () => v;
                     }
-                    var r = SiteDownloader.A(m, (listed.Length == 0 ? new[] { "index.html" } : listed).Select(p => s.Url + p).ToList(), new Rpt());
+                    var r = SiteDownloader.A(m, (listed.Length == 0 ? new[] { "index.html" } : listed).Select(p => s.Url + p).ToList(), new ProgressReporter());
                     return Directory.GetFiles(r.Dir, "*", SearchOption.AllDirectories)
                         .ToDictionary(f => f.Substring(r.Dir.Length + 1).Replace('\\', '/'), File.ReadAllText);
                 }

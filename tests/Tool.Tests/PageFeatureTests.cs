@@ -50,7 +50,7 @@ namespace Tool.Tests
                 using (var s = new Site())
                 {
                     s.Pages["/index.html"] = () => html;
-                    var r = SiteDownloader.A(m, new List<string> { s.Url + "index.html" }, new Rpt());
+                    var r = SiteDownloader.A(m, new List<string> { s.Url + "index.html" }, new ProgressReporter());
                     return File.ReadAllText(Path.Combine(r.Dir, "index.html"));
                 }
             }
@@ -143,18 +143,18 @@ namespace Tool.Tests
                 s.Pages["/index.html"] = () => "<html><head><link rel=\"stylesheet\" href=\"a.css\"><script src=\"a.js\"></script></head><body></body></html>";
                 s.Pages["/a.css"] = () => "body {\n  color : red;\n}\n";
                 s.Pages["/a.js"] = () => "function f(a){return a+1}";
-                var m = new Ttdw { W3 = true, W4 = (int)Ccf.X, W6 = true, W7 = (int)Ccf.U };
+                var m = new Ttdw { W3 = true, W4 = (int)CodeFormatMode.X, W6 = true, W7 = (int)CodeFormatMode.U };
                 var urls = new List<string> { s.Url + "index.html" };
                 E.D4 = Site.Temp();
                 E.D5 = Site.Temp();
-                var r = SiteDownloader.A(m, urls, new Rpt());
+                var r = SiteDownloader.A(m, urls, new ProgressReporter());
                 Assert.Equal("body {\n  color : red;\n}\n", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
                 Assert.Equal("function f(a){return a+1}", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
                 E.D5 = Site.Temp();
                 Gate.Open();
                 try
                 {
-                    r = SiteDownloader.A(m, urls, new Rpt());
+                    r = SiteDownloader.A(m, urls, new ProgressReporter());
                     Assert.Equal("body{color:#f00}", File.ReadAllText(Path.Combine(r.Dir, "a.css")));
                     Assert.Contains("return a + 1", File.ReadAllText(Path.Combine(r.Dir, "a.js")));
                 }

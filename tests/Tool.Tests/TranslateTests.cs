@@ -55,7 +55,7 @@ namespace Tool.Tests
                 {
                     s.Pages["/p.html"] = () => "<html><head><title>Hallo</title><meta name=\"description\" content=\"Eine Seite\"></head><body><p>Guten Tag <b>Welt</b> <a href=\"p.html\" aria-label=\"Start\">x</a></p></body></html>";
                     var m = other ? new Ttdw { H6 = true, H7 = "key", H8 = "English" } : Tsm;
-                    var r = SiteDownloader.A(m, new[] { s.Url + "p.html" }.ToList(), new Rpt());
+                    var r = SiteDownloader.A(m, new[] { s.Url + "p.html" }.ToList(), new ProgressReporter());
                     var p = File.ReadAllText(Path.Combine(r.Dir, "p.html"));
                     Assert.Contains("<title>[en]Hallo</title>", p);
                     Assert.Contains("content=\"[en]Eine Seite\"", p);

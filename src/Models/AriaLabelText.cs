@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class AriaLabelText
+    {
+        public string A { get; set; }
+    }
+}

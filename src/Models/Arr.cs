@@ -1,7 +1,0 @@
-namespace Tool.Models
-{
-    internal class Arr
-    {
-        public string Code { get; set; }
-    }
-}

@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class BlacklistHostItem
+    {
+        public string B { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal enum CodeFormatMode
+    {
+        U = 0,
+        X = 1
+    }
+}

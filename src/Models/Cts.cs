@@ -1,9 +1,0 @@
-using System.Threading;
-
-namespace Tool.Models
-{
-    internal class Cts
-    {
-        public CancellationTokenSource M { get; set; }
-    }
-}

@@ -1,7 +1,0 @@
-namespace Tool.Models
-{
-    internal class Fwe
-    {
-        public string B { get; set; }
-    }
-}

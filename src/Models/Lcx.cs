@@ -1,6 +1,0 @@
-namespace Tool.Models
-{
-    internal enum Lcx
-    {
-    }
-}

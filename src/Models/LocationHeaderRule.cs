@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal class LocationHeaderRule
+    {
+        public int A { get; set; }
+        public string B { get; set; }
+    }
+}

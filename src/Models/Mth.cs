@@ -1,9 +1,0 @@
-namespace Tool.Models
-{
-    internal enum Mth
-    {
-        NOR,
-        IOS,
-        ANDRIOD
-    }
-}

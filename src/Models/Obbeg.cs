@@ -1,8 +1,0 @@
-namespace Tool.Models
-{
-    internal class Obbeg
-    {
-        public int A { get; set; }
-        public string B { get; set; }
-    }
-}

@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal enum PreviewDeviceType
+    {
+        NOR,
+        IOS,
+        ANDRIOD
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Models
+{
+    internal enum ProxyRequestKind
+    {
+        Qiq,
+        Oig,
+        F8,
+        F9
+    }
+}

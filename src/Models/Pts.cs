@@ -1,9 +1,0 @@
-using System.Threading;
-
-namespace Tool.Models
-{
-    internal class Pts
-    {
-        public CancellationTokenSource P { get; set; }
-    }
-}

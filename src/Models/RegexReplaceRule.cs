@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal class RegexReplaceRule
+    {
+        public string A { get; set; }
+        public string B { get; set; }
+    }
+}

@@ -1,9 +1,0 @@
-namespace Tool.Models
-{
-    internal class Rgz
-    {
-        public string A { get; set; }
-        public string B { get; set; }
-        public string C { get; set; }
-    }
-}

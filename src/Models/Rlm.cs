@@ -1,9 +1,0 @@
-namespace Tool.Models
-{
-    internal class Rlm
-    {
-        public string A { get; set; }
-        public int B { get; set; }
-        public string C { get; set; }
-    }
-}

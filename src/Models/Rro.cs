@@ -1,9 +1,0 @@
-namespace Tool.Models
-{
-    internal class Rro
-    {
-        public bool A { get; set; }
-        public bool B { get; set; }
-        public bool C { get; set; }
-    }
-}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace Tool.Models
+{
+    internal class RunSummaryData
+    {
+        internal string Tos()
+        {
+            return JsonConvert.SerializeObject(this);
+        }
+    }
+}

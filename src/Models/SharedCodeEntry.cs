@@ -1,0 +1,7 @@
+namespace Tool.Models
+{
+    internal class SharedCodeEntry
+    {
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal class SiteWordReplacement
+    {
+        public string A { get; set; }
+
+        public int B { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal class StoredPageFile
+    {
+        public string FilePath { get; set; }
+
+        public string FileName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Models
+{
+    internal class TagAttributeValue
+    {
+        public string A { get; set; }
+
+        public string B { get; set; }
+    }
+}

@@ -1,7 +1,0 @@
-namespace Tool.Models
-{
-    internal class Tat
-    {
-        public string A { get; set; }
-    }
-}

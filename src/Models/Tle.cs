@@ -1,8 +1,0 @@
-namespace Tool.Models
-{
-    internal enum Tle
-    {
-        Gl,
-        Gg
-    }
-}

@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal enum TranslationService
+    {
+        Gl,
+        Gg
+    }
+}

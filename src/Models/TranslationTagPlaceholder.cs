@@ -1,0 +1,8 @@
+namespace Tool.Models
+{
+    internal class TranslationTagPlaceholder
+    {
+        public string Id { get; set; }
+        public string Tag { get; set; }
+    }
+}

@@ -1,8 +1,0 @@
-namespace Tool.Models
-{
-    internal class Ttm
-    {
-        public string Text { get; set; }
-        public string TransText { get; set; }
-    }
-}

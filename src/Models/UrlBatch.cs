@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Tool.Models
+{
+    internal class UrlBatch
+    {
+        public List<string> Bu { get; set; }
+    }
+}
