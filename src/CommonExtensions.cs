@@ -27,7 +27,7 @@ namespace Tool.Common
         private static readonly Regex Reg = new Regex(Fs.Js, TextMatchOptions.Sic);
 
         /// <summary>
-        /// Yields 20 whenever St equals Yalc.TranslateApiData and ignores d in that case; any other St returns d
+        /// Yields 20 whenever St equals Yalc.Dt and ignores d in that case; any other St returns d
         /// unchanged.
         /// </summary>
         internal static int Glf(this ICy param, int d)
@@ -220,7 +220,7 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Lowercases only when CopyRunState.C.B2 is false; null becomes an empty string either way.
+        /// Lowercases only when Ind.C.B2 is false; null becomes an empty string either way.
         /// </summary>
         internal static string Tol(this string u)
         {
@@ -228,7 +228,7 @@ namespace Tool.Common
             {
                 return "";
             }
-            if (!CopyRunState.C.B2)
+            if (!Ind.C.B2)
             {
                 return u.ToLower();
             }
@@ -493,9 +493,9 @@ namespace Tool.Common
             {
                 return false;
             }
-            // Matches only the host, with wildcards from CopyRunState.Hts. A string that does not parse as
+            // Matches only the host, with wildcards from Ind.Hts. A string that does not parse as
             // a URI gives false.
-            return CopyRunState.Hts.Exists((string p) => uri.Host.IsMatchWildcard(p));
+            return Ind.Hts.Exists((string p) => uri.Host.IsMatchWildcard(p));
         }
 
         internal static string ToMd(this string s)
@@ -607,16 +607,16 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Builds a path from sf to rp. Returns rp unchanged when CopyRunState.C.B1 is 2, when B1 is 3 and
+        /// Builds a path from sf to rp. Returns rp unchanged when Ind.C.B1 is 2, when B1 is 3 and
         /// tem is not Lf, or when E.G9 is 16 and E.G22 is set.
         /// </summary>
         internal static string Trp(this string sf, string rp, ResourceFileKind tem)
         {
-            if (CopyRunState.C.B1 == 2)
+            if (Ind.C.B1 == 2)
             {
                 return rp;
             }
-            if (CopyRunState.C.B1 == 3 && tem != ResourceFileKind.Lf)
+            if (Ind.C.B1 == 3 && tem != ResourceFileKind.Lf)
             {
                 return rp;
             }
@@ -628,7 +628,7 @@ namespace Tool.Common
             string[] array2 = rp.Split(Eaq.G);
             int num = (array.Length >= array2.Length) ? array2.Length : array.Length;
             int num2 = -1;
-            bool flag = CopyRunState.C.B1 == 1 || CopyRunState.C.B1 == 3;
+            bool flag = Ind.C.B1 == 1 || Ind.C.B1 == 3;
             // With flag set, the last common index is never compared, so the final segment of rp
             // is always emitted.
             for (int i = 0; i < num && (!flag || i != num - 1) && array[i] == array2[i]; i++)
@@ -960,7 +960,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Ttp(this ResourceFileKind typeEnum)
         {
-            string text = string.Format(Mtk.W, CopyRunState.B);
+            string text = string.Format(Mtk.W, Ind.B);
             switch (typeEnum)
             {
                 case ResourceFileKind.Lf:

@@ -147,14 +147,14 @@ namespace Tool.Common
             }
 
             // The UrlHostKeyParser route is tried first. Sd is only the fallback and applies only when
-            // CopyRunState.C.A19 is set.
+            // Ind.C.A19 is set.
             if (Sram.T(4) && UrlHostKeyParser.Gl(ul, out string x))
             {
                 wct = string.Format(Vex.Zs, x);
                 return true;
             }
 
-            if (CopyRunState.C.A19)
+            if (Ind.C.A19)
             {
                 string pt = Sd(ul, true);
 
@@ -229,7 +229,7 @@ namespace Tool.Common
             else
                 return;
 
-            var g = CopyRunState.C;
+            var g = Ind.C;
 
             if (g == null)
                 return;

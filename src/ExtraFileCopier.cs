@@ -12,7 +12,7 @@ namespace Tool.Common
 		private static List<KeyValue> M { get; set; }
 
 		/// <summary>
-		/// Only listed paths that exist at this point are kept, each copied into CopyRunState.Sd under its
+		/// Only listed paths that exist at this point are kept, each copied into Ind.Sd under its
 		/// own file name. Two sources with the same file name share one target, and the later copy
 		/// wins.
 		/// </summary>
@@ -36,7 +36,7 @@ namespace Tool.Common
 			{
 				return;
 			}
-			string sd = CopyRunState.Sd;
+			string sd = Ind.Sd;
 			M = list.Select(delegate(string p)
 			{
 				string fileName = Path.GetFileName(p);

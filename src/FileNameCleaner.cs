@@ -71,11 +71,11 @@ namespace Tool.Common
         private static HashSet<char> GetInvalidChars()
         {
             var list = GetReservedChars();
-            // Unless E.G9 is 16, the characters of the six CopyRunState.C strings are taken out of the
+            // Unless E.G9 is 16, the characters of the six Ind.C strings are taken out of the
             // reserved set, so names keep them.
             if (E.G9 != 16)
             {
-                var st = CopyRunState.C;
+                var st = Ind.C;
                 List<string> punctuation = new List<string>() { st.T1, st.T2, st.T3, st.T4, st.T5, st.T6 };
                 var hsc = punctuation.ToStr<string>("").ToHashSetNew<char>();
                 list.RemoveAll(p => hsc.Contains(p));

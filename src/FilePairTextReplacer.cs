@@ -183,7 +183,7 @@ namespace Tool.Common
 
         internal static string Ts(List<Brm> rs)
         {
-            // Null in gives null out, unlike LineGroupSplitter.BaiduTranslateClient, which returns an empty string for an empty
+            // Null in gives null out, unlike LineGroupSplitter.Ts, which returns an empty string for an empty
             // list.
             if (rs == null)
             {

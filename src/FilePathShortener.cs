@@ -38,7 +38,7 @@ internal class FilePathShortener
         }
 
         string directoryName = Path.GetDirectoryName(text);
-        // p ends with '/' before Lpgv.StoredFileEntry is replaced. p is null when the text has no directory
+        // p ends with '/' before Lpgv.Lp is replaced. p is null when the text has no directory
         // part.
         p = directoryName?.AddEndSlash('/').Replace(Lpgv.Lp, Xpcxv.J);
         n = Path.GetFileName(text);

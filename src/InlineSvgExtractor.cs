@@ -35,7 +35,7 @@ namespace Tool.Common
 			{
 				// The file name comes from the markup's MD5 hash and its length. Identical
 				// graphics therefore share one file, which is rewritten each time.
-				C(CopyRunState.Sd, ref doc, (string v) => string.Format(Ijlgy.C, v.ToMd5(), v.Length));
+				C(Ind.Sd, ref doc, (string v) => string.Format(Ijlgy.C, v.ToMd5(), v.Length));
 			}
 		}
 

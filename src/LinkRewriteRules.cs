@@ -106,7 +106,7 @@ namespace Tool.Common
                 {
                     var hs = a.Host;
                     // Hosts are matched by suffix, so subdomains of a listed host also match.
-                    if (CopyRunState.Hs.Any(h => hs.IsEndsWith(h)))
+                    if (Ind.Hs.Any(h => hs.IsEndsWith(h)))
                     {
                         nu = Ss.Yv;
                         if (tg != null)
@@ -251,7 +251,7 @@ namespace Tool.Common
 
         #region style.cssから削除する
         /// <summary>
-        /// Skipped when P is false, A20 is 1 or E.G9 is 16. Otherwise every match has its Ss.TranslateApiError
+        /// Skipped when P is false, A20 is 1 or E.G9 is 16. Otherwise every match has its Ss.Er
         /// attribute set to Ss.Yv, and only where that attribute already exists.
         /// </summary>
         internal static void Dfa(ref HtmlDocument doc)

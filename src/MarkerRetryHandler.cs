@@ -95,7 +95,7 @@ namespace Tool.Common
                     return t;
                 }
             }
-            // Reached when all BaiduTranslateClient retries still held the marker, or when BaiduTranslateClient is 0 or less, giving n
+            // Reached when all Ts retries still held the marker, or when Ts is 0 or less, giving n
             // = 0. The count is logged and nf()'s response is returned instead.
             Loh.Log(string.Format(Ss.Gd, n, url));
             return nf();

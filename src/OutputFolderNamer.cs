@@ -69,7 +69,7 @@ namespace Tool.Common
         internal static string Gsd(string dir)
         {
             string str;
-            string path = string.Format(Tz.Py, E.D5, CopyRunState.B);
+            string path = string.Format(Tz.Py, E.D5, Ind.B);
             path.CreateDirByFilePath();
             if (FolderReuseSwitch.G() && File.Exists(path))
             {

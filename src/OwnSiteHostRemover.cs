@@ -95,7 +95,7 @@ namespace Tool.Common
                 rs.AddRange(rs2);
             }
             #endregion
-            // Entries must match the Jpqc.Yz pattern and not be dropped by TranslationTagPlaceholder. Hosts returned by
+            // Entries must match the Jpqc.Yz pattern and not be dropped by Tl. Hosts returned by
             // UrlHostRecorder.C are then left out.
             HashSet<string> hs1 = Tl(rs.Where(Ck).ToList());
             if (hs1.Count == 0) return;

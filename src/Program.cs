@@ -33,7 +33,7 @@ namespace Tool.Common
 
         /// <summary>
         /// The program's own configuration: each key of the file names a setting of E (G9, D4, D5 ...); the keys
-        /// Ro.TranslateApiData and Ss.Yl set the translation services' addresses.
+        /// Ro.Dt and Ss.Yl set the translation services' addresses.
         /// </summary>
         internal static void Cfg(string file)
         {

@@ -53,7 +53,7 @@ internal static class ProgressReportExtensions
     }
 
     /// <summary>
-    /// Unlike the DownloadSlotState overloads, this reports even when pi is negative.
+    /// Unlike the Dpm overloads, this reports even when pi is negative.
     /// </summary>
     internal static void End(this Action<ProgressMessage> report, int pi, long? l, CancellationTokenSource ct)
     {

@@ -21,7 +21,7 @@ namespace Tool.Common
 
 
         /// <summary>
-        /// Enabled only when the file has non-blank lines, 0 &lt; D21 &lt;= ProgressMessage, and D23 is a
+        /// Enabled only when the file has non-blank lines, 0 &lt; D21 &lt;= D22, and D23 is a
         /// defined RandomLineCountMode value.
         /// </summary>
         internal static void A(Ttdw m)

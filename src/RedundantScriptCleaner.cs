@@ -51,9 +51,9 @@ namespace Tool.Common
 				return s;
 			}
 
-			// Steps run in the order G2, G3, G4, G5, each on the previous output; a null CopyRunState.C
+			// Steps run in the order G2, G3, G4, G5, each on the previous output; a null Ind.C
 			// skips all of them.
-			var m = CopyRunState.C;
+			var m = Ind.C;
 			if(m == null)
 			{
 				return s;
@@ -84,7 +84,7 @@ namespace Tool.Common
 		}
 
 		/// <summary>
-		/// True only when A would run C4: enabled, CopyRunState.C present and G5 set.
+		/// True only when A would run C4: enabled, Ind.C present and G5 set.
 		/// </summary>
 		internal static bool D()
 		{
@@ -93,7 +93,7 @@ namespace Tool.Common
 				return false;
 			}
 
-			var m = CopyRunState.C;
+			var m = Ind.C;
 			if(m == null)
 			{
 				return false;

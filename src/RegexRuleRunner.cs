@@ -67,7 +67,7 @@ namespace Tool.Common
                 return false;
             }
             var ss = s.TrimQuotation();
-            // Obc.SpeedLimitConfig runs only when TrimQuotation left the string unchanged.
+            // Obc.Rq runs only when TrimQuotation left the string unchanged.
             if(s == ss)
             {
                 ss = Obc.Rq(ss);

@@ -52,31 +52,31 @@ namespace Tool.Common
             return true;
         }
         /// <summary>
-        /// The proxy is returned only for a request type whose CopyRunState.C flag is set. Unknown types get
+        /// The proxy is returned only for a request type whose Ind.C flag is set. Unknown types get
         /// null.
         /// </summary>
         internal static IWebProxy Gwp(ProxyRequestKind type)
         {
             if (Wpx == null) return null;
-            if (CopyRunState.C == null) return null;
+            if (Ind.C == null) return null;
             if (type == ProxyRequestKind.Qiq)
             {
-                if (!CopyRunState.C.M6) return null;
+                if (!Ind.C.M6) return null;
                 return Wpx;
             }
             else if (type == ProxyRequestKind.Oig)
             {
-                if (!CopyRunState.C.M7) return null;
+                if (!Ind.C.M7) return null;
                 return Wpx;
             }
             else if (type == ProxyRequestKind.F8)
             {
-                if (!CopyRunState.C.M8) return null;
+                if (!Ind.C.M8) return null;
                 return Wpx;
             }
             else if (type == ProxyRequestKind.F9)
             {
-                if (!CopyRunState.C.M9) return null;
+                if (!Ind.C.M9) return null;
                 return Wpx;
             }
             return null;

@@ -11,7 +11,7 @@ namespace Tool.Common
         {
             get
             {
-                return string.Format(Tmm.E, E.D5, CopyRunState.B);
+                return string.Format(Tmm.E, E.D5, Ind.B);
             }
         }
     }

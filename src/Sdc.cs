@@ -19,10 +19,10 @@ namespace Tool.Common
     private static int Calculate()
     {
       var array = Wtdl.F;
-      // Above Ns.W entries the fixed CopyRunState.C.N2 is used and the period is ignored.
+      // Above Ns.W entries the fixed Ind.C.N2 is used and the period is ignored.
       if (array != null && array.Length > Ns.W)
       {
-        return CopyRunState.C.N2;
+        return Ind.C.N2;
       }
 
       int days = Ns.R;

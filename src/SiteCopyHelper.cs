@@ -511,13 +511,13 @@ namespace Tool.Common
                     r = string.Format(Jdng.Ur, cs[0], System.Environment.NewLine, cs[1], d);
                     if (System.IO.Directory.Exists(d))
                     {
-                        // Mode 8 always opens the folder and its summary page. Otherwise CopyRunState.C
+                        // Mode 8 always opens the folder and its summary page. Otherwise Ind.C
                         // decides, and when it is null both are opened.
                         if (E.G9 == 8) {
                             ps.Invoke(d);
                             Oh(d, ps);
                         } else {
-                            var m = CopyRunState.C;
+                            var m = Ind.C;
                             if (m != null) {
                                 if (m.B4) {
                                     ps.Invoke(d);

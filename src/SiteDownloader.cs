@@ -15,7 +15,7 @@ using Tool.Models;
 namespace Tool.Common
 {
     /// <summary>
-    /// 下载: stores the listed pages and the resources they use under CopyRunState.Sd, with local links.
+    /// 下载: stores the listed pages and the resources they use under Ind.Sd, with local links.
     /// </summary>
     internal class SiteDownloader
     {
@@ -45,7 +45,7 @@ namespace Tool.Common
         internal static CopyRunResult A(Ttdw m, List<string> urls, ProgressReporter rpt)
         {
             R = rpt;
-            CopyRunState.C = m;
+            Ind.C = m;
             CopyTaskInput.A(m, urls);
             AcceptedStatusCodes.A(m);
             LinkRewriteRules.A(m);
@@ -64,15 +64,15 @@ namespace Tool.Common
             FileRenameSchemes.A(m);
             ImageMirroring.A(m);
             var dn = OutputFolderNamer.Gdn(urls[0].ToUri()?.Host ?? string.Empty);
-            CopyRunState.B = dn;
+            Ind.B = dn;
             // OutputFolderNamer.Gsd's rule without its record: O1 (FolderReuseSwitch.G) keeps the earlier folder, else the first free numbered one.
-            for (int i = 2; !FolderReuseSwitch.G() && Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B)); i++)
+            for (int i = 2; !FolderReuseSwitch.G() && Directory.Exists(string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), Ind.B)); i++)
             {
-                CopyRunState.B = string.Format(Tijr.R, dn, i);
+                Ind.B = string.Format(Tijr.R, dn, i);
             }
-            CopyRunState.Sd = string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), CopyRunState.B);
+            Ind.Sd = string.Format(Kuk.Z, CommonExtensions.Tes(E.D4), Ind.B);
             MarkerRetryHandler.A(m);
-            Directory.CreateDirectory(CopyRunState.Sd);
+            Directory.CreateDirectory(Ind.Sd);
             ExtraFileCopier.A(m);
             SitemapRobotsWriter.A(m, urls[0]);
             PageTextFeatures.A(m, urls[0]);
@@ -105,12 +105,12 @@ namespace Tool.Common
             if (done.Count > 0)
             {
                 var first = pages.First(p => done.Exists(d => d.FilePath == p.FilePath && d.FileName == p.FileName + p.FileExtensionName));
-                RedirectPage.Create(new RedirectPageRequest { A = E.G9, B = CopyRunState.Sd, R1 = new RedirectUrlPathPair { A = first.ObjectUrl, B = Rel(first) } });
+                RedirectPage.Create(new RedirectPageRequest { A = E.G9, B = Ind.Sd, R1 = new RedirectUrlPathPair { A = first.ObjectUrl, B = Rel(first) } });
             }
             ExtraFileCopier.B();
             Sv();
             rpt.Msg(string.Format("{0} of {1} pages, {2}", done.Count, pages.Count, DownloadedSizeTotal.Gt()));
-            return new CopyRunResult { Dir = CopyRunState.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
+            return new CopyRunResult { Dir = Ind.Sd, SiteUrls = urls, IsSuccess = done.Count > 0, Reason = reason.ToString(), CreateDate = DateTime.Now };
         }
 
         /// <summary>
@@ -567,7 +567,7 @@ namespace Tool.Common
 
         private static bool Put(CopiedResource r, byte[] c)
         {
-            var f = Path.Combine(CopyRunState.Sd, Nm(r));
+            var f = Path.Combine(Ind.Sd, Nm(r));
             File.WriteAllBytes(f.CreateDirByFilePath(), c);
             r.IsDown = true;
             r.TempFilePath = f;
@@ -591,7 +591,7 @@ namespace Tool.Common
         /// </summary>
         private static string Df()
         {
-            return Path.Combine(E.D5, CopyRunState.B + ".json");
+            return Path.Combine(E.D5, Ind.B + ".json");
         }
 
         private static DownloadResumeRecords Ld()

@@ -155,7 +155,7 @@ namespace Tool.Common
         {
             if (rs == null) return null;
             LineGroupSplitter o = new LineGroupSplitter(G,R);
-            // Field order must match the order TranslationTextMapper reads, so the output parses back the same.
+            // Field order must match the order Tm reads, so the output parses back the same.
             return o.Ts(rs.Select(p => new string[] { p.Dm, p.T, p.K, p.D, p.U, p.Hd, p.Bd }).ToList());
         }
         #endregion

@@ -115,7 +115,7 @@ namespace Tool.Common
         /// </summary>
         internal static void B(List<StoredPageFile> list, ProgressReporter rpt)
         {
-            string dir = CopyRunState.Sd;
+            string dir = Ind.Sd;
             if (M != null)
             {
                 CommonExtensions.Msg(rpt, Fs.Or);

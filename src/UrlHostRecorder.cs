@@ -19,14 +19,14 @@ namespace Tool.Common
 
         /// <summary>
         /// Only absolute URLs are considered. Their host is recorded unless it matches a wildcard
-        /// in CopyRunState.Hts.
+        /// in Ind.Hts.
         /// </summary>
         internal static void B(string u)
         {
             if (u.Ihu() == false)
                 return;
 
-            if (D(u, CopyRunState.Hts, out string hs))
+            if (D(u, Ind.Hts, out string hs))
                 Hs.Add(hs);
         }
 

@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    internal class CopyRunState
+    internal class Ind
     {
         internal static Ttdw C { get; set; } = new Ttdw();
         internal static List<KeyValue> Ua
@@ -17,7 +17,7 @@ namespace Tool.Common
                 {
                     return null;
                 }
-                string rel = CopyRunState.C.A11;
+                string rel = Ind.C.A11;
                 if (rel.IsWhiteSpace())
                 {
                     return null;
